@@ -1474,4 +1474,35 @@ public partial class General: MonoBehaviour
 
 
 
+	/// <summary>
+	/// Text of the materials that one item needs, with their amounts (for example "8 Madera"), read
+	/// from the recipe that AsignarMateriales puts in Craft. Material names are given in the language
+	/// of indiceIdioma where the text library holds them.
+	/// </summary>
+	public static string DimeIngredientesNecesarios(string nombreElemento, int indiceIdioma)
+	{
+		AsignarMateriales(nombreElemento);
+		return DameTextoMateriales(Craft.arrayMateriales, Craft.arrayNumeroMateriales, indiceIdioma);
+	}
+
+	/// <summary>
+	/// The same text for a batch at the oven or the building bench, from the recipe that
+	/// AsignarMaterialesSegunNumeroElementosAFabricar puts in CraftHorno, which is what the craft charges.
+	/// </summary>
+	public static string DimeIngredientesNecesariosSegunElementosAFabricar(string nombreElemento, int numeroElementosAFabricar, int indiceIdioma)
+	{
+		AsignarMaterialesSegunNumeroElementosAFabricar(nombreElemento, numeroElementosAFabricar);
+		return DameTextoMateriales(CraftHorno.arrayMateriales, CraftHorno.arrayNumeroMateriales, indiceIdioma);
+	}
+
+	static string DameTextoMateriales(string[] materiales, int[] cantidades, int indiceIdioma)
+	{
+		string texto = "";
+		for (int i = 0; materiales != null && i < materiales.Length; i++)
+		{
+			string nombreMaterial = LibreriaTextos.DameTextoElementosMenusCraft(materiales[i], indiceIdioma) ?? materiales[i];
+			texto += (i > 0 ? ", " : "") + cantidades[i] + " " + nombreMaterial;
+		}
+		return texto;
+	}
 }

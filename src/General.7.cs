@@ -955,6 +955,21 @@ public partial class General : MonoBehaviour
 		return result;
 	}
 
+	/// <summary>
+	/// Seconds that a batch of cantidad items takes at the oven or the building bench: the per-item
+	/// time of DameTiempoSegunNombreElemento where that table holds the item, and, since it lists no
+	/// oven or bench items, a plain 2 seconds per item otherwise, times cantidad.
+	/// </summary>
+	public static int DameTiempoSegunNombreElementoSegunElementosAFabricar(string nombreElemento, int cantidad)
+	{
+		int tiempoPorElemento = DameTiempoSegunNombreElemento(nombreElemento);
+		if (tiempoPorElemento == 0)
+		{
+			tiempoPorElemento = 2;
+		}
+		return tiempoPorElemento * cantidad;
+	}
+
 	public virtual void MostrarContenido()
 	{
 		for (int i = 0; i < arrayIndentificadores.Length; i++)

@@ -21,6 +21,8 @@ public class Jugabilidad : MonoBehaviour
     
     [NonSerialized]
     static public float alturaSalto = 2f;
+    [NonSerialized]
+    static public string nombreServer;	//Nombre del servidor del juego, enviado con los avisos de error
     public GameObject musicaPrincipal;
     public GameObject canvasPantallaCargarDatos;
     public bool primeraVezRespawn;

@@ -87,7 +87,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 					sincronizarEquipo.vidaElementosEquipo[num] = atributosArmas.DameAtributosArma(nombre, "Duracion");
 					// The held-item display is rebuilt only when the slot that received the weapon
 					// is the selected one. Otherwise only the slot icon changes.
-					if (((object)sincronizarEquipo.slotEquipo[num].sprite).name == "Slot Seleccionado" && General.DimeQueTipoElementoEres(nombre) == "Arma" && nombre != "Arma Principal" && nombre != "Vacio Bolsa")
+					if (((UnityEngine.Object)sincronizarEquipo.slotEquipo[num].sprite).name == "Slot Seleccionado" && General.DimeQueTipoElementoEres(nombre) == "Arma" && nombre != "Arma Principal" && nombre != "Vacio Bolsa")
 					{
 						// Leaving both build camera modes and hiding the preview piece keeps the
 						// next press from placing something with the weapon now in hand.
@@ -116,51 +116,51 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							// unchanged.
 							SpriteState spriteState = ((Selectable)Jugabilidad.botonA).spriteState;
 							SpriteState result;
-							spriteState.highlightedSprite = (result = sprite);
-							((Selectable)Jugabilidad.botonA).spriteState = result;
+							spriteState.highlightedSprite = sprite;
+							((Selectable)Jugabilidad.botonA).spriteState = spriteState;
 							Sprite sprite2 = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Pulsado");
 							SpriteState spriteState2 = ((Selectable)Jugabilidad.botonA).spriteState;
 							SpriteState result3;
-							spriteState2.pressedSprite = (result3 = sprite2);
-							((Selectable)Jugabilidad.botonA).spriteState = result3;
+							spriteState2.pressedSprite = sprite2;
+							((Selectable)Jugabilidad.botonA).spriteState = spriteState2;
 							Sprite sprite3 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 							SpriteState spriteState3 = ((Selectable)Jugabilidad.botonA).spriteState;
 							SpriteState result5;
-							spriteState3.disabledSprite = (result5 = sprite3);
-							((Selectable)Jugabilidad.botonA).spriteState = result5;
+							spriteState3.disabledSprite = sprite3;
+							((Selectable)Jugabilidad.botonA).spriteState = spriteState3;
 							((Selectable)Jugabilidad.botonB).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
 							Sprite sprite4 = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
 							SpriteState spriteState4 = ((Selectable)Jugabilidad.botonB).spriteState;
 							SpriteState result7;
-							spriteState4.highlightedSprite = (result7 = sprite4);
-							((Selectable)Jugabilidad.botonB).spriteState = result7;
+							spriteState4.highlightedSprite = sprite4;
+							((Selectable)Jugabilidad.botonB).spriteState = spriteState4;
 							Sprite sprite5 = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Pulsado");
 							SpriteState spriteState5 = ((Selectable)Jugabilidad.botonB).spriteState;
 							SpriteState result9;
-							spriteState5.pressedSprite = (result9 = sprite5);
-							((Selectable)Jugabilidad.botonB).spriteState = result9;
+							spriteState5.pressedSprite = sprite5;
+							((Selectable)Jugabilidad.botonB).spriteState = spriteState5;
 							Sprite sprite6 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 							SpriteState spriteState6 = ((Selectable)Jugabilidad.botonB).spriteState;
 							SpriteState result11;
-							spriteState6.disabledSprite = (result11 = sprite6);
-							((Selectable)Jugabilidad.botonB).spriteState = result11;
+							spriteState6.disabledSprite = sprite6;
+							((Selectable)Jugabilidad.botonB).spriteState = spriteState6;
 							((Selectable)Jugabilidad.botonB).interactable = true;
 							((Selectable)Jugabilidad.botonC).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
 							Sprite sprite7 = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
 							SpriteState spriteState7 = ((Selectable)Jugabilidad.botonC).spriteState;
 							SpriteState result13;
-							spriteState7.highlightedSprite = (result13 = sprite7);
-							((Selectable)Jugabilidad.botonC).spriteState = result13;
+							spriteState7.highlightedSprite = sprite7;
+							((Selectable)Jugabilidad.botonC).spriteState = spriteState7;
 							Sprite sprite8 = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Pulsado");
 							SpriteState spriteState8 = ((Selectable)Jugabilidad.botonC).spriteState;
 							SpriteState result15;
-							spriteState8.pressedSprite = (result15 = sprite8);
-							((Selectable)Jugabilidad.botonC).spriteState = result15;
+							spriteState8.pressedSprite = sprite8;
+							((Selectable)Jugabilidad.botonC).spriteState = spriteState8;
 							Sprite sprite9 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 							SpriteState spriteState9 = ((Selectable)Jugabilidad.botonC).spriteState;
 							SpriteState result17;
-							spriteState9.disabledSprite = (result17 = sprite9);
-							((Selectable)Jugabilidad.botonC).spriteState = result17;
+							spriteState9.disabledSprite = sprite9;
+							((Selectable)Jugabilidad.botonC).spriteState = spriteState9;
 							((Selectable)Jugabilidad.botonC).interactable = true;
 						}
 					}
@@ -175,11 +175,11 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 					// reads this value to choose between building a fresh chest and reloading
 					// saved contents. Other items get whatever nombreCompletoAlmacen held last.
 					sincronizarEquipo.nombreAlmacen[num] = nombreCompletoAlmacen;
-					if (((object)sincronizarEquipo.slotEquipo[num].sprite).name == "Slot Seleccionado")
+					if (((UnityEngine.Object)sincronizarEquipo.slotEquipo[num].sprite).name == "Slot Seleccionado")
 					{
 						// && binds tighter than ||, so the name exclusions apply only to the
 						// "Consumible" test. A "Recolectable" passes on its type alone.
-						if (General.DimeQueTipoElementoEres(((object)sincronizarEquipo.objetosEquipo[num].sprite).name) == "Recolectable" || General.DimeQueTipoElementoEres(((object)sincronizarEquipo.objetosEquipo[num].sprite).name) == "Consumible" && ((object)sincronizarEquipo.objetosEquipo[num].sprite).name != "Arma Principal" && ((object)sincronizarEquipo.objetosEquipo[num].sprite).name != "Vacio Bolsa")
+						if (General.DimeQueTipoElementoEres(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name) == "Recolectable" || General.DimeQueTipoElementoEres(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name) == "Consumible" && ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name != "Arma Principal" && ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name != "Vacio Bolsa")
 						{
 							// Stackable materials are not drawn in the hand, so the empty model is
 							// rendered. The count is shown instead of a durability bar.
@@ -192,7 +192,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							General.chocaConOtroObjeto = false;
 							General.estaEnPendiente = false;
 							sincronizarEquipo.barraDuracionArmaEstatica.gameObject.SetActive(false);
-							sincronizarEquipo.imagenElementoSeleccionadoEstatico.sprite = General.DameTexturaObjetoSegunNombre(((object)sincronizarEquipo.objetosEquipo[num].sprite).name);
+							sincronizarEquipo.imagenElementoSeleccionadoEstatico.sprite = General.DameTexturaObjetoSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name);
 							sincronizarEquipo.numeroElementosEstatico.gameObject.SetActive(true);
 							// string.Empty plus the int turns the stack count into label text.
 							sincronizarEquipo.numeroElementosEstatico.text = RuntimeServices.op_Addition(string.Empty, sincronizarEquipo.contadoresObjetosColectables[num]);
@@ -205,58 +205,58 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 								Sprite sprite10 = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 								SpriteState spriteState10 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result18;
-								spriteState10.highlightedSprite = (result18 = sprite10);
-								((Selectable)Jugabilidad.botonA).spriteState = result18;
+								spriteState10.highlightedSprite = sprite10;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState10;
 								Sprite sprite11 = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Pulsado");
 								SpriteState spriteState11 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result20;
-								spriteState11.pressedSprite = (result20 = sprite11);
-								((Selectable)Jugabilidad.botonA).spriteState = result20;
+								spriteState11.pressedSprite = sprite11;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState11;
 								Sprite sprite12 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 								SpriteState spriteState12 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result22;
-								spriteState12.disabledSprite = (result22 = sprite12);
-								((Selectable)Jugabilidad.botonA).spriteState = result22;
+								spriteState12.disabledSprite = sprite12;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState12;
 								((Selectable)Jugabilidad.botonB).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
 								Sprite sprite13 = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
 								SpriteState spriteState13 = ((Selectable)Jugabilidad.botonB).spriteState;
 								SpriteState result24;
-								spriteState13.highlightedSprite = (result24 = sprite13);
-								((Selectable)Jugabilidad.botonB).spriteState = result24;
+								spriteState13.highlightedSprite = sprite13;
+								((Selectable)Jugabilidad.botonB).spriteState = spriteState13;
 								Sprite sprite14 = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Pulsado");
 								SpriteState spriteState14 = ((Selectable)Jugabilidad.botonB).spriteState;
 								SpriteState result26;
-								spriteState14.pressedSprite = (result26 = sprite14);
-								((Selectable)Jugabilidad.botonB).spriteState = result26;
+								spriteState14.pressedSprite = sprite14;
+								((Selectable)Jugabilidad.botonB).spriteState = spriteState14;
 								Sprite sprite15 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 								SpriteState spriteState15 = ((Selectable)Jugabilidad.botonB).spriteState;
 								SpriteState result28;
-								spriteState15.disabledSprite = (result28 = sprite15);
-								((Selectable)Jugabilidad.botonB).spriteState = result28;
+								spriteState15.disabledSprite = sprite15;
+								((Selectable)Jugabilidad.botonB).spriteState = spriteState15;
 								((Selectable)Jugabilidad.botonC).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
 								Sprite sprite16 = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
 								SpriteState spriteState16 = ((Selectable)Jugabilidad.botonC).spriteState;
 								SpriteState result30;
-								spriteState16.highlightedSprite = (result30 = sprite16);
-								((Selectable)Jugabilidad.botonC).spriteState = result30;
+								spriteState16.highlightedSprite = sprite16;
+								((Selectable)Jugabilidad.botonC).spriteState = spriteState16;
 								Sprite sprite17 = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Pulsado");
 								SpriteState spriteState17 = ((Selectable)Jugabilidad.botonC).spriteState;
 								SpriteState result32;
-								spriteState17.pressedSprite = (result32 = sprite17);
-								((Selectable)Jugabilidad.botonC).spriteState = result32;
+								spriteState17.pressedSprite = sprite17;
+								((Selectable)Jugabilidad.botonC).spriteState = spriteState17;
 								Sprite sprite18 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 								SpriteState spriteState18 = ((Selectable)Jugabilidad.botonC).spriteState;
 								SpriteState result34;
-								spriteState18.disabledSprite = (result34 = sprite18);
-								((Selectable)Jugabilidad.botonC).spriteState = result34;
+								spriteState18.disabledSprite = sprite18;
+								((Selectable)Jugabilidad.botonC).spriteState = spriteState18;
 								((Selectable)Jugabilidad.botonC).interactable = false;
 							}
 						}
-						else if (General.DimeQueTipoElementoEres(((object)sincronizarEquipo.objetosEquipo[num].sprite).name) == "ConstruccionO")
+						else if (General.DimeQueTipoElementoEres(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name) == "ConstruccionO")
 						{
 							sincronizarEquipo.renderizarArma("Vacio Bolsa");
 							sincronizarEquipo.barraDuracionArmaEstatica.gameObject.SetActive(false);
-							sincronizarEquipo.imagenElementoSeleccionadoEstatico.sprite = General.DameTexturaObjetoSegunNombre(((object)sincronizarEquipo.objetosEquipo[num].sprite).name);
+							sincronizarEquipo.imagenElementoSeleccionadoEstatico.sprite = General.DameTexturaObjetoSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name);
 							sincronizarEquipo.numeroElementosEstatico.gameObject.SetActive(false);
 							if (!General.estaDentroAlgunColiiderElementoConstruccionO)
 							{
@@ -264,18 +264,18 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 								Sprite sprite19 = General.DameTexturaObjetoMenusSegunNombre("Boton Construccion Sin Pulsar");
 								SpriteState spriteState19 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result36;
-								spriteState19.highlightedSprite = (result36 = sprite19);
-								((Selectable)Jugabilidad.botonA).spriteState = result36;
+								spriteState19.highlightedSprite = sprite19;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState19;
 								Sprite sprite20 = General.DameTexturaObjetoMenusSegunNombre("Boton Construccion Pulsado");
 								SpriteState spriteState20 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result38;
-								spriteState20.pressedSprite = (result38 = sprite20);
-								((Selectable)Jugabilidad.botonA).spriteState = result38;
+								spriteState20.pressedSprite = sprite20;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState20;
 								Sprite sprite21 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 								SpriteState spriteState21 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result40;
-								spriteState21.disabledSprite = (result40 = sprite21);
-								((Selectable)Jugabilidad.botonA).spriteState = result40;
+								spriteState21.disabledSprite = sprite21;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState21;
 								((Selectable)Jugabilidad.botonC).interactable = false;
 							}
 						}
@@ -385,22 +385,22 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 				// Construirlo" popup instead.
 				if (!General.estaEnPendiente && !General.chocaConOtroObjeto && !General.estafueraDistancia && !General.chocaConPersonaje && !General.estaEnAire)
 				{
-					if (General.DimeQueTipoElementoEres(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == "ConstruccionO")
+					if (General.DimeQueTipoElementoEres(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == "ConstruccionO")
 					{
 						// Chests get special handling, because a chest taken down keeps its
 						// contents under its stored name.
-						if (((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Almacen Pequeño" || ((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Almacen Grande")
+						if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Almacen Pequeño" || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Almacen Grande")
 						{
 							// "Vacio" marks a chest with no saved contents. Only a fresh chest
 							// grants experience. A re-placed chest gives none, so dismantling and
 							// placing again earns nothing.
 							if (sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado] == "Vacio")
 							{
-								StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
+								StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
 								// The new building is placed at the preview piece's position and
 								// rotation, so the preview must still be set up at this point; it
 								// is hidden afterwards.
-								UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
+								UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
 								Jugabilidad.punteroDC.gameObject.SetActive(false);
 								// estaCreandoElemento is true for a fresh chest and false for a
 								// restored one. Other scripts read it, presumably to treat the new
@@ -409,57 +409,57 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 								// Buildings do not stack. The slot is emptied right after placing,
 								// and the model in hand is re-rendered from the new sprite name.
 								sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
-								sincronizarEquipo.renderizarArma(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+								sincronizarEquipo.renderizarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
 								Jugabilidad.elementoConstruccion.SetActive(false);
 								((Selectable)Jugabilidad.botonA).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 								Sprite sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 								SpriteState spriteState = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result;
-								spriteState.highlightedSprite = (result = sprite);
-								((Selectable)Jugabilidad.botonA).spriteState = result;
+								spriteState.highlightedSprite = sprite;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState;
 								Sprite sprite2 = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Pulsado");
 								SpriteState spriteState2 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result3;
-								spriteState2.pressedSprite = (result3 = sprite2);
-								((Selectable)Jugabilidad.botonA).spriteState = result3;
+								spriteState2.pressedSprite = sprite2;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState2;
 								Sprite sprite3 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 								SpriteState spriteState3 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result5;
-								spriteState3.disabledSprite = (result5 = sprite3);
-								((Selectable)Jugabilidad.botonA).spriteState = result5;
+								spriteState3.disabledSprite = sprite3;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState3;
 								((Selectable)Jugabilidad.botonB).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
 								Sprite sprite4 = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
 								SpriteState spriteState4 = ((Selectable)Jugabilidad.botonB).spriteState;
 								SpriteState result7;
-								spriteState4.highlightedSprite = (result7 = sprite4);
-								((Selectable)Jugabilidad.botonB).spriteState = result7;
+								spriteState4.highlightedSprite = sprite4;
+								((Selectable)Jugabilidad.botonB).spriteState = spriteState4;
 								Sprite sprite5 = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Pulsado");
 								SpriteState spriteState5 = ((Selectable)Jugabilidad.botonB).spriteState;
 								SpriteState result9;
-								spriteState5.pressedSprite = (result9 = sprite5);
-								((Selectable)Jugabilidad.botonB).spriteState = result9;
+								spriteState5.pressedSprite = sprite5;
+								((Selectable)Jugabilidad.botonB).spriteState = spriteState5;
 								Sprite sprite6 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 								SpriteState spriteState6 = ((Selectable)Jugabilidad.botonB).spriteState;
 								SpriteState result11;
-								spriteState6.disabledSprite = (result11 = sprite6);
-								((Selectable)Jugabilidad.botonB).spriteState = result11;
+								spriteState6.disabledSprite = sprite6;
+								((Selectable)Jugabilidad.botonB).spriteState = spriteState6;
 								((Selectable)Jugabilidad.botonB).interactable = true;
 								((Selectable)Jugabilidad.botonC).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
 								Sprite sprite7 = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
 								SpriteState spriteState7 = ((Selectable)Jugabilidad.botonC).spriteState;
 								SpriteState result13;
-								spriteState7.highlightedSprite = (result13 = sprite7);
-								((Selectable)Jugabilidad.botonC).spriteState = result13;
+								spriteState7.highlightedSprite = sprite7;
+								((Selectable)Jugabilidad.botonC).spriteState = spriteState7;
 								Sprite sprite8 = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Pulsado");
 								SpriteState spriteState8 = ((Selectable)Jugabilidad.botonC).spriteState;
 								SpriteState result15;
-								spriteState8.pressedSprite = (result15 = sprite8);
-								((Selectable)Jugabilidad.botonC).spriteState = result15;
+								spriteState8.pressedSprite = sprite8;
+								((Selectable)Jugabilidad.botonC).spriteState = spriteState8;
 								Sprite sprite9 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 								SpriteState spriteState9 = ((Selectable)Jugabilidad.botonC).spriteState;
 								SpriteState result17;
-								spriteState9.disabledSprite = (result17 = sprite9);
-								((Selectable)Jugabilidad.botonC).spriteState = result17;
+								spriteState9.disabledSprite = sprite9;
+								((Selectable)Jugabilidad.botonC).spriteState = spriteState9;
 								((Selectable)Jugabilidad.botonC).interactable = false;
 								// Resets the timer in sincronizarEquipo and starts it again after
 								// placing. Leaving the build camera afterwards stops a second
@@ -473,64 +473,64 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 								General.estaCreandoElemento = false;
 								// The instance is kept in almacen so CargarDatosAlmacen can rename
 								// it and fill its arrays once it has started.
-								almacen = (GameObject)UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
+								almacen = (GameObject)UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
 								Jugabilidad.punteroDC.gameObject.SetActive(false);
 								// The coroutine reads the selected slot's nombreAlmacen after its
 								// wait. Clearing the slot sprite on the next lines does not clear
 								// that name.
 								StartCoroutine(CargarDatosAlmacen());
 								sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
-								sincronizarEquipo.renderizarArma(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+								sincronizarEquipo.renderizarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
 								Jugabilidad.elementoConstruccion.SetActive(false);
 								((Selectable)Jugabilidad.botonA).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 								Sprite sprite10 = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 								SpriteState spriteState10 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result18;
-								spriteState10.highlightedSprite = (result18 = sprite10);
-								((Selectable)Jugabilidad.botonA).spriteState = result18;
+								spriteState10.highlightedSprite = sprite10;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState10;
 								Sprite sprite11 = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Pulsado");
 								SpriteState spriteState11 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result20;
-								spriteState11.pressedSprite = (result20 = sprite11);
-								((Selectable)Jugabilidad.botonA).spriteState = result20;
+								spriteState11.pressedSprite = sprite11;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState11;
 								Sprite sprite12 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 								SpriteState spriteState12 = ((Selectable)Jugabilidad.botonA).spriteState;
 								SpriteState result22;
-								spriteState12.disabledSprite = (result22 = sprite12);
-								((Selectable)Jugabilidad.botonA).spriteState = result22;
+								spriteState12.disabledSprite = sprite12;
+								((Selectable)Jugabilidad.botonA).spriteState = spriteState12;
 								((Selectable)Jugabilidad.botonB).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
 								Sprite sprite13 = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
 								SpriteState spriteState13 = ((Selectable)Jugabilidad.botonB).spriteState;
 								SpriteState result24;
-								spriteState13.highlightedSprite = (result24 = sprite13);
-								((Selectable)Jugabilidad.botonB).spriteState = result24;
+								spriteState13.highlightedSprite = sprite13;
+								((Selectable)Jugabilidad.botonB).spriteState = spriteState13;
 								Sprite sprite14 = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Pulsado");
 								SpriteState spriteState14 = ((Selectable)Jugabilidad.botonB).spriteState;
 								SpriteState result26;
-								spriteState14.pressedSprite = (result26 = sprite14);
-								((Selectable)Jugabilidad.botonB).spriteState = result26;
+								spriteState14.pressedSprite = sprite14;
+								((Selectable)Jugabilidad.botonB).spriteState = spriteState14;
 								Sprite sprite15 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 								SpriteState spriteState15 = ((Selectable)Jugabilidad.botonB).spriteState;
 								SpriteState result28;
-								spriteState15.disabledSprite = (result28 = sprite15);
-								((Selectable)Jugabilidad.botonB).spriteState = result28;
+								spriteState15.disabledSprite = sprite15;
+								((Selectable)Jugabilidad.botonB).spriteState = spriteState15;
 								((Selectable)Jugabilidad.botonB).interactable = true;
 								((Selectable)Jugabilidad.botonC).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
 								Sprite sprite16 = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
 								SpriteState spriteState16 = ((Selectable)Jugabilidad.botonC).spriteState;
 								SpriteState result30;
-								spriteState16.highlightedSprite = (result30 = sprite16);
-								((Selectable)Jugabilidad.botonC).spriteState = result30;
+								spriteState16.highlightedSprite = sprite16;
+								((Selectable)Jugabilidad.botonC).spriteState = spriteState16;
 								Sprite sprite17 = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Pulsado");
 								SpriteState spriteState17 = ((Selectable)Jugabilidad.botonC).spriteState;
 								SpriteState result32;
-								spriteState17.pressedSprite = (result32 = sprite17);
-								((Selectable)Jugabilidad.botonC).spriteState = result32;
+								spriteState17.pressedSprite = sprite17;
+								((Selectable)Jugabilidad.botonC).spriteState = spriteState17;
 								Sprite sprite18 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 								SpriteState spriteState18 = ((Selectable)Jugabilidad.botonC).spriteState;
 								SpriteState result34;
-								spriteState18.disabledSprite = (result34 = sprite18);
-								((Selectable)Jugabilidad.botonC).spriteState = result34;
+								spriteState18.disabledSprite = sprite18;
+								((Selectable)Jugabilidad.botonC).spriteState = spriteState18;
 								((Selectable)Jugabilidad.botonC).interactable = false;
 								sincronizarEquipo.timer2 = 0;
 								sincronizarEquipo.activarCronometro = true;
@@ -543,63 +543,63 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							// stored chest name "Vacio". Placement itself always happens.
 							if (sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado] == "Vacio")
 							{
-								StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
+								StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
 							}
-							UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
+							UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
 							Jugabilidad.punteroDC.gameObject.SetActive(false);
 							General.estaCreandoElemento = true;
 							sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
-							sincronizarEquipo.renderizarArma(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+							sincronizarEquipo.renderizarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
 							Jugabilidad.elementoConstruccion.SetActive(false);
 							((Selectable)Jugabilidad.botonA).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 							Sprite sprite19 = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 							SpriteState spriteState19 = ((Selectable)Jugabilidad.botonA).spriteState;
 							SpriteState result36;
-							spriteState19.highlightedSprite = (result36 = sprite19);
-							((Selectable)Jugabilidad.botonA).spriteState = result36;
+							spriteState19.highlightedSprite = sprite19;
+							((Selectable)Jugabilidad.botonA).spriteState = spriteState19;
 							Sprite sprite20 = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Pulsado");
 							SpriteState spriteState20 = ((Selectable)Jugabilidad.botonA).spriteState;
 							SpriteState result38;
-							spriteState20.pressedSprite = (result38 = sprite20);
-							((Selectable)Jugabilidad.botonA).spriteState = result38;
+							spriteState20.pressedSprite = sprite20;
+							((Selectable)Jugabilidad.botonA).spriteState = spriteState20;
 							Sprite sprite21 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 							SpriteState spriteState21 = ((Selectable)Jugabilidad.botonA).spriteState;
 							SpriteState result40;
-							spriteState21.disabledSprite = (result40 = sprite21);
-							((Selectable)Jugabilidad.botonA).spriteState = result40;
+							spriteState21.disabledSprite = sprite21;
+							((Selectable)Jugabilidad.botonA).spriteState = spriteState21;
 							((Selectable)Jugabilidad.botonB).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
 							Sprite sprite22 = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
 							SpriteState spriteState22 = ((Selectable)Jugabilidad.botonB).spriteState;
 							SpriteState result42;
-							spriteState22.highlightedSprite = (result42 = sprite22);
-							((Selectable)Jugabilidad.botonB).spriteState = result42;
+							spriteState22.highlightedSprite = sprite22;
+							((Selectable)Jugabilidad.botonB).spriteState = spriteState22;
 							Sprite sprite23 = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Pulsado");
 							SpriteState spriteState23 = ((Selectable)Jugabilidad.botonB).spriteState;
 							SpriteState result44;
-							spriteState23.pressedSprite = (result44 = sprite23);
-							((Selectable)Jugabilidad.botonB).spriteState = result44;
+							spriteState23.pressedSprite = sprite23;
+							((Selectable)Jugabilidad.botonB).spriteState = spriteState23;
 							Sprite sprite24 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 							SpriteState spriteState24 = ((Selectable)Jugabilidad.botonB).spriteState;
 							SpriteState result46;
-							spriteState24.disabledSprite = (result46 = sprite24);
-							((Selectable)Jugabilidad.botonB).spriteState = result46;
+							spriteState24.disabledSprite = sprite24;
+							((Selectable)Jugabilidad.botonB).spriteState = spriteState24;
 							((Selectable)Jugabilidad.botonB).interactable = true;
 							((Selectable)Jugabilidad.botonC).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
 							Sprite sprite25 = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
 							SpriteState spriteState25 = ((Selectable)Jugabilidad.botonC).spriteState;
 							SpriteState result48;
-							spriteState25.highlightedSprite = (result48 = sprite25);
-							((Selectable)Jugabilidad.botonC).spriteState = result48;
+							spriteState25.highlightedSprite = sprite25;
+							((Selectable)Jugabilidad.botonC).spriteState = spriteState25;
 							Sprite sprite26 = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Pulsado");
 							SpriteState spriteState26 = ((Selectable)Jugabilidad.botonC).spriteState;
 							SpriteState result50;
-							spriteState26.pressedSprite = (result50 = sprite26);
-							((Selectable)Jugabilidad.botonC).spriteState = result50;
+							spriteState26.pressedSprite = sprite26;
+							((Selectable)Jugabilidad.botonC).spriteState = spriteState26;
 							Sprite sprite27 = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
 							SpriteState spriteState27 = ((Selectable)Jugabilidad.botonC).spriteState;
 							SpriteState result52;
-							spriteState27.disabledSprite = (result52 = sprite27);
-							((Selectable)Jugabilidad.botonC).spriteState = result52;
+							spriteState27.disabledSprite = sprite27;
+							((Selectable)Jugabilidad.botonC).spriteState = spriteState27;
 							((Selectable)Jugabilidad.botonC).interactable = false;
 							sincronizarEquipo.timer2 = 0;
 							sincronizarEquipo.activarCronometro = true;
@@ -623,10 +623,10 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 			{
 				if (!General.estaEnPendiente && !General.chocaConOtroObjeto && !General.estafueraDistancia && !General.chocaConPersonaje && !General.estaEnAire)
 				{
-					if (General.DimeQueTipoElementoEres(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == "ConstruccionC")
+					if (General.DimeQueTipoElementoEres(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == "ConstruccionC")
 					{
 						// The sound is skipped only when the slot is the empty marker.
-						if (((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name != "Vacio Bolsa")
+						if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name != "Vacio Bolsa")
 						{
 							Jugabilidad.sonidoBoton.audio.clip = General.DameSonidoBotonesSegunNombreSonidoBotones("Construir");
 							Jugabilidad.sonidoBoton.audio.Play();
@@ -634,24 +634,24 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 						// Split: whole blocks (bases, floors, scaffold) are instantiated, while
 						// any other ConstruccionC piece is fitted into a slot of an existing floor
 						// block.
-						if (General.DimeSiNoEsElementoConstruccionBasePlanta(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag)
+						if (General.DimeSiNoEsElementoConstruccionBasePlanta(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag)
 						{
-							StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
-							elementoPlanta = (GameObject)UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
+							StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
+							elementoPlanta = (GameObject)UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
 							// Keeps a reference to the component of the right block kind, so the
 							// code below can link the new block to whatever it stands on.
-							if (((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Base de Madera" || ((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Base de Piedra" || ((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Andamio")
+							if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Base de Madera" || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Base de Piedra" || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Andamio")
 							{
 								scriptBloqueConstruccionBase = (BloqueConstruccionBase)elementoPlanta.gameObject.GetComponent(typeof(BloqueConstruccionBase));
 							}
-							else if (((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Planta de Madera" || ((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Planta de Piedra")
+							else if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Planta de Madera" || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Planta de Piedra")
 							{
 								scriptBloqueConstruccionPlanta = (BloqueConstruccionPlanta)elementoPlanta.gameObject.GetComponent(typeof(BloqueConstruccionPlanta));
 							}
 							// A floor or scaffold stacked on a block records its support, and the
 							// support is marked as carrying something. That mark is what later
 							// blocks destroying a block that has something above it.
-							if (General.DimeSiEsBloqueConstruccionPlantaMadera(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || General.DimeSiEsBloqueConstruccionPlantaPiedra(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || ((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Andamio")
+							if (General.DimeSiEsBloqueConstruccionPlantaMadera(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || General.DimeSiEsBloqueConstruccionPlantaPiedra(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Andamio")
 							{
 								// HitSuelo is the ground raycast from CamaraPersonaje. Its
 								// collider tag tells whether the support is a base block or a
@@ -676,7 +676,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 									scriptBloqueConstruccionPlanta.tieneBloquePlanta = flag;
 								}
 							}
-							else if (General.DimeSiEsBloqueConstruccionMadera(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || General.DimeSiEsBloqueConstruccionPiedra(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || ((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Andamio")
+							else if (General.DimeSiEsBloqueConstruccionMadera(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || General.DimeSiEsBloqueConstruccionPiedra(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Andamio")
 							{
 								if (CamaraPersonaje.HitSuelo.collider.tag == "Bloque de Construccion Base de Madera" || CamaraPersonaje.HitSuelo.collider.tag == "Bloque de Construccion Base de Piedra")
 								{
@@ -707,7 +707,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							{
 								sincronizarEquipo.numeroObjetosColectables[sincronizarEquipo.armaSeleccionado].gameObject.SetActive(false);
 								sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
-								sincronizarEquipo.renderizarArma(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+								sincronizarEquipo.renderizarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
 								Jugabilidad.elementoConstruccion.SetActive(false);
 								Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialVerdeEstatico;
 								General.chocaConOtroObjeto = false;
@@ -720,7 +720,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							// parent carries the floor block's BloqueConstruccionPlanta.
 							GameObject gameObject4 = CamaraPersonaje.HitElementoConstruccion.transform.parent.gameObject;
 							scriptBloqueConstruccionPlanta = (BloqueConstruccionPlanta)gameObject4.gameObject.GetComponent(typeof(BloqueConstruccionPlanta));
-							StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
+							StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
 							// The socket index is the single character at position 6 of the hit
 							// collider's name, so only indices 0 to 9 can be addressed and every
 							// socket name needs a digit there.
@@ -728,13 +728,13 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							// The material is assigned first so the name read back below comes
 							// from the renderer's instance.
 							scriptBloqueConstruccionPlanta.arrayElementosBloqueConstruccionPlanta[posicionElementoConstruccion].renderer.material = materialPruebaTexturas;
-							scriptBloqueConstruccionPlanta.arrayMeshFilterBloqueConstruccionPlanta[posicionElementoConstruccion].mesh = General.DameMeshElementosConstruccion(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
-							nombreMaterial = ((object)scriptBloqueConstruccionPlanta.arrayElementosBloqueConstruccionPlanta[posicionElementoConstruccion].renderer.material).name;
+							scriptBloqueConstruccionPlanta.arrayMeshFilterBloqueConstruccionPlanta[posicionElementoConstruccion].mesh = General.DameMeshElementosConstruccion(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+							nombreMaterial = ((UnityEngine.Object)scriptBloqueConstruccionPlanta.arrayElementosBloqueConstruccionPlanta[posicionElementoConstruccion].renderer.material).name;
 							// Reading renderer.material makes an instance whose name ends in "
 							// (Instance)". The suffix is stripped so the stored name matches the
 							// asset name used for saving.
 							nombreMaterial = nombreMaterial.Replace(" (Instance)", string.Empty);
-							nombreMesh = ((object)scriptBloqueConstruccionPlanta.arrayMeshFilterBloqueConstruccionPlanta[posicionElementoConstruccion].mesh).name;
+							nombreMesh = ((UnityEngine.Object)scriptBloqueConstruccionPlanta.arrayMeshFilterBloqueConstruccionPlanta[posicionElementoConstruccion].mesh).name;
 							// Mesh instances likewise get " Instance" appended, and it is removed
 							// before the name is used for lookups and saving.
 							nombreMesh = nombreMesh.Replace(" Instance", string.Empty);
@@ -783,7 +783,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							{
 								sincronizarEquipo.numeroObjetosColectables[sincronizarEquipo.armaSeleccionado].gameObject.SetActive(false);
 								sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
-								sincronizarEquipo.renderizarArma(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+								sincronizarEquipo.renderizarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
 								Jugabilidad.elementoConstruccion.SetActive(false);
 								Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialVerdeEstatico;
 								General.chocaConOtroObjeto = false;
@@ -869,7 +869,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							CogerElemento(nombreElemento);
 							// The durability cost depends on the held item. It is subtracted from
 							// that slot's life with no lower bound applied here.
-							valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+							valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
 							sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] = sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] - valorAQuitar;
 						}
 						else
@@ -937,7 +937,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 										scriptBloqueConstruccionPlanta.tieneBloquePlanta = false;
 									}
 									CogerElementoDestruido(nombreElemento);
-									valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+									valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
 									sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] = sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] - valorAQuitar;
 								}
 								else
@@ -975,7 +975,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 									scriptBloqueConstruccionBase.tieneBloquePlanta = false;
 								}
 								CogerElementoDestruido(nombreElemento);
-								valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+								valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
 								sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] = sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] - valorAQuitar;
 							}
 							else if (scriptBloqueConstruccionBase.tieneBloquePlanta == flag)
@@ -991,7 +991,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 			{
 				// Ranged weapons fire only from the "Movimientos Especiales" state. Each matching
 				// weapon sets its own trigger and returns, so a press fires at most once.
-				if (((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Arco")
+				if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Arco")
 				{
 					if (Jugabilidad.animPersonaje.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.Movimientos Especiales"))
 					{
@@ -999,7 +999,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 						return;
 					}
 				}
-				if (((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Ballesta")
+				if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Ballesta")
 				{
 					if (Jugabilidad.animPersonaje.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.Movimientos Especiales"))
 					{
@@ -1007,7 +1007,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 						return;
 					}
 				}
-				if (((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Cerbatana")
+				if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Cerbatana")
 				{
 					if (Jugabilidad.animPersonaje.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.Movimientos Especiales"))
 					{
@@ -1015,7 +1015,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 						return;
 					}
 				}
-				if (((object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Palo de Caza")
+				if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Palo de Caza")
 				{
 					if (Jugabilidad.animPersonaje.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.Movimientos Especiales"))
 					{

@@ -6,7 +6,7 @@ public partial class sincronizarEquipo : MonoBehaviour {
 
 
     //----------PreCarga y seleccionado de items nuevos HaPulsadoEnAlgunaArma ----------
-    public override void HaPulsadoEnAlgunaArma  (string tipoObjecto, int pocicionObjecto){//Los objetos al pillarlos se almacenan en la mochila Y solo cuando los tengo seleccionados los voy metiendo en la bolsa (se coje el que esta en la mano)
+    public virtual void HaPulsadoEnAlgunaArma  (string tipoObjecto, int pocicionObjecto){//Los objetos al pillarlos se almacenan en la mochila Y solo cuando los tengo seleccionados los voy metiendo en la bolsa (se coje el que esta en la mano)
 
 		// comprovacion stays true and serves only as the value compared against in the boolean
 		// checks below.
