@@ -856,6 +856,17 @@ public class BancoConstruccion : MonoBehaviour {
 		PlayerPrefs.SetInt("contNumeroElementosCraftenado"+nombreBancoConstruccion,contNumeroElementosCraftenado);
 		PlayerPrefs.SetInt("HaGuardado"+nombreBancoConstruccion+numeroElemento,1);
 		}
+ /// <summary>
+ /// Knocked down in the demolition mode: no trigger exit comes for a removed bench, so its flags
+ /// are cleared here.
+ /// </summary>
+ public virtual void DestruirBancoConstruccion(){
+	Jugabilidad.haChocadoBancoConstruccion=false;
+	General.estaDentroAlgunElemento=false;
+	General.estaDentroAlgunColiiderElementoConstruccionO=false;
+	estaDentroColliderBanco=false;
+	General.RetirarElementoDestruido(gameObject);
+ }
  //***GUARDAR VALORES PARA LA RESTAURACION*************
  public virtual void GuardarDatosElementos(string indentificador){
 			// The identifier goes into the next free entry of the shared list and the counter then

@@ -56,6 +56,12 @@ public class BloqueConstruccionBase : MonoBehaviour {
         
         General.contadorIndentificadores++;
     }
+    /// <summary>
+    /// Knocked down in the demolition mode, once nothing stands on it.
+    /// </summary>
+    public virtual void DestruirElementoConstruccionBase () {
+        General.RetirarElementoDestruido (gameObject);
+    }
     public virtual void Update () {
         // A block without a saved flag gets a full save; an already saved one only refreshes the
         // fields that can change. primeraVezGuardar limits this to one write per instance.

@@ -650,6 +650,19 @@ public class Cama : MonoBehaviour
 		nombreCama = nombreCama.Substring(0, (nombreCama.Length - tamanoIdentificador));
 	}
 	
+	/// <summary>
+	/// Knocked down in the demolition mode: no trigger exit comes for a removed bed, so its flags are
+	/// cleared here.
+	/// </summary>
+	public void DestruirCama()
+	{
+		estaEnDurmiendo = false;
+		Jugabilidad.haChocadoCama = false;
+		General.estaDentroAlgunElemento = false;
+		General.estaDentroAlgunColiiderElementoConstruccionO = false;
+		General.RetirarElementoDestruido(gameObject);
+	}
+
 	public void GuardarDatosElementos(string indentificador)
 	{
 		// Records the key in the shared list at the current counter and then advances it. Each

@@ -583,6 +583,28 @@ public class Deposito : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Knocked down in the demolition mode. The contents are written under this chest's name, the
+	/// keys that placing it again reads (PulsarEnBotonGolpe.CargarDatosAlmacen), and its first-save
+	/// flag is cleared so the chest placed again registers itself anew. No trigger exit comes for a
+	/// removed chest, so its flags are cleared here.
+	/// </summary>
+	public virtual void DestruirAlmacen () {
+		PlayerPrefs.SetInt ("tamano" + name, tamanoIdentificador);
+		PlayerPrefs.SetInt ("tamanoArray" + name, arrayNombreTexturas.Length);
+		for(int i = 0; i < arrayNombreTexturas.Length; i++){
+			PlayerPrefs.SetString ("arrayNombreTexturas" + name + i, arrayNombreTexturas [i]);
+			PlayerPrefs.SetInt ("arrayVida" + name + i, arrayVida [i]);
+			PlayerPrefs.SetInt ("arrayContador" + name + i, arrayContador [i]);
+		}
+		PlayerPrefs.SetInt ("HaGuardadoAlmacen" + name, 0);
+		Jugabilidad.haChocadoAlmacen = false;
+		General.estaDentroAlgunElemento = false;
+		General.estaDentroAlgunColiiderElementoConstruccionO = false;
+		estaDentroBaul = false;
+		General.RetirarElementoDestruido (gameObject);
+	}
+
+	/// <summary>
 	/// First full save of this chest. It registers the identifier in General.arrayIndentificadores
 	/// and advances the counter, so calling it twice for one chest registers it twice. Update calls
 	/// it only while "HaGuardadoAlmacen"+name is 0.

@@ -1513,4 +1513,18 @@ public partial class General : MonoBehaviour
 			}
 		}
 	}
+
+	/// <summary>
+	/// Takes a knocked-down element out of the world (the Destruir* methods of the placed elements):
+	/// its destroyed flag and its freed identifier slot are written at once, since an inactive object
+	/// no longer saves itself, so the loader does not rebuild it. The object is deactivated rather than
+	/// destroyed, because the demolition camera still reads its component in the next frame.
+	/// </summary>
+	public static void RetirarElementoDestruido(GameObject elemento)
+	{
+		PlayerPrefs.SetInt("haDestruidoElemento" + elemento.name, 1);
+		QuitarNombreIndentificadores(elemento.name);
+		GuardarIdentificadores();
+		elemento.SetActive(false);
+	}
 }

@@ -94,6 +94,18 @@ public class Hoguera : MonoBehaviour
 		Jugabilidad.vidaElemento.value = vidaActualHoguera;		
 	}
 	
+	/// <summary>
+	/// Knocked down in the demolition mode: no trigger exit comes for a removed campfire, so its
+	/// flags are cleared here.
+	/// </summary>
+	public virtual void DestruirHoguera ()
+	{
+		estaDentroHoguera = false;
+		General.estaDentroAlgunElemento = false;
+		General.grupoVidaElementoDesplegado = false;
+		General.RetirarElementoDestruido (gameObject);
+	}
+
 	public virtual void GuardarDatosElementos (string indentificador)
 	{		
 		General.arrayIndentificadores [General.contadorIndentificadores] = indentificador;

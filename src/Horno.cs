@@ -416,6 +416,18 @@ public class Horno : MonoBehaviour {
 		PlayerPrefs.SetInt("HaGuardado" + nombreHorno + numeroElemento, 0);
 	}
 	
+	/// <summary>
+	/// Knocked down in the demolition mode: no trigger exit comes for a removed oven, so its flags
+	/// are cleared here.
+	/// </summary>
+	public void DestruirHorno(){
+		Jugabilidad.haChocadoHorno = false;
+		General.estaDentroAlgunElemento = false;
+		General.estaDentroAlgunColiiderElementoConstruccionO = false;
+		estaDentroColliderBanco = false;
+		General.RetirarElementoDestruido(gameObject);
+	}
+
 	public void GuardarDatosElementos(String indentificador){
 		// Registers this furnace in the shared identifier list at the current counter, then
 		// advances the counter at the end. Each call uses one more entry, so it should run once

@@ -636,6 +636,22 @@ public class Pozo : MonoBehaviour
 	
 	
 	/// <summary>
+	/// Knocked down in the demolition mode: no trigger exit comes for a removed well, so its flags
+	/// are cleared here. The loader checks no destroyed flag for wells: freeing its identifier slot
+	/// is what keeps it from coming back.
+	/// </summary>
+	public virtual void DestruirPozo()
+	{
+		Jugabilidad.haChocadoPozo = false;
+		General.estaDentroAlgunElemento = false;
+		General.estaDentroPozo = false;
+		General.estaDentroAlgunColiiderElementoConstruccionO = false;
+		General.grupoVidaElementoDesplegado = false;
+		estaDentroColliderPozo = false;
+		General.RetirarElementoDestruido(gameObject);
+	}
+
+	/// <summary>
 	/// Writes the well's record under keys that end with the given identifier. It also stores the
 	/// identifier in the next free slot of General.arrayIndentificadores and moves the counter
 	/// forward, so each call uses one slot.
