@@ -92,6 +92,19 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Unity serializes a new script's public fields: a null string becomes "", a null array
+        /// an empty one, as the inspector would hold them.</summary>
+        internal static void Serializar(Component c)
+        {
+            for (Type t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if ((!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) || (f.Attributes & FieldAttributes.NotSerialized) != 0 || f.IsInitOnly || f.GetValue(c) != null) continue;
+                    if (f.FieldType == typeof(string)) f.SetValue(c, "");
+                    else if (f.FieldType.IsArray) f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+                }
+        }
+
         // ---- the frame loop ----
         static List<MonoBehaviour> Activos()
         {

@@ -111,6 +111,7 @@ namespace UnityEngine
             }
             Component c = (Component)Activator.CreateInstance(t, true);
             c.gameObject = this;
+            if (c is MonoBehaviour) Engine.Serializar(c);
             componentes.Add(c);
             Engine.Added(c);
             return c;

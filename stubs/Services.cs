@@ -148,7 +148,8 @@ namespace UnityEngine
         public static bool HasKey(string key) { return Valores.ContainsKey(key); }
         public static void DeleteKey(string key) { cambiado |= Valores.Remove(key); }
         public static void DeleteAll() { Valores.Clear(); cambiado = true; }
-        public static string[] Keys() { return Valores.Keys.OrderBy(k => k, StringComparer.Ordinal).ToArray(); }
+        /// <summary>Every key with its value, in key order (for the host to show).</summary>
+        public static KeyValuePair<string, object>[] All() { return Valores.OrderBy(p => p.Key, StringComparer.Ordinal).ToArray(); }
         public static void Save()
         {
             if (!cambiado) return;
