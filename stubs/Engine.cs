@@ -27,10 +27,24 @@ namespace UnityEngine
         public static string[] Levels = new string[0];
         /// <summary>Set by Application.Quit.</summary>
         public static bool QuitRequested;
+        /// <summary>What the scripts threw during frames: logged, and the frame goes on, as in Unity.</summary>
+        public static readonly List<Exception> Errors = new List<Exception>();
 
         internal static int NextOrder() { return ++contadorOrden; }
         internal static void Register(GameObject go) { objetos.Add(go); }
+        internal static void ToPrefab(GameObject go) { foreach (Transform t in go.GetComponentsInChildren<Transform>(true)) objetos.Remove(t.gameObject); }
         public static GameObject[] Objects() { return objetos.Where(g => !g.destruido).ToArray(); }
+
+        /// <summary>A prefab: an object outside the scene, neither found nor run, that Instantiate copies
+        /// (its children are added with Transform.SetParent as usual).</summary>
+        public static GameObject Prefab(string name, params Type[] components)
+        {
+            GameObject go = new GameObject(name);
+            go.esPrefab = true;
+            objetos.Remove(go);
+            foreach (Type t in components) go.AddComponent(t);
+            return go;
+        }
 
         /// <summary>Unity's script execution order (a project setting): lower runs first, default 0.</summary>
         public static void SetExecutionOrder(Type script, int order) { ordenEjecucion[script] = order; }
@@ -40,7 +54,7 @@ namespace UnityEngine
         {
             foreach (GameObject go in objetos.ToArray()) DestroyNow(go);
             objetos.Clear(); porDestruir.Clear(); ordenEjecucion.Clear();
-            escenaPendiente = null; LevelLoaded = null; QuitRequested = false; Levels = new string[0];
+            escenaPendiente = null; LevelLoaded = null; QuitRequested = false; Levels = new string[0]; Errors.Clear();
             Application.loadedLevelName = ""; Application.loadedLevel = 0;
             Time.Reiniciar(); Input.Reiniciar(); Physics.ClearHits();
         }
@@ -113,6 +127,11 @@ namespace UnityEngine
                 .OrderBy(m => ordenEjecucion.TryGetValue(m.GetType(), out int o) ? o : 0).ThenBy(m => m.orden).ToList();
         }
         static bool Vivo(MonoBehaviour m) { return !m.destruido && m.enabled && m.gameObject.activeInHierarchy; }
+        static void Mensaje(MonoBehaviour m, string nombre)
+        {
+            try { Call(m, nombre, null); }
+            catch (Exception e) { Errors.Add(e); Console.Error.WriteLine(e.GetType().Name + " in " + m.GetType().Name + "." + nombre + ": " + e.Message); }
+        }
 
         /// <summary>Runs one frame of the player.</summary>
         public static void Frame()
@@ -121,13 +140,16 @@ namespace UnityEngine
             try
             {
                 Time.Avanzar();
-                foreach (MonoBehaviour m in Activos()) if (!m.iniciado && Vivo(m)) { m.iniciado = true; Call(m, "Start", null); }
-                foreach (MonoBehaviour m in Activos()) if (Vivo(m)) Call(m, "FixedUpdate", null);
-                foreach (MonoBehaviour m in Activos()) if (Vivo(m)) Call(m, "Update", null);
+                foreach (MonoBehaviour m in Activos()) if (!m.iniciado && Vivo(m)) { m.iniciado = true; Mensaje(m, "Start"); }
+                foreach (MonoBehaviour m in Activos()) if (Vivo(m)) Mensaje(m, "FixedUpdate");
+                foreach (MonoBehaviour m in Activos()) if (Vivo(m)) Mensaje(m, "Update");
                 foreach (MonoBehaviour m in objetos.Where(g => !g.destruido && g.activeInHierarchy).SelectMany(g => g.componentes.OfType<MonoBehaviour>()).ToList())
-                    foreach (Coroutine c in m.corrutinas.ToArray()) if (!m.destruido && m.gameObject.activeInHierarchy) Avanzar(c);
-                foreach (MonoBehaviour m in Activos()) if (Vivo(m) && m.GetComponent<Animator>() != null) Call(m, "OnAnimatorMove", null);
-                foreach (MonoBehaviour m in Activos()) if (Vivo(m)) Call(m, "LateUpdate", null);
+                    foreach (Coroutine c in m.corrutinas.ToArray())
+                        if (!m.destruido && m.gameObject.activeInHierarchy)
+                            try { Avanzar(c); }
+                            catch (Exception e) { c.terminada = true; m.corrutinas.Remove(c); Errors.Add(e); Console.Error.WriteLine(e.GetType().Name + " in a coroutine of " + m.GetType().Name + ": " + e.Message); }
+                foreach (MonoBehaviour m in Activos()) if (Vivo(m) && m.GetComponent<Animator>() != null) Mensaje(m, "OnAnimatorMove");
+                foreach (MonoBehaviour m in Activos()) if (Vivo(m)) Mensaje(m, "LateUpdate");
             }
             finally
             {

@@ -64,6 +64,7 @@ namespace UnityEngine
     {
         internal readonly List<Component> componentes = new List<Component>();
         internal bool activoPropio = true;
+        internal bool esPrefab;
         Transform miTransform;
         public string tag = "Untagged";
         public int layer;
@@ -84,7 +85,7 @@ namespace UnityEngine
         public bool activeSelf { get { return activoPropio; } }
         public bool activeInHierarchy
         {
-            get { return activoPropio && !destruido && (miTransform.parent == null || miTransform.parent.gameObject.activeInHierarchy); }
+            get { return activoPropio && !destruido && !esPrefab && (miTransform.parent == null || miTransform.parent.gameObject.activeInHierarchy); }
         }
         public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
         public bool CompareTag(string t) { return tag == t; }

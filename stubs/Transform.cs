@@ -32,6 +32,7 @@ namespace UnityEngine
             if (padre != null) padre.hijos.Remove(this);
             padre = p;
             if (p != null) p.hijos.Add(this);
+            if (p != null && p.root.gameObject.esPrefab) Engine.ToPrefab(gameObject);
             if (worldPositionStays) { position = pos; rotation = rot; localScale = p == null ? escala : Vector3.Scale(escala, Inversa(p.lossyScale)); }
             if (!estabaActivo && gameObject.activeInHierarchy) Engine.Activated(gameObject);
             else if (estabaActivo && !gameObject.activeInHierarchy) Engine.Deactivated(gameObject);

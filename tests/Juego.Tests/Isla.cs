@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The island scene's common objects, as the scene holds them: every object the scripts look up by
+/// name (each with the UI, sound and animation components a scene object may carry), the player
+/// with its body and the player's scripts, General with blank art named as the game asks for it,
+/// and the equipment bar. Build, adjust fields, then Despertar.
+/// </summary>
+public class Isla
+{
+    /// <summary>Every string the game's code names: the blank art carries these names.</summary>
+    public static readonly string[] Nombres = LeerNombres();
+
+    static string[] LeerNombres()
+    {
+        DirectoryInfo d = new DirectoryInfo(AppContext.BaseDirectory);
+        while (!Directory.Exists(Path.Combine(d.FullName, "src"))) d = d.Parent;
+        return Directory.GetFiles(Path.Combine(d.FullName, "src"), "*.cs")
+            .SelectMany(f => Regex.Matches(File.ReadAllText(f), "\"([^\"\\\\\\n]{1,60})\"").Select(m => m.Groups[1].Value))
+            .Distinct().OrderBy(n => n, StringComparer.Ordinal).ToArray();
+    }
+
+    static readonly string[] ObjetosDeEscena =
+    {
+        "Arco Equipado", "Barra Conocimiento Personaje", "Barra Energia Personaje", "Barra Hambre Personaje", "Barra Salud Personaje",
+        "Barra Sed Personaje", "Barra Temperatura Personaje", "Boton A", "Boton Atras", "Boton B", "Boton C", "Boton D",
+        "Boton Eliminar Elemento", "Boton Pausa", "Botones Barra Vida", "Canvas Interfaz de Personaje", "Collider Pendiente C",
+        "Collider Pendiente O", "Cortina Menus", "Cuerda Floja", "Cuerda Tensada", "Elemento Construccion", "Elemento Recogido",
+        "ElementoDragAndDroper", "Equipo", "Flecha", "Flecha Equipo", "Fondo Boton Atras", "Fondo Cuadro Informativo",
+        "Fondo Elemento Recogido", "Fondo Vida Elemento", "Grupo A", "Grupo B", "Grupo C", "Grupo D", "Grupo Vida Elemento",
+        "Joystick Base", "JoystickMovimiento", "Main Theme", "Menu Pausa", "Nombre Baul", "Nombre Vida Elemento",
+        "Numero Conocimiento", "Numero Energia", "Numero Hambre", "Numero Nivel Conocimiento", "Numero Salud", "Numero Sed",
+        "Numero Temperatura", "Palanca Joystick", "Panel Baules", "Pos Camara Muerte Zombie", "Puntero", "Rotar Camara",
+        "Sonido Ambiente", "Sonido Arma", "Sonido Atras", "Sonido Boton", "Sonido Cambio", "Sonido Cueva", "Sonido Efecto",
+        "Sonido Entrar", "Sonido Golpe Animal", "Sonido Golpe Elemento", "Sonido Menu Equipo Armas", "Sonido Menu Equipo Objetos",
+        "Sonido Nadando", "Sonido Pasos", "Sonido Selva Dia", "Sonido Selva Noche", "Sonido Tormenta", "Sonido Voz Personaje",
+        "Texto Cuadro Informativo", "Texto Elemento Recogido", "Trail Arma", "Trail Salto", "Valor Vida Elemento", "Vida Elemento",
+    };
+
+    static readonly Type[] ComponentesDeEscena =
+        { typeof(Image), typeof(Text), typeof(Button), typeof(Slider), typeof(Animation), typeof(Animator), typeof(AudioSource) };
+
+    public readonly List<GameObject> objetos = new List<GameObject>();
+    public GameObject personaje, camara;
+    public Jugabilidad jugabilidad;
+    public General general;
+    public sincronizarEquipo equipo;
+
+    public static T[] Arte<T>() where T : UnityEngine.Object, new() { return Nombres.Select(n => new T { name = n }).ToArray(); }
+
+    public GameObject Objeto(string nombre, Transform padre = null, params Type[] componentes)
+    {
+        GameObject go = new GameObject(nombre, typeof(RectTransform));
+        go.SetActive(false);
+        if (padre != null) go.transform.SetParent(padre, false);
+        foreach (Type t in componentes) go.AddComponent(t);
+        objetos.Add(go);
+        return go;
+    }
+
+    public Isla()
+    {
+        Application.LoadLevel("Isla 1");
+        foreach (string nombre in ObjetosDeEscena) Objeto(nombre, null, ComponentesDeEscena);
+        for (int i = 0; i < 12; i++)
+            foreach (string nombre in new[] { "Objeto Equipo ", "Slot Equipo ", "Numero Objetos Coleccionable ", "Vida Arma " })
+                Objeto(nombre + i, null, ComponentesDeEscena);
+        for (int i = 0; i < 24; i++)
+            foreach (string nombre in new[] { "Objeto Baul ", "Slot Baul ", "Numero Objetos Coleccionable Baul ", "Vida Arma Baul " })
+                Objeto(nombre + i, null, ComponentesDeEscena);
+
+        camara = Objeto("Main Camera", null, typeof(Camera), typeof(AudioListener));
+        camara.tag = "MainCamera";
+
+        personaje = Objeto("Dikemba", null, typeof(Rigidbody), typeof(Animator), typeof(CapsuleCollider), typeof(Animation), typeof(AudioSource));
+        personaje.tag = "Player";
+        Transform p = personaje.transform;
+        foreach (string nombre in new[] { "TransformPersonaje", "TransformPersonajeFijo", "Punto Mira", "Punto Flecha Arco", "Punto Disparo Rayo" })
+            Objeto(nombre, p);
+        Objeto("Armas Mano Derecha", p).tag = "Mano Derecha Personaje";
+        Objeto("Armas Mano Izquierda", p).tag = "Mano Izquierda Personaje";
+        Objeto("Mesh Personaje", p, typeof(SkinnedMeshRenderer)).tag = "MeshPlayer";
+        Objeto("Collider Personaje", p, typeof(CapsuleCollider));
+        Objeto("Collider Elemento", p, typeof(SphereCollider));
+        jugabilidad = personaje.AddComponent<Jugabilidad>();
+        jugabilidad.puntoDiparoRayo = p.Find("Punto Disparo Rayo");
+        jugabilidad.puntoMira = p.Find("Punto Mira");
+
+        GameObject gGeneral = Objeto("General", null);
+        general = gGeneral.AddComponent<General>();
+        general.arrayTexturasObjetos = Arte<Sprite>();
+        general.arrayTexturasObjetosCraft = Arte<Sprite>();
+        general.arrayTexturasObjetosMenus = Arte<Sprite>();
+        general.arraySonidosEfecto = general.arraySonidosGolpeElemento = general.arraySonidosBotones = general.arraySonidosFuriaGolpe =
+            general.arraySonidosEsfuerzoGolpe = general.arraySonidosSalto = general.arraySonidosAnimales = general.arraySonidosZombies = Arte<AudioClip>();
+        general.arrayMaterialAnimales = Arte<Material>();
+        general.arrayMeshArboles = general.arrayMeshElementosConstruccionObjeto = general.arrayMeshElementosConstruccion = Arte<Mesh>();
+        general.autoGuardado = Objeto("Auto Guardado", null, ComponentesDeEscena);
+        general.cortina = Objeto("Cortina", null, ComponentesDeEscena);
+
+        equipo = Objeto("Sincronizar Equipo", null).AddComponent<sincronizarEquipo>();
+        equipo.valorNumeroMaximoArmasBolsa = 12;
+        equipo.barraDuracionArma = Objeto("Barra Duracion Arma", null, ComponentesDeEscena).GetComponent<Image>();
+        equipo.imagenElementoSeleccionado = Objeto("Imagen Elemento Seleccionado", null, ComponentesDeEscena).GetComponent<Image>();
+        equipo.numeroElementos = Objeto("Numero Elementos", null, ComponentesDeEscena).GetComponent<Text>();
+        foreach (string barra in new[] { "Salud", "Energia", "Hambre", "Sed", "Temperatura", "Conocimiento" })
+        {
+            Slider slider = objetos.First(o => o.name == "Barra " + barra + " Personaje").GetComponent<Slider>();
+            slider.maxValue = barra == "Salud" ? 300 : 100;
+            slider.value = barra == "Conocimiento" ? 0 : slider.maxValue;
+        }
+        Rellenar(jugabilidad);
+        Rellenar(equipo);
+        Rellenar(general);
+    }
+
+    /// <summary>What the inspector holds for a script: each object, transform, component or asset
+    /// field left empty gets a blank one named after the field.</summary>
+    public void Rellenar(MonoBehaviour script)
+    {
+        foreach (System.Reflection.FieldInfo f in script.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+        {
+            if (f.GetValue(script) is UnityEngine.Object o && o) continue;
+            Type t = f.FieldType;
+            if (t == typeof(GameObject)) f.SetValue(script, Objeto(f.Name, null, ComponentesDeEscena));
+            else if (t == typeof(Transform)) f.SetValue(script, Objeto(f.Name, null).transform);
+            else if (typeof(Component).IsAssignableFrom(t) && !typeof(MonoBehaviour).IsAssignableFrom(t))
+                f.SetValue(script, Objeto(f.Name, null, ComponentesDeEscena.Contains(t) ? ComponentesDeEscena : new[] { t }).GetComponent(t));
+            else if (t == typeof(Sprite) || t == typeof(AudioClip) || t == typeof(Material) || t == typeof(Mesh))
+            {
+                UnityEngine.Object asset = (UnityEngine.Object)Activator.CreateInstance(t);
+                asset.name = f.Name;
+                f.SetValue(script, asset);
+            }
+        }
+    }
+
+    /// <summary>Wakes the scene as a load does: every object active first, then the scripts' objects.</summary>
+    public Isla Despertar()
+    {
+        GameObject[] conScripts = objetos.Where(o => o.GetComponent<MonoBehaviour>() != null).ToArray();
+        foreach (GameObject o in objetos.Except(conScripts)) o.SetActive(true);
+        foreach (GameObject o in conScripts) o.SetActive(true);
+        return this;
+    }
+}
