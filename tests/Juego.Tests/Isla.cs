@@ -51,6 +51,7 @@ public class Isla
     public Jugabilidad jugabilidad;
     public General general;
     public sincronizarEquipo equipo;
+    public readonly List<GameObject> prefabs = new List<GameObject>();
 
     public static T[] Arte<T>() where T : UnityEngine.Object, new() { return Nombres.Select(n => new T { name = n }).ToArray(); }
 
@@ -67,10 +68,15 @@ public class Isla
     public Isla()
     {
         Application.LoadLevel("Isla 1");
+        // The project's script execution order: General saves the identifier list and clears the
+        // save request after the elements have saved themselves in that frame.
+        Engine.SetExecutionOrder(typeof(General), 100);
         foreach (string nombre in ObjetosDeEscena) Objeto(nombre, null, ComponentesDeEscena);
         for (int i = 0; i < 12; i++)
             foreach (string nombre in new[] { "Objeto Equipo ", "Slot Equipo ", "Numero Objetos Coleccionable ", "Vida Arma " })
                 Objeto(nombre + i, null, ComponentesDeEscena);
+        for (int i = 0; i < 12; i++)
+            objetos.First(o => o.name == "Objeto Equipo " + i).GetComponent<Image>().sprite = new Sprite { name = "Vacio Bolsa" };
         for (int i = 0; i < 24; i++)
             foreach (string nombre in new[] { "Objeto Baul ", "Slot Baul ", "Numero Objetos Coleccionable Baul ", "Vida Arma Baul " })
                 Objeto(nombre + i, null, ComponentesDeEscena);
@@ -104,7 +110,7 @@ public class Isla
         general.autoGuardado = Objeto("Auto Guardado", null, ComponentesDeEscena);
         general.cortina = Objeto("Cortina", null, ComponentesDeEscena);
 
-        equipo = Objeto("Sincronizar Equipo", null).AddComponent<sincronizarEquipo>();
+        equipo = objetos.First(o => o.name == "Botones Barra Vida").AddComponent<sincronizarEquipo>();
         equipo.valorNumeroMaximoArmasBolsa = 12;
         equipo.barraDuracionArma = Objeto("Barra Duracion Arma", null, ComponentesDeEscena).GetComponent<Image>();
         equipo.imagenElementoSeleccionado = Objeto("Imagen Elemento Seleccionado", null, ComponentesDeEscena).GetComponent<Image>();
@@ -115,9 +121,38 @@ public class Isla
             slider.maxValue = barra == "Salud" ? 300 : 100;
             slider.value = barra == "Conocimiento" ? 0 : slider.maxValue;
         }
+        Prefab("Cama de Hojas", typeof(Cama), "Cama");
+        Prefab("Hoguera", typeof(Hoguera), "Hoguera");
+        Prefab("Horno", typeof(Horno), "Horno");
+        Prefab("Pozo", typeof(Pozo), "Pozo");
+        Prefab("Banco de Construccion", typeof(BancoConstruccion), "BancoConstruccion");
+        Prefab("Almacen Pequeño", typeof(Deposito), "Almacen");
+        Prefab("Bloque de Construccion Base de Madera", typeof(BloqueConstruccionBase), "Bloque de Construccion Base de Madera");
+        general.arrayObjetosInstanciasElementosConstruccion = prefabs.ToArray();
         Rellenar(jugabilidad);
         Rellenar(equipo);
         Rellenar(general);
+    }
+
+    /// <summary>A placeable element's prefab: a trigger, a renderer with its own material, its script.</summary>
+    public GameObject Prefab(string nombre, Type script, string tag)
+    {
+        GameObject p = Engine.Prefab(nombre, typeof(BoxCollider), typeof(MeshRenderer), typeof(Animator), typeof(Animation), typeof(AudioSource), script);
+        p.tag = tag;
+        p.GetComponent<BoxCollider>().isTrigger = true;
+        p.renderer.sharedMaterial = new Material { name = nombre };
+        Rellenar((MonoBehaviour)p.GetComponent(script));
+        prefabs.Add(p);
+        return p;
+    }
+
+    /// <summary>Places an element as building it does: a clone that renames itself with its id.</summary>
+    public T Colocar<T>(string nombre, Vector3 posicion) where T : Component
+    {
+        General.estaCreandoElemento = true;
+        GameObject go = (GameObject)UnityEngine.Object.Instantiate(prefabs.First(p => p.name == nombre), posicion, Quaternion.identity);
+        Engine.Frame();
+        return go.GetComponent<T>();
     }
 
     /// <summary>What the inspector holds for a script: each object, transform, component or asset
