@@ -76,7 +76,10 @@ public class Isla
             foreach (string nombre in new[] { "Objeto Equipo ", "Slot Equipo ", "Numero Objetos Coleccionable ", "Vida Arma " })
                 Objeto(nombre + i, null, ComponentesDeEscena);
         for (int i = 0; i < 12; i++)
+        {
             objetos.First(o => o.name == "Objeto Equipo " + i).GetComponent<Image>().sprite = new Sprite { name = "Vacio Bolsa" };
+            objetos.First(o => o.name == "Slot Equipo " + i).GetComponent<Image>().sprite = new Sprite { name = "Slot Equipo" };
+        }
         for (int i = 0; i < 24; i++)
             foreach (string nombre in new[] { "Objeto Baul ", "Slot Baul ", "Numero Objetos Coleccionable Baul ", "Vida Arma Baul " })
                 Objeto(nombre + i, null, ComponentesDeEscena);
@@ -129,6 +132,8 @@ public class Isla
         Prefab("Almacen Pequeño", typeof(Deposito), "Almacen");
         Prefab("Bloque de Construccion Base de Madera", typeof(BloqueConstruccionBase), "Bloque de Construccion Base de Madera");
         general.arrayObjetosInstanciasElementosConstruccion = prefabs.ToArray();
+        equipo.texturaArmaPrincipal = new Sprite { name = "Arma Principal" };
+        equipo.vacio = equipo.texturaVacia = new Sprite { name = "Vacio Bolsa" };
         Rellenar(jugabilidad);
         Rellenar(equipo);
         Rellenar(general);
@@ -144,6 +149,15 @@ public class Isla
         Rellenar((MonoBehaviour)p.GetComponent(script));
         prefabs.Add(p);
         return p;
+    }
+
+    /// <summary>Puts count units of an item in a bag slot, as the bar shows it.</summary>
+    public static void PonerEnBolsa(int slot, string nombre, int cantidad, int vida = 0)
+    {
+        sincronizarEquipo.objetosEquipo[slot].sprite = General.DameTexturaObjetoSegunNombre(nombre);
+        sincronizarEquipo.contadoresObjetosColectables[slot] = cantidad;
+        sincronizarEquipo.numeroObjetosColectables[slot].text = "" + cantidad;
+        sincronizarEquipo.vidaElementosEquipo[slot] = vida;
     }
 
     /// <summary>Places an element as building it does: a clone that renames itself with its id.</summary>
