@@ -207,6 +207,7 @@ namespace UnityEngine
         // ---- Instantiate and Destroy ----
         internal static Object Clone(Object original, Vector3? posicion, Quaternion? rotacion, Transform padre)
         {
+            if (ReferenceEquals(original, null)) throw new ArgumentException("The Object you want to instantiate is null.");
             if (original is GameObject go)
             {
                 Dictionary<Object, Object> mapa = new Dictionary<Object, Object>();

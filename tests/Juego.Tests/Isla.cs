@@ -44,7 +44,7 @@ public class Isla
     };
 
     static readonly Type[] ComponentesDeEscena =
-        { typeof(Image), typeof(Text), typeof(Button), typeof(Slider), typeof(Animation), typeof(Animator), typeof(AudioSource) };
+        { typeof(Image), typeof(Text), typeof(Button), typeof(Slider), typeof(Animation), typeof(Animator), typeof(AudioSource), typeof(MeshRenderer) };
 
     public readonly List<GameObject> objetos = new List<GameObject>();
     public GameObject personaje, camara;
@@ -132,6 +132,7 @@ public class Isla
         Prefab("Almacen Pequeño", typeof(Deposito), "Almacen");
         Prefab("Bloque de Construccion Base de Madera", typeof(BloqueConstruccionBase), "Bloque de Construccion Base de Madera");
         general.arrayObjetosInstanciasElementosConstruccion = prefabs.ToArray();
+        equipo.armas = Nombres.Where(n => General.DimeQueTipoElementoEres(n) != null).Select(n => Engine.Prefab(n, typeof(MeshRenderer))).ToArray();
         equipo.texturaArmaPrincipal = new Sprite { name = "Arma Principal" };
         equipo.vacio = equipo.texturaVacia = new Sprite { name = "Vacio Bolsa" };
         Rellenar(jugabilidad);
