@@ -11,7 +11,7 @@ public class collEscaleras : MonoBehaviour
 	public void OnTriggerEnter(Collider objeto)
 	{
 		if (objeto.gameObject.tag == "Player"){
-			estaEnEscaleras = true;
+			estaEnEscaleras = Jugabilidad.estaEnEscaleras = true;
 			// Requires Jugabilidad.animPersonaje to be assigned before the player touches a stair
 			// trigger.
 			Jugabilidad.animPersonaje.SetBool("estaEnEscaleras", estaEnEscaleras);
@@ -20,7 +20,7 @@ public class collEscaleras : MonoBehaviour
 	
 	public void OnTriggerExit(Collider objeto){
 		if (objeto.gameObject.tag == "Player"){
-			estaEnEscaleras = false;
+			estaEnEscaleras = Jugabilidad.estaEnEscaleras = false;
 			Jugabilidad.animPersonaje.SetBool("estaEnEscaleras", estaEnEscaleras);
 		}
 	}

@@ -31,7 +31,7 @@ public class collPiesPer : MonoBehaviour
 		}else if (collObjeto.gameObject.tag == "Suelo Piedra"){
 			sonidoPasos.audio.clip = sonidosPasosPiedra[Random.Range(0, sonidosPasosPiedra.Length)];
 			sonidoPasos.audio.Play();
-		}else if (collObjeto.gameObject.tag == "Suelo Madera"){
+		}else if (collObjeto.gameObject.tag == "Suelo de Madera"){
 			sonidoPasos.audio.clip = sonidosPasosMadera[Random.Range(0, sonidosPasosMadera.Length)];
 			sonidoPasos.audio.Play();
 		}

@@ -139,7 +139,14 @@ namespace UnityEngine
         public int GetInteger(string name) { return Leer<int>(name); }
         public void SetBool(string name, bool value) { parametros[name] = value; }
         public void SetFloat(string name, float value) { parametros[name] = value; }
-        public void SetFloat(string name, float value, float dampTime, float deltaTime) { parametros[name] = value; }
+        readonly Dictionary<string, float> velocidades = new Dictionary<string, float>();
+        /// <summary>Damped: the parameter moves toward the value over about dampTime, as a critically damped spring.</summary>
+        public void SetFloat(string name, float value, float dampTime, float deltaTime)
+        {
+            float v = velocidades.TryGetValue(name, out float x) ? x : 0f;
+            parametros[name] = dampTime <= 0f ? value : Mathf.SmoothDamp(GetFloat(name), value, ref v, dampTime, Mathf.Infinity, deltaTime);
+            velocidades[name] = v;
+        }
         public void SetInteger(string name, int value) { parametros[name] = value; }
         public void SetTrigger(string name) { parametros[name] = true; }
         public void ResetTrigger(string name) { parametros[name] = false; }

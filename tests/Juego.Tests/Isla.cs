@@ -51,6 +51,7 @@ public class Isla
     public Jugabilidad jugabilidad;
     public General general;
     public sincronizarEquipo equipo;
+    public Simple_Joystick1 joystick;
     public readonly List<GameObject> prefabs = new List<GameObject>();
 
     public static T[] Arte<T>() where T : UnityEngine.Object, new() { return Nombres.Select(n => new T { name = n }).ToArray(); }
@@ -84,11 +85,18 @@ public class Isla
             foreach (string nombre in new[] { "Objeto Baul ", "Slot Baul ", "Numero Objetos Coleccionable Baul ", "Vida Arma Baul " })
                 Objeto(nombre + i, null, ComponentesDeEscena);
 
+        GameObject baseJoystick = objetos.First(o => o.name == "Joystick Base");
+        ((RectTransform)baseJoystick.transform).sizeDelta = new Vector2(100, 100);
+        joystick = baseJoystick.AddComponent<Simple_Joystick1>();
+        joystick.base_joystick = baseJoystick.GetComponent<Image>();
+        joystick.joystick = objetos.First(o => o.name == "Palanca Joystick").GetComponent<Image>();
+
         camara = Objeto("Main Camera", null, typeof(Camera), typeof(AudioListener));
         camara.tag = "MainCamera";
 
         personaje = Objeto("Dikemba", null, typeof(Rigidbody), typeof(Animator), typeof(CapsuleCollider), typeof(Animation), typeof(AudioSource));
         personaje.tag = "Player";
+        personaje.GetComponent<Animator>().Play("Andar");   // the controller's default state
         Transform p = personaje.transform;
         foreach (string nombre in new[] { "TransformPersonaje", "TransformPersonajeFijo", "Punto Mira", "Punto Flecha Arco", "Punto Disparo Rayo" })
             Objeto(nombre, p);
