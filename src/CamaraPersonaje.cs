@@ -1231,9 +1231,10 @@ public class CamaraPersonaje : MonoBehaviour {
 						print("esto no puede ser");
 					if (primeraVezEntraCambiarMaterialADestruir == true) {
 							print("ha entraddo encambiar material destuir");
-						// The target and its tag are remembered so the restore branch can find the
-						// right component later, after the ray has moved on.
+						// The target, its own material and its tag are remembered so the restore branch can find
+						// the right component and material later, after the ray has moved on.
 						elementoADestruir = HitDestruccion.collider.gameObject;
+						materialNormal = elementoADestruir.renderer.material;
 						elementoADestruir.renderer.material = materalElementoADestruir;
 						tagElementoADestruir = HitDestruccion.collider.tag;
 						primeraVezEntraCambiarMaterialANormal = true;
