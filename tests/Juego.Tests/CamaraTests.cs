@@ -136,6 +136,85 @@ public class CamaraTests : Prueba
 
 public class OtrasCamarasTests : Prueba
 {
+    GameObject jugador;
+
+    /// <summary>The player and the objects the older cameras look up; the camera itself behind the player.</summary>
+    T Camara<T>() where T : MonoBehaviour
+    {
+        jugador = new GameObject("Dikemba", typeof(Animator)) { tag = "Player" };
+        Jugabilidad.animPersonaje = jugador.GetComponent<Animator>();
+        foreach (string nombre in new[] { "CamPos", "Spine1", "Punto Mira", "Posicion Punto Rayo", "ReferenciaAndar" })
+            new GameObject(nombre).transform.SetParent(jugador.transform, false);
+        new GameObject("Rotar Camara", typeof(UnityEngine.UI.Image));
+        GameObject camara = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" };
+        camara.transform.position = new Vector3(0, 2, -5);
+        return camara.AddComponent<T>();
+    }
+
+    void SigueAlJugador(Component camara, float distanciaMaxima)
+    {
+        Engine.Frames(200);
+        jugador.transform.position = new Vector3(20, 0, 30);
+        Engine.Frames(300);
+        Assert.Empty(Engine.Errors);
+        Vector3 haciaJugador = jugador.transform.position + new Vector3(0, 1.5f, 0) - camara.transform.position;
+        Assert.InRange(haciaJugador.magnitude, 0.3f, distanciaMaxima);
+        Assert.True(Vector3.Angle(camara.transform.forward, haciaJugador) < 30f, "mira al jugador");
+    }
+
+    [Fact]
+    public void CamaraNuevaSigueAlJugadorDetrasDeCamPos()
+    {
+        CamaraNueva camara = Camara<CamaraNueva>();
+        SigueAlJugador(camara, 4f);
+        Transform camPos = GameObject.Find("CamPos").transform;
+        Assert.True(Vector3.Distance(camPos.position + camPos.right * camara.desplazamientoCamaraNormal, camara.transform.position) < 0.01f);
+    }
+
+    [Fact]
+    public void CamaraAntiguaSigueAlJugador()
+    {
+        SigueAlJugador(Camara<CamaraAntigua>(), 4f);
+    }
+
+    [Fact]
+    public void CamaraAntiguaCopichuelaMiraAlDobleDeLaPosicionDelJugadorComoCalculaSuCodigo()
+    {
+        CamaraAntiguaCopichuela camara = Camara<CamaraAntiguaCopichuela>();
+        Engine.Frames(200);
+        jugador.transform.position = new Vector3(20, 0, 30);
+        Engine.Frames(300);
+        Vector3 enfoque = jugador.transform.position * 2 + new Vector3(0, camara.alturaCamara, 0);
+        Assert.Equal(camara.distanciaCamPos, Vector3.Distance(camara.transform.position, enfoque), 2);
+        Assert.True(Vector3.Angle(camara.transform.forward, enfoque - camara.transform.position) < 1f);
+    }
+
+    [Fact]
+    public void SuperCamaraNuevaSigueAlJugadorASuDistancia()
+    {
+        SuperCamaraNueva camara = Camara<SuperCamaraNueva>();
+        camara.distance = 6f;
+        SigueAlJugador(camara, 8f);
+    }
+
+    [Fact]
+    public void ElBotonDeCamaraInvisibleSeArmaSoloConUnToqueQueEmpiezaEnEl()
+    {
+        botonCamaraInvisible boton = new GameObject("Boton Invisible").AddComponent<botonCamaraInvisible>();
+        boton.botonRotarCamara = boton.gameObject.AddComponent<GUITexture>();
+        boton.botonRotarCamara.pixelInset = new Rect(0, 0, 100, 100);
+        Engine.Frame();
+        Input.SetTouches(new Touch { phase = TouchPhase.Moved, position = new Vector2(50, 50) });
+        Engine.Frame();
+        Assert.False(boton.tocaBotonRotarCamara);
+        Input.SetTouches(new Touch { phase = TouchPhase.Began, position = new Vector2(50, 50) });
+        Engine.Frame();
+        Assert.True(boton.tocaBotonRotarCamara);
+        Input.SetTouches(new Touch { phase = TouchPhase.Ended, position = new Vector2(500, 50) });
+        Engine.Frame();
+        Assert.False(boton.tocaBotonRotarCamara);
+    }
+
     [Fact]
     public void LaFlechaGiraSegunSuVelocidadPorElTiempoDelFotograma()
     {
