@@ -101,6 +101,24 @@ public class RecogerElementos : MonoBehaviour {
     }
 
 	
+    /// <summary>
+    /// The player's element collider touching the dropped material picks it up through General's
+    /// intake, as the bucket does with water (stacks up to 99); with no room it stays on the ground.
+    /// Once taken it leaves the world but keeps running, so the next save writes HaCogidoMaterial.
+    /// </summary>
+    public void OnTriggerEnter(Collider colisionador)
+    {
+        if (colisionador.gameObject.name != "Collider Elemento" || haRecogidoElemento == 1) return;
+        if (!sincronizarEquipo.BolsaLlena() && General.DimeSiSePuedeCogerONo(nombreElemento, numeroElementosObtenidos))
+            General.CogerElementoCrafteado(nombreElemento);
+        else if (sincronizarEquipo.BolsaLlena() && !General.DimeSiEstaCompletamenteLlenoEquipo(nombreElemento))
+            General.RecogerElementosConEquipoLLeno(nombreElemento, numeroElementosObtenidos);
+        else return;
+        haRecogidoElemento = 1;
+        collider.enabled = false;
+        foreach (Transform parte in transform) parte.gameObject.SetActive(false);
+    }
+
 	public void Update () {
 
         

@@ -46,6 +46,15 @@ namespace UnityEngine
             return go;
         }
 
+        /// <summary>A scene load: the objects become active all together, then every script wakes, so an
+        /// Awake finds any object of the scene by name.</summary>
+        public static void ActivateAll(IEnumerable<GameObject> objects)
+        {
+            GameObject[] lista = objects.ToArray();
+            foreach (GameObject go in lista) go.activoPropio = true;
+            foreach (GameObject go in lista) if (go.activeInHierarchy) Activated(go);
+        }
+
         /// <summary>Unity's script execution order (a project setting): lower runs first, default 0.</summary>
         public static void SetExecutionOrder(Type script, int order) { ordenEjecucion[script] = order; }
 

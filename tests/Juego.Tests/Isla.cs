@@ -52,6 +52,8 @@ public class Isla
     public General general;
     public sincronizarEquipo equipo;
     public Simple_Joystick1 joystick;
+    public Entorno entorno;
+    public Lluvia lluvia;
     public readonly List<GameObject> prefabs = new List<GameObject>();
 
     public static T[] Arte<T>() where T : UnityEngine.Object, new() { return Nombres.Select(n => new T { name = n }).ToArray(); }
@@ -73,12 +75,17 @@ public class Isla
         // save request after the elements have saved themselves in that frame.
         Engine.SetExecutionOrder(typeof(General), 100);
         foreach (string nombre in ObjetosDeEscena) Objeto(nombre, null, ComponentesDeEscena);
+        Transform bolsa = objetos.First(o => o.name == "Equipo").transform;
         for (int i = 0; i < 12; i++)
             foreach (string nombre in new[] { "Objeto Equipo ", "Slot Equipo ", "Numero Objetos Coleccionable ", "Vida Arma " })
-                Objeto(nombre + i, null, ComponentesDeEscena);
+                Objeto(nombre + i, bolsa, ComponentesDeEscena);
         for (int i = 0; i < 12; i++)
         {
-            objetos.First(o => o.name == "Objeto Equipo " + i).GetComponent<Image>().sprite = new Sprite { name = "Vacio Bolsa" };
+            GameObject objetoEquipo = objetos.First(o => o.name == "Objeto Equipo " + i);
+            objetoEquipo.GetComponent<Image>().sprite = new Sprite { name = "Vacio Bolsa" };
+            objetoEquipo.tag = "Equipo";
+            objetoEquipo.AddComponent<CanvasGroup>();
+            objetoEquipo.AddComponent<DragAndDroper>();
             objetos.First(o => o.name == "Slot Equipo " + i).GetComponent<Image>().sprite = new Sprite { name = "Slot Equipo" };
         }
         for (int i = 0; i < 24; i++)
@@ -90,6 +97,15 @@ public class Isla
         joystick = baseJoystick.AddComponent<Simple_Joystick1>();
         joystick.base_joystick = baseJoystick.GetComponent<Image>();
         joystick.joystick = objetos.First(o => o.name == "Palanca Joystick").GetComponent<Image>();
+
+        GameObject eliminar = objetos.First(o => o.name == "Boton Eliminar Elemento");
+        eliminar.tag = "Eliminar";
+        eliminar.GetComponent<Image>().sprite = new Sprite { name = "Boton Eliminar Elemento" };
+        eliminar.AddComponent<CanvasGroup>();
+        eliminar.AddComponent<DragAndDroper>();
+        MenuEliminarElemento menuEliminar = Objeto("Menu Eliminar Elemento", null).AddComponent<MenuEliminarElemento>();
+        menuEliminar.menuEliminarElementoArratrado = Objeto("Panel Eliminar Elemento", null, ComponentesDeEscena);
+        menuEliminar.textoEliminarElementoArratrado = menuEliminar.menuEliminarElementoArratrado.GetComponent<Text>();
 
         camara = Objeto("Main Camera", null, typeof(Camera), typeof(AudioListener));
         camara.tag = "MainCamera";
@@ -117,9 +133,20 @@ public class Isla
         general.arraySonidosEfecto = general.arraySonidosGolpeElemento = general.arraySonidosBotones = general.arraySonidosFuriaGolpe =
             general.arraySonidosEsfuerzoGolpe = general.arraySonidosSalto = general.arraySonidosAnimales = general.arraySonidosZombies = Arte<AudioClip>();
         general.arrayMaterialAnimales = Arte<Material>();
+        general.arraySistemasParticulasElementosRompibles = Nombres.Where(n => n.StartsWith("Particula ")).Select(n => Engine.Prefab(n)).ToArray();
         general.arrayMeshArboles = general.arrayMeshElementosConstruccionObjeto = general.arrayMeshElementosConstruccion = Arte<Mesh>();
         general.autoGuardado = Objeto("Auto Guardado", null, ComponentesDeEscena);
         general.cortina = Objeto("Cortina", null, ComponentesDeEscena);
+
+        entorno = Objeto("Entorno", null, typeof(Animator)).AddComponent<Entorno>();
+        entorno.segundosTotalAnimacion = 240f;
+        entorno.cieloLluvia = Objeto("Cielo Lluvia", null, typeof(Animator));
+        lluvia = Objeto("Lluvia", null).AddComponent<Lluvia>();
+        lluvia.lluvia = Objeto("Lluvia Isla", null, ComponentesDeEscena);
+        lluvia.valorMinimoHorasEsperaRamdon = lluvia.valorMaximoHorasEsperaRamdon = 12f;
+        lluvia.valorMinimoHorasCuantoLlueveRamdon = lluvia.valorMaximoHorasCuantoLlueveRamdon = 2f;
+        foreach (string zona in new[] { "Lluvia 1 Cueva 1", "Lluvia 1 Cueva 2", "Lluvia 2 Cueva 2", "Lluvia 1 Cueva 3", "Lluvia 2 Cueva 3", "Lluvia 1 Cueva 4" })
+            Objeto(zona, null, ComponentesDeEscena);
 
         equipo = objetos.First(o => o.name == "Botones Barra Vida").AddComponent<sincronizarEquipo>();
         equipo.valorNumeroMaximoArmasBolsa = 12;
@@ -140,9 +167,19 @@ public class Isla
         Prefab("Almacen Pequeño", typeof(Deposito), "Almacen");
         Prefab("Bloque de Construccion Base de Madera", typeof(BloqueConstruccionBase), "Bloque de Construccion Base de Madera");
         general.arrayObjetosInstanciasElementosConstruccion = prefabs.ToArray();
-        equipo.armas = Nombres.Where(n => General.DimeQueTipoElementoEres(n) != null).Select(n => Engine.Prefab(n, typeof(MeshRenderer))).ToArray();
+        equipo.armas = Nombres.Where(n => General.DimeQueTipoElementoEres(n) != null).Select(n =>
+        {
+            GameObject modelo = Engine.Prefab(n, typeof(MeshRenderer));
+            new GameObject("Punto " + n).transform.SetParent(modelo.transform, false);   // where hits spark
+            return modelo;
+        }).ToArray();
         equipo.texturaArmaPrincipal = new Sprite { name = "Arma Principal" };
         equipo.vacio = equipo.texturaVacia = new Sprite { name = "Vacio Bolsa" };
+        foreach (GameObject objetoEquipo in objetos.Where(o => o.GetComponent<DragAndDroper>() != null))
+        {
+            objetoEquipo.GetComponent<DragAndDroper>().textutaSlotSeleccionado = new Sprite { name = "Slot Seleccionado" };
+            objetoEquipo.GetComponent<DragAndDroper>().textutaSlotSinSeleccionado = new Sprite { name = "Slot Equipo" };
+        }
         Rellenar(jugabilidad);
         Rellenar(equipo);
         Rellenar(general);
@@ -199,12 +236,10 @@ public class Isla
         }
     }
 
-    /// <summary>Wakes the scene as a load does: every object active first, then the scripts' objects.</summary>
+    /// <summary>Wakes the scene as a load does: every object active, then every script's Awake.</summary>
     public Isla Despertar()
     {
-        GameObject[] conScripts = objetos.Where(o => o.GetComponent<MonoBehaviour>() != null).ToArray();
-        foreach (GameObject o in objetos.Except(conScripts)) o.SetActive(true);
-        foreach (GameObject o in conScripts) o.SetActive(true);
+        Engine.ActivateAll(objetos);
         return this;
     }
 }

@@ -1,0 +1,206 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>The equipment bar, slots, wear, drag and drop, discarding, water and picking up materials.</summary>
+public class InventarioTests : Prueba
+{
+    readonly Isla isla;
+
+    public InventarioTests() { isla = new Isla(); }
+
+    static string[] Bolsa() { return sincronizarEquipo.objetosEquipo.Select(o => o.sprite.name).ToArray(); }
+    DragAndDroper Hueco(int i) { return isla.objetos.First(o => o.name == "Objeto Equipo " + i).GetComponent<DragAndDroper>(); }
+    static GameObject EnMano() { return Jugabilidad.manoDerecha.transform.Cast<Transform>().Select(t => t.gameObject).FirstOrDefault(); }
+
+    [Fact]
+    public void UnaPartidaNuevaLlevaElArmaPrincipalYUnaGuardadaRecuperaLaBolsa()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        Assert.Equal(new[] { "Arma Principal" }.Concat(Enumerable.Repeat("Vacio Bolsa", 11)), Bolsa());
+        Assert.Equal("Slot Seleccionado", sincronizarEquipo.slotEquipo[0].sprite.name);
+        Assert.Equal("Arma Principal(Clone)", EnMano().name);
+
+        Isla.PonerEnBolsa(2, "Madera", 40);
+        Isla.PonerEnBolsa(3, "Hacha de Piedra", 0, 50);
+        menuPausa.guardarPartida = true;
+        Engine.Frame();
+
+        Engine.Reset();
+        new Isla().Despertar();
+        Engine.Frames(3);
+        Assert.Equal(new[] { "Arma Principal", "Vacio Bolsa", "Madera", "Hacha de Piedra" }, Bolsa().Take(4));
+        Assert.Equal(40, sincronizarEquipo.contadoresObjetosColectables[2]);
+        Assert.Equal("40", sincronizarEquipo.numeroObjetosColectables[2].text);
+        Assert.Equal(50, sincronizarEquipo.vidaElementosEquipo[3]);
+    }
+
+    [Fact]
+    public void ElegirElHuecoDelHachaLaEnmarcaMuestraSuDuracionYLaPoneEnLaMano()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        Isla.PonerEnBolsa(3, "Hacha de Piedra", 0, 30);
+        isla.equipo.PulsaEnArma3();
+        Engine.Frame();
+        Assert.Equal(3, sincronizarEquipo.armaSeleccionado);
+        Assert.Equal("Slot Seleccionado", sincronizarEquipo.slotEquipo[3].sprite.name);
+        Assert.Equal("Slot Equipo", sincronizarEquipo.slotEquipo[0].sprite.name);
+        Assert.Equal(0.66f, sincronizarEquipo.barraDuracionArmaEstatica.fillAmount, 3);
+        Assert.Equal("Hacha de Piedra(Clone)", EnMano().name);
+        Assert.True(Jugabilidad.botonC.interactable);
+
+        isla.equipo.PulsaEnArma5();
+        Engine.Frame();
+        Assert.False(Jugabilidad.botonC.interactable);
+    }
+
+    [Fact]
+    public void ArrastrarMaderaSobreMaderaLlenaHasta99YElRestoQuedaOLaVacia()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        Isla.PonerEnBolsa(1, "Madera", 50);
+        Isla.PonerEnBolsa(2, "Madera", 70);
+        Arrastrar(1, Hueco(2));
+        Assert.Equal(new[] { 21, 99 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));
+        Assert.Equal("99", sincronizarEquipo.numeroObjetosColectables[2].text);
+
+        Isla.PonerEnBolsa(1, "Madera", 30);
+        Isla.PonerEnBolsa(2, "Madera", 40);
+        Arrastrar(1, Hueco(2));
+        Assert.Equal(new[] { 0, 70 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));
+
+        Isla.PonerEnBolsa(1, "Madera", 30);
+        MenuEliminarElemento.estaEnMenuEliminarElemento = true;
+        Arrastrar(1, Hueco(2));
+        Assert.Equal(new[] { 30, 70 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));
+    }
+
+    void Arrastrar(int desde, DragAndDroper hacia)
+    {
+        Input.SetMouseButton(0, true);
+        Hueco(desde).HaTocadoEnObjetoDrag();
+        Hueco(desde).OnBeginDrag();
+        Hueco(desde).OnDrag();
+        hacia.OnDrop();
+        Hueco(desde).OnEndDrag();
+        Input.SetMouseButton(0, false);
+        Engine.Frame();
+    }
+
+    [Fact]
+    public void TirarUnElementoAlBotonYConfirmarVaciaElHuecoCancelarLoDevuelveYElArmaPrincipalNo()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        DragAndDroper eliminar = GameObject.Find("Boton Eliminar Elemento").GetComponent<DragAndDroper>();
+        MenuEliminarElemento menu = GameObject.Find("Menu Eliminar Elemento").GetComponent<MenuEliminarElemento>();
+        Isla.PonerEnBolsa(4, "Piedra", 12);
+        Arrastrar(4, eliminar);
+        Assert.True(MenuEliminarElemento.menuEliminarElemento.activeSelf);
+        menu.PulsaEnBotonCancelar();
+        Assert.Equal("Piedra", sincronizarEquipo.objetosEquipo[4].sprite.name);
+        Assert.Equal(12, sincronizarEquipo.contadoresObjetosColectables[4]);
+
+        Arrastrar(4, eliminar);
+        menu.PulsaEnBotonConfirmar();
+        Engine.Frame();
+        Assert.Equal("Vacio Bolsa", sincronizarEquipo.objetosEquipo[4].sprite.name);
+        Assert.Equal(0, sincronizarEquipo.contadoresObjetosColectables[4]);
+
+        Arrastrar(0, eliminar);
+        Assert.Equal("Arma Principal", sincronizarEquipo.objetosEquipo[0].sprite.name);
+        Assert.False(MenuEliminarElemento.menuEliminarElemento.activeSelf);
+        Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteObjetosIdiomas("No se puede Eliminar", 0), Jugabilidad.textoCuadroInformativo.text);
+    }
+
+    [Fact]
+    public void UnGolpeDeCuboEnElAguaMeteUnAguaYGastaElCuboUnaVezPorGolpe()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        Isla.PonerEnBolsa(1, "Cubo de Madera", 0, 20);
+        isla.equipo.PulsaEnArma1();
+        ColliderAgua agua = new GameObject("Agua", typeof(BoxCollider)).AddComponent<ColliderAgua>();
+        agua.nombreElemento = "Agua";
+        agua.numeroElementosObtenidos = 1;
+        GameObject colliderElemento = isla.personaje.transform.Find("Collider Elemento").gameObject;
+        GameObject cubo = new GameObject("Cubo de Madera(Clone)", typeof(BoxCollider)) { tag = "Arma" };
+        agua.SendMessage("OnTriggerStay", colliderElemento.collider);
+        Jugabilidad.animPersonaje.SetFloat("Golpeando", 1);
+        Jugabilidad.contGolpe = 0;
+        agua.SendMessage("OnTriggerStay", cubo.collider);
+        agua.SendMessage("OnTriggerStay", cubo.collider);
+
+        int hueco = System.Array.FindIndex(Bolsa(), n => n == "Agua");
+        Assert.Equal(1, sincronizarEquipo.contadoresObjetosColectables[hueco]);
+        Assert.Equal(20 - sincronizarEquipo.DameValorAQuitarArma("Cubo de Madera"), sincronizarEquipo.vidaElementosEquipo[1]);
+    }
+
+    [Fact]
+    public void AlGastarseDelTodoLaHerramientaSaleDelHuecoYDeLaMano()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        int gasto = sincronizarEquipo.DameValorAQuitarArma("Cubo de Metal");
+        Isla.PonerEnBolsa(1, "Cubo de Metal", 0, gasto);
+        isla.equipo.PulsaEnArma1();
+        Engine.Frame();
+        Assert.Equal("Cubo de Metal(Clone)", EnMano().name);
+        ColliderAgua agua = new GameObject("Agua", typeof(BoxCollider)).AddComponent<ColliderAgua>();
+        agua.nombreElemento = "Agua";
+        agua.numeroElementosObtenidos = 1;
+        agua.SendMessage("OnTriggerStay", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
+        Jugabilidad.animPersonaje.SetFloat("Golpeando", 1);
+        Jugabilidad.contGolpe = 0;
+        agua.SendMessage("OnTriggerStay", new GameObject("Cubo de Metal(Clone)", typeof(BoxCollider)).collider);
+        Assert.Equal(0, sincronizarEquipo.vidaElementosEquipo[1]);
+        Engine.Frame();
+        Assert.Equal("Vacio Bolsa", sincronizarEquipo.objetosEquipo[1].sprite.name);
+        Assert.Null(EnMano());
+        Assert.False(Jugabilidad.botonC.interactable);
+    }
+
+    [Fact]
+    public void ElMaterialTiradoSeRecogeAlTocarloYConLaBolsaLlenaSeQuedaEnElSuelo()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        RecogerElementos Material(int cantidad)
+        {
+            GameObject material = Objeto("Madera", null, typeof(BoxCollider), typeof(RecogerElementos));
+            GameObject hijo = new GameObject("Malla", typeof(MeshFilter));
+            hijo.GetComponent<MeshFilter>().mesh = new Mesh { name = "Madera" };
+            hijo.transform.SetParent(material.transform, false);
+            RecogerElementos recoger = material.GetComponent<RecogerElementos>();
+            recoger.hijo = hijo;
+            recoger.nombreElemento = "Madera";
+            recoger.numeroElementosObtenidos = cantidad;
+            material.SetActive(true);
+            return recoger;
+        }
+        Collider colliderElemento = isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>();
+        Isla.PonerEnBolsa(1, "Madera", 90);
+        RecogerElementos primero = Material(15);
+        primero.SendMessage("OnTriggerEnter", colliderElemento);
+        Assert.Equal(new[] { 99, 6 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));
+        Assert.Equal(1, primero.haRecogidoElemento);
+        Assert.False(primero.hijo.activeSelf);
+        primero.SendMessage("OnTriggerEnter", colliderElemento);
+        Assert.Equal(6, sincronizarEquipo.contadoresObjetosColectables[2]);
+
+        for (int i = 1; i < 12; i++) Isla.PonerEnBolsa(i, "Piedra", 99);
+        RecogerElementos segundo = Material(5);
+        segundo.SendMessage("OnTriggerEnter", colliderElemento);
+        Assert.Equal(0, segundo.haRecogidoElemento);
+        Assert.True(segundo.hijo.activeSelf);
+
+        menuPausa.guardarPartida = true;
+        Engine.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("HaCogidoMaterial" + primero.name));
+        Assert.Equal(0, PlayerPrefs.GetInt("HaCogidoMaterial" + segundo.name));
+    }
+}
