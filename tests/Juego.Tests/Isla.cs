@@ -133,6 +133,8 @@ public class Isla
         general.arraySonidosEfecto = general.arraySonidosGolpeElemento = general.arraySonidosBotones = general.arraySonidosFuriaGolpe =
             general.arraySonidosEsfuerzoGolpe = general.arraySonidosSalto = general.arraySonidosAnimales = general.arraySonidosZombies = Arte<AudioClip>();
         general.arrayMaterialAnimales = Arte<Material>();
+        general.arrayPrefabMateriales = Nombres.Where(n => General.DimeQueTipoElementoEres(n) == "Recolectable" || General.DimeQueTipoElementoEres(n) == "Consumible")
+            .Select(n => PrefabMaterial(n)).ToArray();
         general.arraySistemasParticulasElementosRompibles = Nombres.Where(n => n.StartsWith("Particula ")).Select(n => Engine.Prefab(n)).ToArray();
         general.arrayMeshArboles = general.arrayMeshElementosConstruccionObjeto = general.arrayMeshElementosConstruccion = Arte<Mesh>();
         general.autoGuardado = Objeto("Auto Guardado", null, ComponentesDeEscena);
@@ -183,6 +185,18 @@ public class Isla
         Rellenar(jugabilidad);
         Rellenar(equipo);
         Rellenar(general);
+    }
+
+    /// <summary>A dropped material's prefab: a body, a collider, the mesh child and RecogerElementos.</summary>
+    public static GameObject PrefabMaterial(string nombre)
+    {
+        GameObject p = Engine.Prefab(nombre, typeof(Rigidbody), typeof(BoxCollider), typeof(RecogerElementos));
+        GameObject hijo = new GameObject("Malla " + nombre, typeof(MeshFilter), typeof(MeshRenderer));
+        hijo.GetComponent<MeshFilter>().mesh = new Mesh { name = nombre };
+        hijo.transform.SetParent(p.transform, false);
+        p.GetComponent<RecogerElementos>().hijo = hijo;
+        p.GetComponent<RecogerElementos>().nombreElemento = nombre;
+        return p;
     }
 
     /// <summary>A placeable element's prefab: a trigger, a renderer with its own material, its script.</summary>
