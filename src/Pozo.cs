@@ -663,7 +663,7 @@ public class Pozo : MonoBehaviour
 		PlayerPrefs.SetInt("tamano" + indentificador, tamanoIdentificador);
 		
 		
-		PlayerPrefs.SetInt("HaGuardadoHorno" + indentificador, 1);
+		PlayerPrefs.SetInt("HaGuardadoPozo" + indentificador, 1);
 		PlayerPrefs.SetInt("aguaRecolectada" + indentificador, aguaRecolectada);
 		
 		

@@ -89,7 +89,7 @@ public class Isla
             objetos.First(o => o.name == "Slot Equipo " + i).GetComponent<Image>().sprite = new Sprite { name = "Slot Equipo" };
         }
         for (int i = 0; i < 24; i++)
-            foreach (string nombre in new[] { "Objeto Baul ", "Slot Baul ", "Numero Objetos Coleccionable Baul ", "Vida Arma Baul " })
+            foreach (string nombre in new[] { "Objeto Baul ", "Slot Baul ", "Numero Baul Coleccionable ", "Vida Arma Baul " })
                 Objeto(nombre + i, null, ComponentesDeEscena);
 
         GameObject baseJoystick = objetos.First(o => o.name == "Joystick Base");
@@ -98,6 +98,7 @@ public class Isla
         joystick.base_joystick = baseJoystick.GetComponent<Image>();
         joystick.joystick = objetos.First(o => o.name == "Palanca Joystick").GetComponent<Image>();
 
+        objetos.First(o => o.name == "Cortina Menus").AddComponent<EventosCortinasMenus>();
         GameObject eliminar = objetos.First(o => o.name == "Boton Eliminar Elemento");
         eliminar.tag = "Eliminar";
         eliminar.GetComponent<Image>().sprite = new Sprite { name = "Boton Eliminar Elemento" };
@@ -171,7 +172,8 @@ public class Isla
         general.arrayObjetosInstanciasElementosConstruccion = prefabs.ToArray();
         equipo.armas = Nombres.Where(n => General.DimeQueTipoElementoEres(n) != null).Select(n =>
         {
-            GameObject modelo = Engine.Prefab(n, typeof(MeshRenderer));
+            GameObject modelo = Engine.Prefab(n, typeof(MeshRenderer), typeof(BoxCollider));
+            modelo.tag = "Arma";
             new GameObject("Punto " + n).transform.SetParent(modelo.transform, false);   // where hits spark
             return modelo;
         }).ToArray();

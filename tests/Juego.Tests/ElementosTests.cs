@@ -1,0 +1,138 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The placed world elements: chest, well, bed and campfire.</summary>
+public class ElementosTests : Prueba
+{
+    readonly Isla isla;
+    readonly PulsarEnBotonAccion accion;
+    Collider ColliderElemento { get { return isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>(); } }
+
+    public ElementosTests()
+    {
+        isla = new Isla();
+        accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+    }
+
+    T Prefab<T>(string nombre) where T : Component { return isla.prefabs.First(p => p.name == nombre).GetComponent<T>(); }
+
+    [Fact]
+    public void ElBaulAbreSuPanelYGuardaLoQueSeDejaEnElAlCerrar()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        Deposito almacen = isla.Colocar<Deposito>("Almacen Pequeño", new Vector3(2, 0, 0));
+        Assert.Equal(Enumerable.Repeat("Vacio Bolsa", 12), almacen.arrayNombreTexturas);
+        Assert.Equal(0, almacen.DameTamanoBaul("Caja"));
+
+        almacen.SendMessage("OnTriggerStay", ColliderElemento);
+        Assert.True(almacen.estaDentroBaul);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(40);
+        Assert.Empty(Engine.Errors);
+        Assert.True(Jugabilidad.panelBaules.activeSelf);
+        Assert.True(Jugabilidad.gruposElementosBaules[1].activeSelf);
+        Assert.False(Jugabilidad.gruposElementosBaules[2].activeSelf);
+        Assert.Equal(12, Baules.objetosBaules.Length);
+
+        Baules.objetosBaules[3].sprite = General.DameTexturaObjetoSegunNombre("Madera");
+        Baules.contadoresObjetosRecolectablesBaules[3] = 20;
+        new GameObject("Cerrar").AddComponent<BotonCerrarPanel>().HaPulsadoEnCerrarPanel();
+        Engine.Frames(40);
+        Assert.Equal("Madera", almacen.arrayNombreTexturas[3]);
+        Assert.Equal(20, almacen.arrayContador[3]);
+        Assert.Equal("Madera", PlayerPrefs.GetString("arrayNombreTexturas" + almacen.name + 3));
+        Assert.Equal(20, PlayerPrefs.GetInt("arrayContador" + almacen.name + 3));
+    }
+
+    [Fact]
+    public void ElPozoSeLlenaConElTiempoHastaSuMaximoYElBotonPasaElAguaALaBolsa()
+    {
+        Pozo modelo = Prefab<Pozo>("Pozo");
+        modelo.nombreElemento = "Agua";
+        modelo.horasParaRellenarPozo = 1;
+        modelo.maximaCantidadDeAgua = 2;
+        isla.Despertar();
+        Engine.Frames(2);
+        Pozo pozo = isla.Colocar<Pozo>("Pozo", new Vector3(2, 0, 0));
+        Engine.Frames(250);
+        Assert.Equal(1, pozo.aguaRecolectada);
+        Engine.Frames(500);
+        Assert.Equal(2, pozo.aguaRecolectada);
+
+        pozo.SendMessage("OnTriggerStay", ColliderElemento);
+        Engine.Frame();
+        Assert.Equal(LibreriaTextos.DameTextoElementoRompible("Pozo", 0) + "  2 / 2", Jugabilidad.nombreVidaElemento.text);
+        menuPausa.enPausa = true;
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frame();
+        Assert.Equal(2, pozo.aguaRecolectada);
+        menuPausa.enPausa = false;
+        Isla.PonerEnBolsa(1, "Agua", 98);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frame();
+        Assert.Equal(0, pozo.aguaRecolectada);
+        Assert.Equal(99, sincronizarEquipo.contadoresObjetosColectables[1]);
+        Assert.Equal(1, sincronizarEquipo.contadoresObjetosColectables[2]);
+
+        menuPausa.guardarPartida = true;
+        Engine.Frame();
+        menuPausa.guardarPartida = false;
+        Assert.Equal(1, PlayerPrefs.GetInt("HaGuardadoPozo" + pozo.name));
+        Assert.Equal(1, General.arrayIndentificadores.Count(n => n == pozo.name));
+        pozo.primeraVezGuardar = true;
+        menuPausa.guardarPartida = true;
+        Engine.Frame();
+        Assert.Equal(1, General.arrayIndentificadores.Count(n => n == pozo.name));
+    }
+
+    [Fact]
+    public void AlDormirLaNocheAvanzaElRelojYLaLluviaSubeLaEnergiaYBajanHambreYSed()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        Cama cama = isla.Colocar<Cama>("Cama de Hojas", new Vector3(2, 0, 0));
+        sincronizarEquipo.barraEnergiaPersonaje.value = 20f;
+        cama.SendMessage("OnTriggerStay", ColliderElemento);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frame();
+        Assert.Empty(Engine.Errors);
+        Assert.True(cama.hePulsado);
+        float hora = Entorno.horaReloj, lluvia = Lluvia.tiempoLluvia;
+        isla.jugabilidad.EventoEmpezarDormir();
+        Engine.Frames(5 + cama.cuantoHaDormido * 50);
+        Assert.InRange(Entorno.horaReloj - hora, 10f * cama.cuantoHaDormido, 10f * cama.cuantoHaDormido + 1f);
+        Assert.InRange(Lluvia.tiempoLluvia - lluvia, 10f * cama.cuantoHaDormido, 10f * cama.cuantoHaDormido + 8f);
+        Engine.Frames(3000);
+        Assert.Equal(cama.totalEnergiaASubir, sincronizarEquipo.barraEnergiaPersonaje.value, 0);
+        Assert.True(cama.totalEnergiaASubir > 20f);
+        Assert.True(sincronizarEquipo.barraHambrePersonaje.value < 100f - 10f * cama.cuantoHaDormido + 1f);
+        Assert.True(sincronizarEquipo.barraSedPersonaje.value < 100f - 10f * cama.cuantoHaDormido + 1f);
+        Assert.Equal(0f, cama.DamePocentageSubirEnergiaPersonajeSegunCama("Cama Rara"));
+    }
+
+    [Fact]
+    public void LaHogueraSeConsumeHastaApagarseYDentroDeSuFuegoCalientaAlJugador()
+    {
+        Hoguera modelo = Prefab<Hoguera>("Hoguera");
+        modelo.vidaActualHoguera = 1f;
+        modelo.vidaMaximaHoguera = 1f;
+        modelo.valorQuitar = 10;
+        isla.Despertar();
+        Engine.Frames(2);
+        Hoguera hoguera = isla.Colocar<Hoguera>("Hoguera", new Vector3(2, 0, 0));
+        ColliderFuego fuego = isla.Objeto("Fuego", hoguera.transform, typeof(SphereCollider), typeof(ColliderFuego)).GetComponent<ColliderFuego>();
+        fuego.gameObject.SetActive(true);
+        Engine.Frame();
+        fuego.SendMessage("OnTriggerStay", isla.personaje.collider);
+        Assert.True(sincronizarEquipo.estaEnHoguera);
+        float antes = hoguera.vidaActualHoguera;
+        Engine.Frames(20);
+        Assert.Equal(antes - 20 * 0.02f, hoguera.vidaActualHoguera, 2);
+        Engine.Frames(40);
+        Assert.True(hoguera.vidaActualHoguera <= 0f);
+        Assert.False(sincronizarEquipo.estaEnHoguera);
+        Assert.True(hoguera.GetComponent<Animator>().enabled);
+    }
+}
