@@ -231,8 +231,16 @@ public class Isla
         return go.GetComponent<T>();
     }
 
+    static readonly Type[] Activos = { typeof(Sprite), typeof(AudioClip), typeof(Material), typeof(Mesh) };
+    static UnityEngine.Object Activo(Type t, string nombre)
+    {
+        UnityEngine.Object asset = (UnityEngine.Object)Activator.CreateInstance(t);
+        asset.name = nombre;
+        return asset;
+    }
+
     /// <summary>What the inspector holds for a script: each object, transform, component or asset
-    /// field left empty gets a blank one named after the field.</summary>
+    /// field left empty gets a blank one named after the field, an empty list of assets or widgets three.</summary>
     public void Rellenar(MonoBehaviour script)
     {
         foreach (System.Reflection.FieldInfo f in script.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
@@ -244,10 +252,13 @@ public class Isla
             else if (typeof(Component).IsAssignableFrom(t) && !typeof(MonoBehaviour).IsAssignableFrom(t))
                 f.SetValue(script, Objeto(f.Name, null, ComponentesDeEscena.Contains(t) ? ComponentesDeEscena : new[] { t }).GetComponent(t));
             else if (t == typeof(Sprite) || t == typeof(AudioClip) || t == typeof(Material) || t == typeof(Mesh))
+                f.SetValue(script, Activo(t, f.Name));
+            else if (t.IsArray && ((Array)f.GetValue(script)).Length == 0 && (Activos.Contains(t.GetElementType()) || ComponentesDeEscena.Contains(t.GetElementType())))
             {
-                UnityEngine.Object asset = (UnityEngine.Object)Activator.CreateInstance(t);
-                asset.name = f.Name;
-                f.SetValue(script, asset);
+                Array lista = Array.CreateInstance(t.GetElementType(), 3);
+                for (int i = 0; i < 3; i++)
+                    lista.SetValue(Activos.Contains(t.GetElementType()) ? Activo(t.GetElementType(), f.Name + i) : Objeto(f.Name + i, null, ComponentesDeEscena).GetComponent(t.GetElementType()), i);
+                f.SetValue(script, lista);
             }
         }
     }

@@ -1,0 +1,171 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Saving and loading the island, the pause menu and its options, the save point.</summary>
+public class PartidaTests : Prueba
+{
+    [Fact]
+    public void UnGuardadoEscribeLosElementosLaBolsaYLaListaYUnaIslaNuevaLoReconstruye()
+    {
+        Isla isla = new Isla().Despertar();
+        Engine.Frames(2);
+        Hoguera hoguera = isla.Colocar<Hoguera>("Hoguera", new Vector3(2, 0, 0));
+        hoguera.vidaActualHoguera = 50f;
+        Deposito almacen = isla.Colocar<Deposito>("Almacen Pequeño", new Vector3(4, 0, 0));
+        almacen.arrayNombreTexturas[3] = "Piedra";
+        almacen.arrayContador[3] = 7;
+        Isla.PonerEnBolsa(2, "Madera", 40);
+        sincronizarEquipo.barraSedPersonaje.value = 61f;
+        General.arrayIndentificadores[0] = "Vacio";
+        menuPausa.guardarPartida = true;
+        Engine.Frame();
+
+        Assert.False(menuPausa.guardarPartida);
+        Assert.Equal(1, PlayerPrefs.GetInt("HaGuardoPartida"));
+        Assert.Equal(new[] { hoguera.name, almacen.name }, Enumerable.Range(0, PlayerPrefs.GetInt("tamanoArrayIdentificadores")).Select(i => PlayerPrefs.GetString("Identificador" + i)));
+        Assert.True(General.autoGuardadoEstatico.activeSelf);
+        Engine.Frames(130);
+        Assert.False(General.autoGuardadoEstatico.activeSelf);
+
+        Engine.Reset();
+        General.estaCreandoElemento = false;
+        new Isla().Despertar();
+        Engine.Frames(3);
+        Hoguera hogueraCargada = GameObject.Find(hoguera.name).GetComponent<Hoguera>();
+        Deposito almacenCargado = GameObject.Find(almacen.name).GetComponent<Deposito>();
+        Assert.Equal(new Vector3(2, 0, 0), hogueraCargada.transform.position);
+        Assert.InRange(hogueraCargada.vidaActualHoguera, 49f, 50f);
+        Assert.Equal("Piedra", almacenCargado.arrayNombreTexturas[3]);
+        Assert.Equal(7, almacenCargado.arrayContador[3]);
+        Assert.Equal("Madera", sincronizarEquipo.objetosEquipo[2].sprite.name);
+        Assert.Equal(40, sincronizarEquipo.contadoresObjetosColectables[2]);
+        Assert.Equal(61f, sincronizarEquipo.barraSedPersonaje.value, 0);
+    }
+
+    static menuPausa Menu(Isla isla)
+    {
+        menuPausa menu = isla.Objeto("Menus", null).AddComponent<menuPausa>();
+        isla.Rellenar(menu);
+        // The pause menu's panels start hidden in the scene.
+        foreach (GameObject panel in new[] { menu.menuOpciones, menu.menuGuardar, menu.menuGuia, menu.menuSalir, menu.menuGeneral, menu.menuSonido, menu.menuControles, menu.menuCamara, menu.menuGraficos })
+            isla.objetos.Remove(panel);
+        return menu;
+    }
+
+    [Fact]
+    public void LaPausaParaElTiempoYMuestraElMenuContinuarLoDevuelveYUnaSegundaPausaSeIgnora()
+    {
+        Isla isla = new Isla();
+        menuPausa menu = Menu(isla);
+        EventosCortinasMenus cortina = isla.objetos.First(o => o.name == "Cortina Menus").GetComponent<EventosCortinasMenus>();
+        isla.Despertar();
+        Engine.Frames(2);
+        menu.HaPulsadoEnBotonPausa();
+        Engine.Frame();
+        Assert.Empty(Engine.Errors);
+        Assert.True(menuPausa.enPausa);
+        Assert.Equal("Abrir Cortina Menus", EventosCortinasMenus.cortinaMenus.animation.clip);
+        cortina.ActivarMenus();
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(menuPausa.pz.activeSelf);
+        menu.HaPulsadoEnBotonPausa();
+        Assert.False(menu.haPulsadoBotonPausa);
+
+        menu.HaPulsadoEnBotonCotinuar();
+        Engine.Frame();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(menuPausa.enPausa);
+        Assert.False(menuPausa.pz.activeSelf);
+        Assert.Equal("Cerrar Cortina Menus", EventosCortinasMenus.cortinaMenus.animation.clip);
+    }
+
+    [Fact]
+    public void LasFlechasDeGraficosCambianElNivelHastaSusTopesYAtrasGuardaLasOpcionesQueLeeUnNuevoStart()
+    {
+        Isla isla = new Isla();
+        menuPausa menu = Menu(isla);
+        isla.Despertar();
+        Engine.Frames(2);
+        menu.HaPulsadoEnBotonPausa();
+        Engine.Frame();
+        menu.HaPulsadoEnBotonOpciones();
+        Engine.Frame();
+        menu.HaPulsadoEnBotonGraficos();
+        Engine.Frame();
+        Assert.Equal(1, menuPausa.contGraficos);
+        menu.HaPulsadoEnBotonFlechaIzquierdaGraficos();
+        Engine.Frame();
+        Assert.Equal(0, menuPausa.contGraficos);
+        Assert.Equal(LibreriaTextos.DameTextosMenusTipoGraficos(0, 0), menu.texturaGraficos.text);
+        Assert.Equal("Toon/Lighted", menu.materialACambiar.shader.name);
+        Assert.False(menu.flechaIzquierdaGraficos.image.enabled);
+        menu.HaPulsadoEnBotonFlechaIzquierdaGraficos();
+        Engine.Frame();
+        Assert.Equal(0, menuPausa.contGraficos);
+
+        menu.HaPulsadoEnBotonAtras();
+        Engine.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("HaGuardadoOpciones"));
+        Assert.Equal(0, PlayerPrefs.GetInt("contGraficos"));
+
+        Engine.Reset();
+        Isla otra = new Isla();
+        menuPausa nuevo = Menu(otra);
+        otra.Despertar();
+        Engine.Frame();
+        Assert.Equal(0, menuPausa.contGraficos);
+        Assert.Equal(LibreriaTextos.DameTextosMenusTipoGraficos(0, 0), nuevo.texturaGraficos.text);
+    }
+
+    [Fact]
+    public void ElPuntoDeGuardadoGuardaLaPartidaYBorrarPideAlServidorBorrarLimpiaYVaASesion()
+    {
+        Isla isla = new Isla();
+        entrarEnColliderGuardar punto = isla.Objeto("Punto Guardar", null, typeof(BoxCollider), typeof(entrarEnColliderGuardar)).GetComponent<entrarEnColliderGuardar>();
+        isla.Rellenar(punto);
+        isla.Despertar();
+        Engine.Frames(2);
+        Isla.PonerEnBolsa(1, "Madera", 9);
+        punto.PulsaEnGuardarPartida();
+        punto.HaPulsadoEnSi();
+        Engine.Frames(210);
+        Assert.True(punto.textoPartidaGuardadaCorrectamente.gameObject.activeSelf);
+        Assert.Equal("Madera", PlayerPrefs.GetString("elementosEquipo1"));
+        Assert.Equal(9, PlayerPrefs.GetInt("contadoresObjetosColectables1"));
+
+        TcpListener libre = new TcpListener(IPAddress.Loopback, 0);
+        libre.Start();
+        int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
+        libre.Stop();
+        using HttpListener servidor = new HttpListener();
+        servidor.Prefixes.Add("http://127.0.0.1:" + puerto + "/");
+        servidor.Start();
+        string pedido = null;
+        Task atender = servidor.GetContextAsync().ContinueWith(t =>
+        {
+            pedido = t.Result.Request.Url.PathAndQuery;
+            byte[] cuerpo = System.Text.Encoding.UTF8.GetBytes("1");
+            t.Result.Response.OutputStream.Write(cuerpo, 0, cuerpo.Length);
+            t.Result.Response.Close();
+        });
+        typeof(entrarEnColliderGuardar).GetField("paginaBorrarDatosEnBaseDeDatos", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            .SetValue(punto, "http://127.0.0.1:" + puerto + "/BorrarDatosPartida.php");
+        PlayerPrefs.SetInt("cod_usuario", 17);
+        string escena = null;
+        Engine.LevelLoaded = e => escena = e;
+        punto.PulsaEnBorrarPartida();
+        punto.HaPulsadoEnSi();
+        atender.Wait(5000);
+        Assert.StartsWith("/BorrarDatosPartida.php?cod_usuario=17&key=", pedido);
+        Engine.Frames(395);
+        Assert.Null(escena);
+        Assert.True(PlayerPrefs.All().Length <= 1);
+        Engine.Frames(100);
+        Assert.Equal("Sesion Usuario", escena);
+    }
+}
