@@ -672,7 +672,7 @@ public class AdvancedCraft : MonoBehaviour
 	       	StartCoroutine(Craft.CerrarMenuCraft());    
 			
 	       	//Poner el cuadro informativo, siempre que se cierra el menu craft se le indica que estas dentro del collider, que estabamos antes
-   			Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextoDelColliderEnElQueEntro("BancoTrabajo",SeleccionDeIdiomas.indiceIdioma);
+   			Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextoDelColliderEnElQueEntro("Banco de Trabajo",SeleccionDeIdiomas.indiceIdioma);
 		   	Jugabilidad.fondoCuadroInformativo.SetActive(true);
 			Jugabilidad.fondoCuadroInformativo.gameObject.GetComponent<Animation>().Play("Desplegar Cuadro Informativo");
 	       	

@@ -2796,7 +2796,7 @@ public class Craft : MonoBehaviour {
 
 			
 			//cronometro ejecutandose
-			if( General.CronometroCraftE2(General.DameTiempoSegunNombreElemento(nombreElementoCrafteandoObjetosConstruccion[2])) >= General.DameTiempoSegunNombreElemento(nombreElementoCrafteandoObjetosConstruccion[2])){
+			if( General.CronometroCraftF2(General.DameTiempoSegunNombreElemento(nombreElementoCrafteandoObjetosConstruccion[2])) >= General.DameTiempoSegunNombreElemento(nombreElementoCrafteandoObjetosConstruccion[2])){
 			//se acaba el crageo y a dejado el espacio en blanco
 			arrayTiempoCraftEstatica[poscicionElementoCrafteandoseObjetosConstruccion[2]].fillAmount = 0;
 			if(pestanaSeleccionadaCraft == pestanaDelElementoCrafteandoseObjetosConstruccion[2]){

@@ -87,7 +87,7 @@ public static IEnumerator CargarDatosBotonCraftBancoConstruccion (){
 
      if(estaDentroMenuBancoConstruccion == true ){
           pestanaSeleccionadaCraft = "CraftConstruccion";
-          nombreHornoEstatico.text = LibreriaTextos.DameTextoDelColliderEnElQueEntro("BancoConstruccion",SeleccionDeIdiomas.indiceIdioma);
+          nombreHornoEstatico.text = LibreriaTextos.DameTextoDelColliderEnElQueEntro("Banco de Construccion",SeleccionDeIdiomas.indiceIdioma);
           BancoConstruccion scripBancoConstruccion = GameObject.Find(nombreHornoActual).GetComponent(typeof(BancoConstruccion)) as BancoConstruccion ;
           // The building bench shows 5 slots before the panel grows, so the offset here is 5
           // rather than the furnace's 3.

@@ -45,7 +45,7 @@ public class Horno : MonoBehaviour {
 			if(collplayer.gameObject.name == "Collider Elemento"){
 				// The buttons are not touched while the craft button is pressed, so the menu
 				// layout is not overwritten.
-				if(Craft.haPulsadoEnBotonCraft == false){
+				if(CraftHorno.haPulsadoEnBotonCraft == false){
 					Jugabilidad.MostrarCuadroInformativo("Horno");
 	    			Jugabilidad.botonA.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Interactuar Sin Pulsar");
 					Jugabilidad.botonA.spriteState = new SpriteState{

@@ -856,7 +856,7 @@ public class LibreriaTextos : MonoBehaviour
     //Textos dela ventana emergente de crafteo
     public static string DameTextosVentanaEmegenteArmasIdiomas(string nombreAccion, int indiceIdioma)
     {
-        // Null for any action other than the two listed, or for a language index outside 0 to 2.
+        // Null for any action other than the three listed, or for a language index outside 0 to 2.
         string textoDevuelto = null;
 
         switch (nombreAccion)
@@ -876,6 +876,22 @@ public class LibreriaTextos : MonoBehaviour
                         break;
                     case 2:
                         textoDevuelto = " Vous avez pas assez d'espace sur votre equip.";
+                        break;
+                }
+                break;
+
+            // The message shown when the item pressed is already being crafted.
+            case "Ya Esta Craftenado Ese Objeto":
+                switch (indiceIdioma)
+                {
+                    case 0:
+                        textoDevuelto = "Ese objeto ya se está crafteando.";
+                        break;
+                    case 1:
+                        textoDevuelto = "That item is already being crafted.";
+                        break;
+                    case 2:
+                        textoDevuelto = "Cet objet est déjà en cours de fabrication.";
                         break;
                 }
                 break;
