@@ -662,8 +662,11 @@ public class AdvancedCraft : MonoBehaviour
 		}
 
 		//Si se ha pulsado el boton de Craft apenas dura un cuadro en true.
-		if(Craft.haPulsadoEnBotonCraft)
-			Craft.haPulsadoEnBotonCraft = false;	 
+		if(Craft.haPulsadoEnBotonCraft && estaDentroColliderBanco)
+		{
+			StartCoroutine(Craft.CargarDatosBotonCraft());
+			Craft.haPulsadoEnBotonCraft = false;
+		}	 
 
   		//En el user interfaz pues el método de CerrarAdvanceCraft mete a la Variable de Craft = true el bool.
   		if(Craft.haPulsadoEnBotonCerrarCraft)

@@ -1053,6 +1053,36 @@ public class Craft : MonoBehaviour {
 				StartCoroutine(Jugabilidad.MostrarVentanaEmergente());
 				}
 			
+			} else {
+				// At the workbench the craft runs in the bench's own three slots, which
+				// AdvancedCraft.Update times and saves under the bench's name.
+				AdvancedCraft banco = (AdvancedCraft)GameObject.Find(nombreBancoTrabajoActual).GetComponent(typeof(AdvancedCraft));
+				string nombreElemento = pestanaSeleccionadaCraft == "AdvancedCraftArmas" ? elementosAdvancedCraftArmasEstatica[numeroDelElementoFinalInt] : elementosAdvancedCraftObjetosGeneralesEstatica[numeroDelElementoFinalInt];
+				int hueco = System.Array.IndexOf(banco.poscicionElementoCrafteandose, numeroDelElementoFinalInt);
+				if(elemento.sprite.name == "Boton Craft" && banco.contNumeroElementosCraftenado < numeroMaximoDeElementosDeCrafteo){
+				hueco = System.Array.IndexOf(banco.nombreElementoCrafteando, "Vacio Bolsa");
+				banco.contNumeroElementosCraftenado ++;
+				General.AsignarMateriales(nombreElemento);
+				QuitarElementoAlEquipo();
+				banco.nombreElementoCrafteando[hueco] = nombreElemento;
+				banco.estaCrafteandoElemento[hueco] = true;
+				banco.pestanaDelElementoCrafteandose[hueco] = pestanaSeleccionadaCraft;
+				banco.nombreTexturaCogerElementoCreado[hueco] = "Vacio Bolsa";
+				banco.poscicionElementoCrafteandose[hueco] = numeroDelElementoFinalInt;
+				CargarElementosAdvancedSegunPestanaSeleccionada(banco, pestanaSeleccionadaCraft);
+				arrayBotonCraftEstatica[numeroDelElementoFinalInt].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
+				} else if(elemento.sprite.name == "Boton Craft"){
+				Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("Limite Superado", SeleccionDeIdiomas.indiceIdioma);
+				StartCoroutine(Jugabilidad.MostrarVentanaEmergente());
+				} else if(elemento.sprite.name == "Coger" && hueco >= 0 && sincronizarEquipo.BolsaLlena() == false){
+				banco.contNumeroElementosCraftenado --;
+				banco.nombreElementoCrafteando[hueco] = "Vacio Bolsa";
+				banco.pestanaDelElementoCrafteandose[hueco] = string.Empty;
+				banco.poscicionElementoCrafteandose[hueco] = 300;
+				banco.nombreTexturaCogerElementoCreado[hueco] = string.Empty;
+				CargarElementosAdvancedSegunPestanaSeleccionada(banco, pestanaSeleccionadaCraft);
+				CogerElementoCrafteado(nombreElemento);
+				}
 			}
 		
 			}

@@ -230,6 +230,31 @@ public partial class General : MonoBehaviour
 						}
 					}
 					
+				}else if(DimeSiEsElementoBancoDeTrabajo(nombreTemporal) == abs)//Cargamos el banco de trabajo.
+				{
+					// A workbench keeps three slots like the oven, saved under its own name by
+					// AdvancedCraft.GuardarDatosAdvancedCraft.
+					GameObject eltempBanco = (GameObject)GameObject.Instantiate(DameObjetoConstruccionSegunNombre(arrayIndentificadores[i], PlayerPrefs.GetInt("tamano" + arrayIndentificadores[i]), abs), new Vector3(PlayerPrefs.GetFloat("positionx" + arrayIndentificadores[i]), PlayerPrefs.GetFloat("positiony" + arrayIndentificadores[i]), PlayerPrefs.GetFloat("positionz" + arrayIndentificadores[i])), Quaternion.identity);
+					eltempBanco.transform.eulerAngles = new Vector3(PlayerPrefs.GetFloat("rotationx" + arrayIndentificadores[i]), PlayerPrefs.GetFloat("rotationy" + arrayIndentificadores[i]), PlayerPrefs.GetFloat("rotationz" + arrayIndentificadores[i]));
+					eltempBanco.name = arrayIndentificadores[i];
+					AdvancedCraft vBanco = eltempBanco.GetComponent<AdvancedCraft>();
+					vBanco.tamanoIdentificador =  PlayerPrefs.GetInt("tamano" + arrayIndentificadores[i]);
+					if(PlayerPrefs.GetInt("HaGuardado"+ arrayIndentificadores[i]+"0") == 1)
+						{
+							vBanco.tiempoTranscurrido0 = PlayerPrefs.GetFloat("tiempoElementoCrafteando"+ arrayIndentificadores[i]+"0");
+							CargarDatosAdvancedCraft(vBanco, arrayIndentificadores[i], 0);
+						}
+					if(PlayerPrefs.GetInt("HaGuardado"+ arrayIndentificadores[i]+"1") == 1)
+						{
+							vBanco.tiempoTranscurrido1 = PlayerPrefs.GetFloat("tiempoElementoCrafteando"+ arrayIndentificadores[i]+"1");
+							CargarDatosAdvancedCraft(vBanco, arrayIndentificadores[i], 1);
+						}
+					if(PlayerPrefs.GetInt("HaGuardado"+ arrayIndentificadores[i]+"2") == 1)
+						{
+							vBanco.tiempoTranscurrido2 = PlayerPrefs.GetFloat("tiempoElementoCrafteando"+ arrayIndentificadores[i]+"2");
+							CargarDatosAdvancedCraft(vBanco, arrayIndentificadores[i], 2);
+						}
+
 				}else if(DimeSiEsElementoBancoConstruccion(nombreTemporal) == abs)//Cargamos el banco de construccion.
 				{
 				

@@ -17,6 +17,7 @@ public class CraftTests : Prueba
         craft.elementosCraftArmas = new[] { "Palo de Madera", "Palo con Piedras", "Hacha de Piedra", "Lanza de Piedra", "Cuchillo de Piedra" };
         craft.elementosCraftHerramientasTrabajo = new[] { "Herramienta de Destruccion" };
         craft.elementosCraftObjetosConstruccion = new[] { "Hoguera", "Pozo" };
+        craft.elementosAdvancedCraftArmas = new[] { "Hacha de Metal", "Pico de Metal" };
         Image[] Imagenes(string nombre) { return Enumerable.Range(0, 6).Select(i => isla.Objeto(nombre + i, null, typeof(Image)).GetComponent<Image>()).ToArray(); }
         Text[] Textos(string nombre) { return Enumerable.Range(0, 6).Select(i => isla.Objeto(nombre + i, null, typeof(Text)).GetComponent<Text>()).ToArray(); }
         craft.arraySlotPanelCraft = Imagenes("Slot Craft ");
@@ -111,5 +112,145 @@ public class CraftTests : Prueba
         Engine.Frames(40);
         Assert.False(Craft.estaCrafteandoElementoArmas[0]);
         Assert.Equal("Coger", Craft.nombreTexturaCogerElementoCreadoArmas[0]);
+    }
+
+    CraftHorno Estacion()
+    {
+        CraftHorno estacion = isla.Objeto("Craft Horno", null).AddComponent<CraftHorno>();
+        estacion.numeroMaximoDeElementosDeCrafteo = 3;
+        estacion.elementosCraftHorno = new[] { "Carbon", "Clavo", "Tela" };
+        estacion.elementosCraftParedes = new[] { "Pared de Madera", "Pared de Piedra" };
+        estacion.elementosCraftConstruccion = new[] { "Bloque de Construccion Base de Madera" };
+        Image[] Imagenes(string nombre) { return Enumerable.Range(0, 6).Select(i => isla.Objeto(nombre + i, null, typeof(Image)).GetComponent<Image>()).ToArray(); }
+        Text[] Textos(string nombre) { return Enumerable.Range(0, 6).Select(i => isla.Objeto(nombre + i, null, typeof(Text)).GetComponent<Text>()).ToArray(); }
+        estacion.arraySlotPanelCraftHorno = Imagenes("Slot Horno ");
+        estacion.arrayTiempoCraftHorno = Imagenes("Tiempo Horno ");
+        estacion.arrayNombreCraftHorno = Textos("Nombre Horno ");
+        estacion.arrayBotonCraftHorno = Imagenes("Boton Craft ");
+        estacion.arrayImgenCraftHorno = Imagenes("Imagen Horno ");
+        estacion.arrayElementosNecesariosCraftHorno = Textos("Necesarios Horno ");
+        estacion.arrayElementosNivelCraftHorno = Textos("Nivel Horno ");
+        estacion.arrayNumeroElementosHorno = Textos("Numero Horno ");
+        estacion.arrayFlechasIzquierdaHorno = Imagenes("Flecha Izquierda Horno ");
+        estacion.arrayFlechasDerechaHorno = Imagenes("Flecha Derecha Horno ");
+        isla.Rellenar(estacion);
+        return estacion;
+    }
+
+    [Fact]
+    public void EnElHornoTresClavosGastanSeisDeMetalTardanSuTiempoYSeRecogenTreinta()
+    {
+        CraftHorno estacion = Estacion();
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        isla.Despertar();
+        Engine.Frames(2);
+        Jugabilidad.nivelConocimientoPersonaje = 3;
+        Isla.PonerEnBolsa(1, "Metal", 10);
+        Horno horno = isla.Colocar<Horno>("Horno", new Vector3(2, 0, 0));
+        horno.SendMessage("OnTriggerStay", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(30);
+        Assert.Equal("Clavo", estacion.arrayNombreCraftHorno[1].text);
+
+        estacion.ClickEnFlechaIzquierda(estacion.arrayFlechasIzquierdaHorno[1]);
+        Assert.Equal(1, CraftHorno.contElementoAFabricar[1]);
+        for (int i = 0; i < 12; i++) estacion.ClickEnFlechaDerecha(estacion.arrayFlechasDerechaHorno[1]);
+        Assert.Equal(9, CraftHorno.contElementoAFabricar[1]);
+        for (int i = 0; i < 6; i++) estacion.ClickEnFlechaIzquierda(estacion.arrayFlechasIzquierdaHorno[1]);
+        Assert.Equal("3", estacion.arrayNumeroElementosHorno[1].text);
+        Assert.Equal("6 Metal", estacion.arrayElementosNecesariosCraftHorno[1].text);
+
+        estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[1]);
+        Assert.Equal(4, sincronizarEquipo.contadoresObjetosColectables[1]);
+        Assert.Equal("Clavo", horno.nombreElementoCrafteando[0]);
+        menuPausa.guardarPartida = true;
+        Engine.Frame();
+        menuPausa.guardarPartida = false;
+        Assert.Equal("Clavo", PlayerPrefs.GetString("nombreElementoCrafteando" + horno.name + "0"));
+        Engine.Frames(General.DameTiempoSegunNombreElementoSegunElementosAFabricar("Clavo", 3) * 50);
+        Assert.Equal("Coger", estacion.arrayBotonCraftHorno[1].sprite.name);
+        estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[1]);
+        int hueco = System.Array.FindIndex(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Clavo");
+        Assert.Equal(30, sincronizarEquipo.contadoresObjetosColectables[hueco]);
+
+        General.estaCreandoElemento = false;
+        isla.general.CargarElementoDelArrayDeIdentificadores();
+        isla.general.CargarElementosDentroDeIdentificadores();
+        Horno cargado = Engine.Objects().Where(o => o.name == horno.name && o != horno.gameObject).Select(o => o.GetComponent<Horno>()).Single();
+        Assert.Equal("Clavo", cargado.nombreElementoCrafteando[0]);
+        Assert.Equal(3, cargado.numeroElementoAFabricar[0]);
+    }
+
+    [Fact]
+    public void EnElBancoDeConstruccionDosParedesGastanSuMaderaUsanLaPestanaDeParedesYSeRecogen()
+    {
+        CraftHorno estacion = Estacion();
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        isla.Despertar();
+        Engine.Frames(2);
+        Jugabilidad.nivelConocimientoPersonaje = 8;
+        Isla.PonerEnBolsa(1, "Madera", 50);
+        BancoConstruccion banco = isla.Colocar<BancoConstruccion>("Banco de Construccion", new Vector3(2, 0, 0));
+        banco.SendMessage("OnTriggerStay", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(30);
+        Assert.Equal(LibreriaTextos.DameTextoDelColliderEnElQueEntro("Banco de Construccion", 0), CraftHorno.nombreHornoEstatico.text);
+        estacion.ClickEnBotonParedes();
+        Assert.Equal("CraftParedes", CraftHorno.pestanaSeleccionadaCraft);
+        estacion.ClickEnFlechaDerecha(estacion.arrayFlechasDerechaHorno[0]);
+        estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[0]);
+        Assert.Equal(30, sincronizarEquipo.contadoresObjetosColectables[1]);
+        Assert.Equal("Pared de Madera", banco.nombreElementoCrafteandoParedes[0]);
+        Assert.Equal(2, banco.numeroElementoAFabricarParedes[0]);
+        Engine.Frames(General.DameTiempoSegunNombreElementoSegunElementosAFabricar("Pared de Madera", 2) * 50 + 5);
+        Assert.Equal("Coger", estacion.arrayBotonCraftHorno[0].sprite.name);
+        estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[0]);
+        int hueco = System.Array.FindIndex(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Pared de Madera");
+        Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[hueco]);
+    }
+
+    [Fact]
+    public void ElBancoDeTrabajoAbreSuMenuCrafteaEnSusHuecosLoGuardaConSuNombreYElCargadorLoReconstruye()
+    {
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        isla.Despertar();
+        Engine.Frames(2);
+        Jugabilidad.nivelConocimientoPersonaje = 10;
+        Isla.PonerEnBolsa(1, "Madera", 20);
+        Isla.PonerEnBolsa(2, "Metal", 20);
+        Isla.PonerEnBolsa(3, "Fibra", 20);
+        AdvancedCraft banco = isla.Colocar<AdvancedCraft>("Banco de Trabajo", new Vector3(2, 0, 0));
+        banco.SendMessage("OnTriggerEnter", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
+        Assert.Equal(LibreriaTextos.DameTextoDelColliderEnElQueEntro("Banco de Trabajo", 0), Jugabilidad.textoCuadroInformativo.text);
+        Assert.Equal("Boton Interactuar Sin Pulsar", Jugabilidad.botonA.image.sprite.name);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(30);
+        Assert.Equal("AdvancedCraftArmas", Craft.pestanaSeleccionadaCraft);
+        Assert.Equal("8 Madera, 4 Metal, 4 Fibra", craft.arrayElementosNecesariosCraft[0].text);
+
+        craft.CrearElementoCraft(Boton(0));
+        Assert.Equal("Hacha de Metal", banco.nombreElementoCrafteando[0]);
+        Assert.Equal(16, sincronizarEquipo.contadoresObjetosColectables[2]);
+        Assert.Equal("Vacio Bolsa", Craft.nombreElementoCrafteandoArmas[0]);
+        Engine.Frames(100);
+        menuPausa.guardarPartida = true;
+        Engine.Frame();
+        menuPausa.guardarPartida = false;
+        Assert.Equal("Hacha de Metal", PlayerPrefs.GetString("nombreElementoCrafteando" + banco.name + "0"));
+
+        General.estaCreandoElemento = false;
+        isla.general.CargarElementoDelArrayDeIdentificadores();
+        isla.general.CargarElementosDentroDeIdentificadores();
+        AdvancedCraft cargado = Engine.Objects().Where(o => o.name == banco.name && o != banco.gameObject).Select(o => o.GetComponent<AdvancedCraft>()).Single();
+        Assert.Equal("Hacha de Metal", cargado.nombreElementoCrafteando[0]);
+        Assert.True(cargado.estaCrafteandoElemento[0]);
+        Assert.InRange(cargado.tiempoTranscurrido0, 1.9f, 2.1f);
+        cargado.gameObject.SetActive(false);
+
+        Engine.Frames(520);
+        Assert.Equal("Coger", Boton(0).sprite.name);
+        craft.CrearElementoCraft(Boton(0));
+        Assert.True(System.Array.Exists(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Hacha de Metal"));
+        Assert.Equal("Vacio Bolsa", banco.nombreElementoCrafteando[0]);
     }
 }

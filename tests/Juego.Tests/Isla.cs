@@ -168,6 +168,7 @@ public class Isla
         Prefab("Pozo", typeof(Pozo), "Pozo");
         Prefab("Banco de Construccion", typeof(BancoConstruccion), "BancoConstruccion");
         Prefab("Almacen Pequeño", typeof(Deposito), "Almacen");
+        Prefab("Banco de Trabajo", typeof(AdvancedCraft), "BancoTrabajo");
         Prefab("Bloque de Construccion Base de Madera", typeof(BloqueConstruccionBase), "Bloque de Construccion Base de Madera");
         general.arrayObjetosInstanciasElementosConstruccion = prefabs.ToArray();
         equipo.armas = Nombres.Where(n => General.DimeQueTipoElementoEres(n) != null).Select(n =>
