@@ -108,4 +108,138 @@ public class RomperTests : Prueba
         Assert.False(casita);
         Assert.Single(error.socket.Emitted);
     }
+
+    PulsarEnBotonGolpe BotonC() { return isla.objetos.First(o => o.name == "Boton C").AddComponent<PulsarEnBotonGolpe>(); }
+
+    [Fact]
+    public void UnaHogueraLlevadaSeColocaEnLaVistaPreviaYVaciaElHuecoYSiChocaSaleElAviso()
+    {
+        PulsarEnBotonGolpe golpe = BotonC();
+        isla.Despertar();
+        Engine.Frames(2);
+        Isla.PonerEnBolsa(1, "Hoguera", 1);
+        isla.equipo.PulsaEnArma1();
+        General.estaEnCamaraConstruccionO = true;
+        Jugabilidad.elementoConstruccion.transform.position = new Vector3(5, 0, 5);
+        Jugabilidad.botonC.interactable = true;
+        General.chocaConOtroObjeto = true;
+        golpe.HaPulsadoBotonGolpe();
+        Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteObjetosIdiomas("No puede Construirlo", 0), Jugabilidad.textoCuadroInformativo.text);
+        Assert.Equal("Hoguera", sincronizarEquipo.objetosEquipo[1].sprite.name);
+
+        General.chocaConOtroObjeto = false;
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frame();
+        GameObject hoguera = Engine.Objects().Single(o => o.GetComponent<Hoguera>() != null);
+        Assert.Equal(new Vector3(5, 0, 5), hoguera.transform.position);
+        Assert.StartsWith("Hoguera", hoguera.name);
+        Assert.Equal("Vacio Bolsa", sincronizarEquipo.objetosEquipo[1].sprite.name);
+        Assert.False(General.estaEnCamaraConstruccionO);
+    }
+
+    [Fact]
+    public void EnDemolicionLaCamaApuntadaVuelveALaBolsaYSaleDelMundoYConLaBolsaLlenaSaleElAviso()
+    {
+        PulsarEnBotonGolpe golpe = BotonC();
+        isla.Despertar();
+        Engine.Frames(2);
+        Cama cama = isla.Colocar<Cama>("Cama de Hojas", new Vector3(3, 0, 0));
+        Isla.PonerEnBolsa(1, "Herramienta de Destruccion", 0, 40);
+        isla.equipo.PulsaEnArma1();
+        General.estaEnCamaraDestruccion = true;
+        CamaraPersonaje.HitDestruccion = new RaycastHit { collider = cama.collider, distance = 4 };
+        for (int i = 2; i < 12; i++) Isla.PonerEnBolsa(i, "Piedra", 99);
+        Jugabilidad.botonC.interactable = true;
+        golpe.HaPulsadoBotonGolpe();
+        Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Espacio", 0), Jugabilidad.textoCuadroInformativo.text);
+        Assert.True(cama.gameObject.activeSelf);
+
+        Isla.PonerEnBolsa(5, "Vacio Bolsa", 0);
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frame();
+        Assert.False(cama.gameObject.activeSelf);
+        Assert.Equal("Cama de Hojas", sincronizarEquipo.objetosEquipo[5].sprite.name);
+        Assert.Equal(40 - sincronizarEquipo.DameValorAQuitarArma("Herramienta de Destruccion"), sincronizarEquipo.vidaElementosEquipo[1]);
+        Assert.Equal(1, PlayerPrefs.GetInt("haDestruidoElemento" + cama.name));
+    }
+
+    [Fact]
+    public void UnGuardadoEscribeElBloqueYElArbolRotoYElCargadorReconstruyeElBloqueYDejaRotoElArbol()
+    {
+        ElementoRompibleHijo hijo = Nogal();
+        isla.general.arrayObjetosInstanciasElementosRompibles = new[] { Engine.Prefab("Nogal", typeof(GuardarElementoRompible)) };
+        isla.Despertar();
+        Engine.Frames(2);
+        string arbol = hijo.elementoRompiblePadre.name;
+        Assert.StartsWith("Nogal", arbol);
+        hijo.padreElementoRompibleScriptGuardar.vidaActualElemento = 0;
+        Engine.Frame();
+        BloqueConstruccionBase bloque = isla.Colocar<BloqueConstruccionBase>("Bloque de Construccion Base de Madera", new Vector3(6, 0, 1));
+        menuPausa.guardarPartida = true;
+        Engine.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("HaGuardadoBloqueConstruccionBase" + bloque.name));
+        Assert.Equal(6f, PlayerPrefs.GetFloat("positionx" + bloque.name));
+        Assert.Equal(1, PlayerPrefs.GetInt("SeHaDestruido" + arbol));
+        Assert.Equal(arbol, PlayerPrefs.GetString("IdentificadorElementosRompibles0"));
+
+        General.estaCreandoElemento = false;
+        isla.general.CargarElementoDelArrayDeIdentificadores();
+        isla.general.CargarElementosDentroDeIdentificadores();
+        isla.general.CargarElementoDelArrayDeIdentificadoresElementosRompibles();
+        isla.general.CargarElementosDentroDeIdentificadoresElementosRompibles();
+        GameObject reconstruido = Engine.Objects().Single(o => o.name == bloque.name && o != bloque.gameObject);
+        Assert.Equal(new Vector3(6, 0, 1), reconstruido.transform.position);
+        Assert.NotNull(reconstruido.GetComponent<BloqueConstruccionBase>());
+        Assert.Single(Engine.Objects().Where(o => o.name == arbol));
+    }
+
+    [Fact]
+    public void ConElArcoApuntandoCDisparaLaFlechaQueSeClavaEnLaArenaYEnElCampoDeVisionNoHaceDano()
+    {
+        PulsarEnBotonGolpe golpe = BotonC();
+        GameObject arco = isla.equipo.armas.First(a => a.name == "Arco");
+        new GameObject("Junta_Cuerda").transform.SetParent(arco.transform, false);
+        new GameObject("Junta Arco").transform.SetParent(arco.transform, false);
+        isla.equipo.armas = isla.equipo.armas.Append(Engine.Prefab("Flecha")).ToArray();
+        GameObject flecha = Engine.Prefab("Flecha Arco", typeof(Rigidbody), typeof(BoxCollider), typeof(AudioSource), typeof(RotacionFlecha), typeof(collFlecha));
+        collFlecha choque = flecha.GetComponent<collFlecha>();
+        choque.scriptRotacionFlecha = flecha.GetComponent<RotacionFlecha>();
+        choque.flecha = flecha;
+        choque.puntaFlecha = new GameObject("Punta").transform;
+        choque.puntaFlecha.SetParent(flecha.transform, false);
+        isla.general.arrayObjetosDisparo = new[] { flecha.GetComponent<Rigidbody>() };
+        isla.jugabilidad.fuerzaDisparo = 30f;
+        isla.Despertar();
+        Engine.Frames(2);
+        Isla.PonerEnBolsa(1, "Arco", 0, 50);
+        isla.equipo.PulsaEnArma1();
+        General.estaEnCamaraArco = true;
+        Jugabilidad.animPersonaje.Play("Movimientos Especiales");
+        Jugabilidad.botonC.interactable = true;
+        golpe.HaPulsadoBotonGolpe();
+        Assert.True(Jugabilidad.animPersonaje.GetTrigger("disparoArco"));
+        isla.jugabilidad.EventoActivarFlecha();
+        isla.jugabilidad.EventoEmparentarCuerdaAJunta();
+        collFlecha disparada = Engine.Objects().Single(o => o.name == "Flecha Arco(Clone)").GetComponent<collFlecha>();
+        Assert.Equal(30f, disparada.rigidbody.velocity.magnitude, 3);
+        Assert.Equal(50 - sincronizarEquipo.DameValorAQuitarArma("Arco"), sincronizarEquipo.vidaElementosEquipo[1]);
+
+        Engine.Frame();
+        disparada.SendMessage("OnTriggerEnter", new GameObject("Playa", typeof(BoxCollider)) { tag = "Suelo Arena" }.collider);
+        Assert.True(disparada.rigidbody.isKinematic);
+        Engine.Frames(590);
+        Assert.True(disparada);
+        Engine.Frames(20);
+        Assert.False(disparada);
+
+        Animales cerdo = isla.Objeto("Cerdo", null, typeof(Animator), typeof(Rigidbody), typeof(BoxCollider), typeof(AudioSource), typeof(Animales)).GetComponent<Animales>();
+        cerdo.gameObject.SetActive(true);
+        Engine.Frame();
+        collFlecha otra = ((Rigidbody)UnityEngine.Object.Instantiate(flecha.GetComponent<Rigidbody>())).GetComponent<collFlecha>();
+        Engine.Frame();
+        otra.SendMessage("OnTriggerEnter", new GameObject("Campo de Vision", typeof(SphereCollider)).collider);
+        Jugabilidad.contGolpe = 0;
+        cerdo.SendMessage("OnTriggerEnter", otra.collider);
+        Assert.Equal(60, cerdo.vidaActualAnimal);
+    }
 }
