@@ -1,14 +1,12 @@
 // Stand-in for the Unity engine's built-in components and assets. Nothing is drawn, played or
 // simulated: Animator and Animation record the state or clip played and keep their parameters,
 // AudioSource keeps its clip, mute, volume and whether it plays, a Rigidbody keeps its values,
-// and the assets (AudioClip, Sprite, Material, Mesh, Texture, Shader) are blank with a name.
+// and the assets (AudioClip, Sprite, Material, Mesh, Shader) are blank with a name.
 using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Texture : Object { }
-    public class Texture2D : Texture { }
     public class Sprite : Object { }
     public class AudioClip : Object { }
     public class Mesh : Object { }
@@ -20,11 +18,9 @@ namespace UnityEngine
     {
         public Shader shader;
         public Color color = Color.white;
-        public Vector2 mainTextureOffset, mainTextureScale = Vector2.one;
-        public Texture mainTexture;
+        public Vector2 mainTextureOffset, mainTextureScale = new Vector2(1, 1);
         public Material() { }
-        public Material(Shader shader) { this.shader = shader; name = shader != null ? shader.name : ""; }
-        public Material(Material source) { shader = source.shader; color = source.color; mainTexture = source.mainTexture; name = source.name; }
+        public Material(Material source) { shader = source.shader; color = source.color; name = source.name; }
     }
 
     public class Renderer : Component
@@ -46,19 +42,18 @@ namespace UnityEngine
     public class MeshRenderer : Renderer { }
     public class SkinnedMeshRenderer : Renderer { }
     public class ClothRenderer : Renderer { }
-    public class MeshFilter : Component { public Mesh mesh, sharedMesh; }
+    public class MeshFilter : Component { public Mesh mesh; }
 
     public class Collider : Component
     {
         public bool enabled = true;
         public bool isTrigger;
-        public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
     }
     public class BoxCollider : Collider { public Vector3 center, size = Vector3.one; }
     public class SphereCollider : Collider { public Vector3 center; public float radius = 0.5f; }
     public class CapsuleCollider : Collider { public Vector3 center; public float radius = 0.5f, height = 2f; public int direction = 1; }
     public class MeshCollider : Collider { }
-    public class CharacterController : Collider { public bool isGrounded; }
+    public class CharacterController : Collider { }
 
     [Flags]
     public enum RigidbodyConstraints
@@ -72,15 +67,14 @@ namespace UnityEngine
     /// <summary>No simulation: velocity and forces are kept, the body does not move by itself.</summary>
     public class Rigidbody : Component
     {
-        public Vector3 velocity, angularVelocity;
-        public bool isKinematic, useGravity = true;
-        public float mass = 1f, drag, angularDrag = 0.05f;
+        public Vector3 velocity;
+        public bool isKinematic;
+        public float mass = 1f;
         public RigidbodyConstraints constraints;
         public RigidbodyInterpolation interpolation;
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
         public void MoveRotation(Quaternion rot) { transform.rotation = rot; }
-        public void MovePosition(Vector3 pos) { transform.position = pos; }
         public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
         public void AddRelativeForce(Vector3 force, ForceMode mode = ForceMode.Force) { AddForce(transform.TransformDirection(force), mode); }
         public void AddForce(Vector3 force, ForceMode mode)
@@ -97,9 +91,7 @@ namespace UnityEngine
 
     public struct AnimatorStateInfo
     {
-        public int nameHash, fullPathHash, shortNameHash;
-        public float normalizedTime;
-        public bool IsName(string name) { return Animator.StringToHash(name) == nameHash || Animator.StringToHash(name) == shortNameHash; }
+        public int nameHash;
     }
 
     /// <summary>Records the state played per layer and keeps the parameters; no clip runs.</summary>
@@ -108,7 +100,6 @@ namespace UnityEngine
         readonly Dictionary<string, object> parametros = new Dictionary<string, object>();
         readonly Dictionary<int, string> estados = new Dictionary<int, string>();
         public float speed = 1f;
-        public bool applyRootMotion;
         /// <summary>No clip moves the body: root motion is always none.</summary>
         public Vector3 deltaPosition { get { return Vector3.zero; } }
         public Quaternion deltaRotation { get { return Quaternion.identity; } }
@@ -122,9 +113,8 @@ namespace UnityEngine
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             string s = CurrentState(layerIndex) ?? "";
-            string corto = s.Contains('.') ? s.Substring(s.LastIndexOf('.') + 1) : s;
             string largo = s.Contains('.') ? s : "Base Layer." + s;
-            return new AnimatorStateInfo { nameHash = StringToHash(largo), fullPathHash = StringToHash(largo), shortNameHash = StringToHash(corto) };
+            return new AnimatorStateInfo { nameHash = StringToHash(largo) };
         }
         public void Play(string stateName) { Play(stateName, 0); }
         public void Play(string stateName, int layer) { estados[layer < 0 ? 0 : layer] = stateName; }
@@ -149,7 +139,6 @@ namespace UnityEngine
         }
         public void SetInteger(string name, int value) { parametros[name] = value; }
         public void SetTrigger(string name) { parametros[name] = true; }
-        public void ResetTrigger(string name) { parametros[name] = false; }
         public bool GetTrigger(string name) { return Leer<bool>(name); }
         public void SetLayerWeight(int layerIndex, float weight) { }
         public void SetLookAtWeight(float weight) { }
@@ -173,13 +162,11 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool mute, loop, playOnAwake = true;
-        public float volume = 1f, pitch = 1f;
+        public bool mute, loop;
+        public float volume = 1f;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
-        public void PlayOneShot(AudioClip c) { }
     }
     public class AudioListener : Behaviour
     {
@@ -188,10 +175,8 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public float fieldOfView = 60f, nearClipPlane = 0.3f, farClipPlane = 1000f;
         public static Camera main { get { GameObject g = GameObject.FindWithTag("MainCamera"); return g != null ? g.GetComponent<Camera>() : null; } }
     }
-    public class Light : Behaviour { public float intensity = 1f; public Color color = Color.white; }
 
     public class ParticleSystem : Component
     {
@@ -207,11 +192,7 @@ namespace UnityEngine
         /// <summary>Whether a screen point falls on the element's rectangle.</summary>
         public bool HitTest(Vector3 screenPosition) { return pixelInset.Contains(screenPosition); }
     }
-    public class GUITexture : GUIElement
-    {
-        public Texture texture;
-        public Color color;
-    }
+    public class GUITexture : GUIElement { }
 
     /// <summary>Immediate-mode drawing: calls accepted, nothing drawn.</summary>
     public static class GUI

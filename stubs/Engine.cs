@@ -64,7 +64,7 @@ namespace UnityEngine
             foreach (GameObject go in objetos.ToArray()) DestroyNow(go);
             objetos.Clear(); porDestruir.Clear(); ordenEjecucion.Clear();
             escenaPendiente = null; LevelLoaded = null; QuitRequested = false; Levels = new string[0]; Errors.Clear();
-            Application.loadedLevelName = ""; Application.loadedLevel = 0;
+            Application.loadedLevelName = "";
             Time.Reiniciar(); Input.Reiniciar(); Physics.ClearHits();
         }
 
@@ -323,7 +323,6 @@ namespace UnityEngine
             porDestruir.RemoveAll(p => p.Key.destruido);
             Physics.ClearHits();
             Application.loadedLevelName = nombre;
-            Application.loadedLevel = Array.IndexOf(Levels, nombre);
             PlayerPrefs.Save();
             LevelLoaded?.Invoke(nombre);
         }

@@ -35,7 +35,6 @@ namespace UnityEngine
 
         public static void Destroy(Object o) { Engine.DestroyAtEndOfFrame(o, 0f); }
         public static void Destroy(Object o, float t) { Engine.DestroyAtEndOfFrame(o, t); }
-        public static void DestroyImmediate(Object o) { Engine.DestroyNow(o); }
         public static void DontDestroyOnLoad(Object o)
         {
             GameObject go = o is Component c ? c.gameObject : o as GameObject;
@@ -49,13 +48,6 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Engine.Clone(original, position, rotation, null); }
         public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Engine.Clone(original, null, null, parent); }
 
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-        public static Object FindObjectOfType(Type t)
-        {
-            foreach (GameObject go in Engine.Objects())
-                if (go.activeInHierarchy) { Component c = go.GetComponent(t); if (c) return c; }
-            return null;
-        }
 
         internal object CopiaSuperficial() { return MemberwiseClone(); }
     }

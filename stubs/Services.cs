@@ -18,10 +18,8 @@ namespace UnityEngine
         public static float deltaTime { get; private set; }
         public static float fixedDeltaTime { get { return step * timeScale; } }
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static int frameCount { get; private set; }
-        internal static void Avanzar() { deltaTime = step * timeScale; time += deltaTime; unscaledTime += step; frameCount++; }
-        internal static void Reiniciar() { step = 0.02f; timeScale = 1f; deltaTime = 0f; time = 0f; unscaledTime = 0f; frameCount = 0; }
+        internal static void Avanzar() { deltaTime = step * timeScale; time += deltaTime; }
+        internal static void Reiniciar() { step = 0.02f; timeScale = 1f; deltaTime = 0f; time = 0f; }
     }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
@@ -41,7 +39,7 @@ namespace UnityEngine
         static Touch[] toques = new Touch[0];
         static readonly HashSet<KeyCode> teclasPulsadas = new HashSet<KeyCode>();
         static readonly HashSet<string> botones = new HashSet<string>();
-        static readonly bool[] raton = new bool[3], ratonPulsado = new bool[3], ratonSoltado = new bool[3];
+        static readonly bool[] raton = new bool[3], ratonPulsado = new bool[3];
         public static Vector3 mousePosition;
 
         public static Touch[] touches { get { return (Touch[])toques.Clone(); } }
@@ -50,9 +48,7 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) { return teclasPulsadas.Contains(key); }
         public static bool GetKey(KeyCode key) { return teclasPulsadas.Contains(key); }
         public static bool GetButton(string buttonName) { return botones.Contains(buttonName); }
-        public static bool GetMouseButton(int b) { return raton[b]; }
         public static bool GetMouseButtonDown(int b) { return ratonPulsado[b]; }
-        public static bool GetMouseButtonUp(int b) { return ratonSoltado[b]; }
 
         // ---- the host's side: each holds for the next frame ----
         public static void SetTouches(params Touch[] t) { toques = t; }
@@ -61,13 +57,12 @@ namespace UnityEngine
         public static void SetMouseButton(int b, bool down)
         {
             if (down && !raton[b]) ratonPulsado[b] = true;
-            if (!down && raton[b]) ratonSoltado[b] = true;
             raton[b] = down;
         }
         internal static void FinDeFotograma()
         {
             toques = new Touch[0]; teclasPulsadas.Clear(); botones.Clear();
-            Array.Clear(ratonPulsado, 0, 3); Array.Clear(ratonSoltado, 0, 3);
+            Array.Clear(ratonPulsado, 0, 3);
         }
         internal static void Reiniciar() { FinDeFotograma(); Array.Clear(raton, 0, 3); mousePosition = Vector3.zero; }
     }
@@ -163,7 +158,6 @@ namespace UnityEngine
     public static class Application
     {
         public static string loadedLevelName { get; internal set; } = "";
-        public static int loadedLevel { get; internal set; }
         public static int targetFrameRate = -1;
         public static void LoadLevel(string name) { Engine.LoadLevel(name); }
         public static void LoadLevel(int index) { Engine.LoadLevel(index >= 0 && index < Engine.Levels.Length ? Engine.Levels[index] : index.ToString(CultureInfo.InvariantCulture)); }
@@ -213,15 +207,10 @@ namespace UnityEngine
                 catch (Exception e) { fallo = e.Message; }
             });
         }
-        public WWW(string url, WWWForm form) : this(url) { }
         public string url { get; }
         public bool isDone { get { return tarea.IsCompleted; } }
         public string text { get { return isDone ? texto : ""; } }
         public string error { get { return isDone ? fallo : null; } }
-    }
-
-    public class WWWForm
-    {
     }
 
     public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }

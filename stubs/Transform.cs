@@ -41,7 +41,6 @@ namespace UnityEngine
         public int childCount { get { return hijos.Count; } }
         public Transform GetChild(int index) { return hijos[index]; }
         public IEnumerator GetEnumerator() { return hijos.ToArray().GetEnumerator(); }
-        public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.padre) if (t == p) return true; return false; }
         public Transform Find(string n)
         {
             Transform actual = this;
@@ -54,7 +53,6 @@ namespace UnityEngine
             }
             return actual;
         }
-        public Transform FindChild(string n) { return Find(n); }
 
         static Vector3 Inversa(Vector3 v) { return new Vector3(v.x == 0 ? 0 : 1 / v.x, v.y == 0 ? 0 : 1 / v.y, v.z == 0 ? 0 : 1 / v.z); }
         public Vector3 lossyScale { get { return padre == null ? localScale : Vector3.Scale(padre.lossyScale, localScale); } }
@@ -69,7 +67,6 @@ namespace UnityEngine
             set { localRotation = padre == null ? value : Quaternion.Inverse(padre.rotation) * value; }
         }
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
         public Vector3 right { get { return rotation * Vector3.right; } set { rotation = Quaternion.FromToRotation(Vector3.right, value); } }
         public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation(Vector3.up, value); } }
@@ -113,14 +110,11 @@ namespace UnityEngine
             Vector3 d = worldPosition - position;
             if (d != Vector3.zero) rotation = Quaternion.LookRotation(d, worldUp);
         }
-        public void SetSiblingIndex(int index) { if (padre != null) { padre.hijos.Remove(this); padre.hijos.Insert(System.Math.Min(index, padre.hijos.Count), this); } }
-        public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
-        public void SetAsFirstSibling() { SetSiblingIndex(0); }
     }
 
     public class RectTransform : Transform
     {
-        public Vector2 anchoredPosition, sizeDelta, anchorMin, anchorMax, pivot = new Vector2(0.5f, 0.5f);
+        public Vector2 anchoredPosition, sizeDelta, pivot = new Vector2(0.5f, 0.5f);
         public Rect rect { get { return new Rect(-sizeDelta.x * pivot.x, -sizeDelta.y * pivot.y, sizeDelta.x, sizeDelta.y); } }
     }
 }

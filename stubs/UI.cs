@@ -14,7 +14,6 @@ namespace UnityEngine.UI
     public class Graphic : Behaviour
     {
         public Color color = Color.white;
-        public bool raycastTarget = true;
         public bool IsActive() { return isActiveAndEnabled; }
         /// <summary>The object's RectTransform (a plain Transform is turned into one).</summary>
         public RectTransform rectTransform { get { return transform as RectTransform ?? (RectTransform)gameObject.AddComponent(typeof(RectTransform)); } }
@@ -22,14 +21,13 @@ namespace UnityEngine.UI
 
     public class Image : Graphic
     {
-        public Sprite sprite, overrideSprite;
+        public Sprite sprite;
         public float fillAmount = 1f;
     }
 
     public class Text : Graphic
     {
         public string text = "";
-        public int fontSize = 14;
     }
 
     public struct SpriteState
@@ -51,13 +49,8 @@ namespace UnityEngine.UI
     public class Slider : Selectable
     {
         public float minValue, maxValue = 1f;
-        public bool wholeNumbers;
         float valor;
-        public float value
-        {
-            get { return valor; }
-            set { valor = Mathf.Clamp(wholeNumbers ? Mathf.Round(value) : value, minValue, maxValue); }
-        }
+        public float value { get { return valor; } set { valor = Mathf.Clamp(value, minValue, maxValue); } }
     }
 
     public class Toggle : Selectable { public bool isOn; }
