@@ -590,12 +590,7 @@ public class Deposito : MonoBehaviour
 	/// </summary>
 	public virtual void DestruirAlmacen () {
 		PlayerPrefs.SetInt ("tamano" + name, tamanoIdentificador);
-		PlayerPrefs.SetInt ("tamanoArray" + name, arrayNombreTexturas.Length);
-		for(int i = 0; i < arrayNombreTexturas.Length; i++){
-			PlayerPrefs.SetString ("arrayNombreTexturas" + name + i, arrayNombreTexturas [i]);
-			PlayerPrefs.SetInt ("arrayVida" + name + i, arrayVida [i]);
-			PlayerPrefs.SetInt ("arrayContador" + name + i, arrayContador [i]);
-		}
+		GuardarDatosElementosConBoton (name);
 		PlayerPrefs.SetInt ("HaGuardadoAlmacen" + name, 0);
 		Jugabilidad.haChocadoAlmacen = false;
 		General.estaDentroAlgunElemento = false;

@@ -41,7 +41,11 @@ public class MiembrosTests : Prueba
         horno.haDestruidoElemento = 1; horno.DestruirHorno();
         pozo.haDestruidoElemento = 1; pozo.DestruirPozo();
         banco.haDestruidoElemento = 1; banco.DestruirBancoConstruccion();
+        almacen.arrayNombreTexturas[3] = "Piedra";
         almacen.haDestruidoElemento = 1; almacen.DestruirAlmacen();
+        Assert.Equal("Piedra", PlayerPrefs.GetString("arrayNombreTexturas" + almacen.name + 3));
+        Assert.Equal(12, PlayerPrefs.GetInt("tamanoArray" + almacen.name));
+        Assert.Equal(almacen.tamanoIdentificador, PlayerPrefs.GetInt("tamano" + almacen.name));
         bloque.DestruirElementoConstruccionBase(); bloque.haDestruidoElemento = 1;
         Engine.Frame();
         Assert.All(nombres, n => Assert.Null(GameObject.Find(n)));
