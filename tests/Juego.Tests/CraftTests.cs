@@ -83,6 +83,22 @@ public class CraftTests : Prueba
     }
 
     [Fact]
+    public void ElTercerHuecoDeLaPestanaDeConstruccionUsaSuPropioCronometro()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        Craft.nombreElementoCrafteandoObjetosConstruccion[2] = "Hoguera";
+        Craft.estaCrafteandoElementoObjetosConstruccion[2] = true;
+        Craft.poscicionElementoCrafteandoseObjetosConstruccion[2] = 1;
+        Engine.Frames(50);
+        Assert.Equal(1f, General.tiempoTranscurridoF2, 2);
+        Assert.Equal(0f, General.tiempoTranscurridoE2);
+        Engine.Frames(460);
+        Assert.False(Craft.estaCrafteandoElementoObjetosConstruccion[2]);
+        Assert.Equal("Coger", Craft.nombreTexturaCogerElementoCreadoObjetosConstruccion[2]);
+    }
+
+    [Fact]
     public void UnGuardadoConUnCrafteoEnMarchaLoEscribeYLaEscenaNuevaSigueDesdeElTiempoGuardado()
     {
         isla.Despertar();

@@ -186,6 +186,13 @@ public class JugadorTests : Prueba
         accion.HaPulsadoEnBotonAccion();
         Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[1]);
         Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteObjetosIdiomas("No Necesita Comer", 0), Jugabilidad.textoCuadroInformativo.text);
+
+        sincronizarEquipo.armaSeleccionado = 0;
+        Jugabilidad.botonA.image.sprite = new Sprite { name = "Boton Camara Sin Pulsar" };
+        accion.HaPulsadoEnBotonAccion();
+        Assert.True(Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion"));
+        accion.HaPulsadoEnBotonAccion();
+        Assert.False(Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion"));
     }
 
     [Fact]

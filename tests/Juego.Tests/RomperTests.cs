@@ -161,6 +161,19 @@ public class RomperTests : Prueba
         Assert.Equal("Cama de Hojas", sincronizarEquipo.objetosEquipo[5].sprite.name);
         Assert.Equal(40 - sincronizarEquipo.DameValorAQuitarArma("Herramienta de Destruccion"), sincronizarEquipo.vidaElementosEquipo[1]);
         Assert.Equal(1, PlayerPrefs.GetInt("haDestruidoElemento" + cama.name));
+
+        BloqueConstruccionBase bloque = isla.Colocar<BloqueConstruccionBase>("Bloque de Construccion Base de Madera", new Vector3(6, 0, 0));
+        bloque.tieneBloquePlanta = true;
+        CamaraPersonaje.HitDestruccion = new RaycastHit { collider = bloque.collider, distance = 4 };
+        golpe.HaPulsadoBotonGolpe();
+        Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteObjetosIdiomas("No puede Destruirlo", 0), Jugabilidad.textoCuadroInformativo.text);
+        Assert.True(bloque.gameObject.activeSelf);
+        bloque.tieneBloquePlanta = false;
+        Isla.PonerEnBolsa(6, "Vacio Bolsa", 0);
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frame();
+        Assert.False(bloque.gameObject.activeSelf);
+        Assert.Contains(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Bloque de Construccion Base de Madera");
     }
 
     [Fact]
