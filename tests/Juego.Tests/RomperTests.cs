@@ -135,6 +135,16 @@ public class RomperTests : Prueba
         Assert.StartsWith("Hoguera", hoguera.name);
         Assert.Equal("Vacio Bolsa", sincronizarEquipo.objetosEquipo[1].sprite.name);
         Assert.False(General.estaEnCamaraConstruccionO);
+
+        Isla.PonerEnBolsa(1, "Bloque de Construccion Base de Madera", 3);
+        isla.equipo.PulsaEnArma1();
+        General.estaEnCamaraConstruccionC = true;
+        Jugabilidad.botonC.interactable = true;
+        CamaraPersonaje.HitSuelo = new RaycastHit { collider = new GameObject("Arena").AddComponent<BoxCollider>() };
+        golpe.HaPulsadoBotonGolpe();
+        Assert.Single(Engine.Objects(), o => o.GetComponent<BloqueConstruccionBase>() != null);
+        Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[1]);
+        Assert.Equal("2", sincronizarEquipo.numeroObjetosColectables[1].text);
     }
 
     [Fact]
