@@ -153,19 +153,26 @@ public class CraftTests : Prueba
         return estacion;
     }
 
+    /// <summary>Places the station beside the player, with the given level and material in the bag, and presses A inside it.</summary>
+    T Abrir<T>(string nombre, int nivel, string material, int cantidad) where T : Component
+    {
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        isla.Despertar();
+        Engine.Frames(2);
+        Jugabilidad.nivelConocimientoPersonaje = nivel;
+        Isla.PonerEnBolsa(1, material, cantidad);
+        T estacion = isla.Colocar<T>(nombre, new Vector3(2, 0, 0));
+        estacion.SendMessage("OnTriggerStay", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(30);
+        return estacion;
+    }
+
     [Fact]
     public void EnElHornoTresClavosGastanSeisDeMetalTardanSuTiempoYSeRecogenTreinta()
     {
         CraftHorno estacion = Estacion();
-        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
-        isla.Despertar();
-        Engine.Frames(2);
-        Jugabilidad.nivelConocimientoPersonaje = 3;
-        Isla.PonerEnBolsa(1, "Metal", 10);
-        Horno horno = isla.Colocar<Horno>("Horno", new Vector3(2, 0, 0));
-        horno.SendMessage("OnTriggerStay", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
-        accion.HaPulsadoEnBotonAccion();
-        Engine.Frames(30);
+        Horno horno = Abrir<Horno>("Horno", 3, "Metal", 10);
         Assert.Equal("Clavo", estacion.arrayNombreCraftHorno[1].text);
 
         estacion.ClickEnFlechaIzquierda(estacion.arrayFlechasIzquierdaHorno[1]);
@@ -201,15 +208,7 @@ public class CraftTests : Prueba
     public void EnElBancoDeConstruccionDosParedesGastanSuMaderaUsanLaPestanaDeParedesYSeRecogen()
     {
         CraftHorno estacion = Estacion();
-        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
-        isla.Despertar();
-        Engine.Frames(2);
-        Jugabilidad.nivelConocimientoPersonaje = 8;
-        Isla.PonerEnBolsa(1, "Madera", 50);
-        BancoConstruccion banco = isla.Colocar<BancoConstruccion>("Banco de Construccion", new Vector3(2, 0, 0));
-        banco.SendMessage("OnTriggerStay", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
-        accion.HaPulsadoEnBotonAccion();
-        Engine.Frames(30);
+        BancoConstruccion banco = Abrir<BancoConstruccion>("Banco de Construccion", 8, "Madera", 50);
         Assert.Equal(LibreriaTextos.DameTextoDelColliderEnElQueEntro("Banco de Construccion", 0), CraftHorno.nombreHornoEstatico.text);
         estacion.ClickEnBotonParedes();
         Assert.Equal("CraftParedes", CraftHorno.pestanaSeleccionadaCraft);
