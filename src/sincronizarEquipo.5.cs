@@ -37,10 +37,17 @@ public virtual void MostrarBanner(){
 /// <summary>
 /// Coroutine started with the server's name for the building plus the suffix "Destruir". Each
 /// branch sets the building type, starts the destroy animation, waits, and then either destroys the
-/// first matching clone or tells the server it could not find one. A name that matches no branch
-/// does nothing.
+/// first matching clone or tells the server it could not find one. A carried construction item's
+/// name enters its build mode instead. A name that matches no branch does nothing.
 /// </summary>
 public static IEnumerator RenderizarElementoConstruccion(string nombreElementoConstruccion){
+	// A carried construction item enters its build mode: the preview takes the item's mesh and the
+	// camera places it (CamaraPersonaje.ConstruirElementosConstruccionO/C).
+	if(General.DimeQueTipoElementoEres(nombreElementoConstruccion) == "ConstruccionO" || General.DimeQueTipoElementoEres(nombreElementoConstruccion) == "ConstruccionC"){
+		General.estaEnCamaraConstruccionO = General.DimeQueTipoElementoEres(nombreElementoConstruccion) == "ConstruccionO";
+		General.estaEnCamaraConstruccionC = !General.estaEnCamaraConstruccionO;
+		((MeshFilter)Jugabilidad.elementoConstruccion.GetComponent(typeof(MeshFilter))).mesh = General.estaEnCamaraConstruccionO ? General.DameMeshElementosConstruccionObjeto(nombreElementoConstruccion) : General.DameMeshElementosConstruccion(nombreElementoConstruccion);
+	}
 	// The pattern below is repeated in every branch. The type is stored before the wait, so a
 	// failure report sent after the wait carries the type of this request.
 	if(nombreElementoConstruccion == "Casita GrandeDestruir"){

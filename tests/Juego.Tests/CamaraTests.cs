@@ -91,13 +91,16 @@ public class CamaraTests : Prueba
     }
 
     [Fact]
-    public void LaVistaPreviaDeConstruccionSeColocaEnElSueloVerdeCercaYRojaLejos()
+    public void ConElBotonALaVistaPreviaTomaLaMallaDelElementoYSeColocaEnElSueloVerdeCercaYRojaLejos()
     {
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
         isla.Despertar();
         Engine.Frames(50);
         Isla.PonerEnBolsa(1, "Hoguera", 1);
-        sincronizarEquipo.armaSeleccionado = 1;
-        General.estaEnCamaraConstruccionO = true;
+        isla.equipo.PulsaEnArma1();
+        accion.HaPulsadoEnBotonAccion();
+        Assert.True(General.estaEnCamaraConstruccionO);
+        Assert.Equal("Hoguera", Jugabilidad.elementoConstruccion.GetComponent<MeshFilter>().mesh.name);
         GameObject suelo = new GameObject("Isla", typeof(BoxCollider)) { layer = 8 };
         Physics.PlaceHit(new RaycastHit { collider = suelo.collider, distance = 5, point = new Vector3(12, 0, 22) });
         Engine.Frame();
@@ -111,6 +114,11 @@ public class CamaraTests : Prueba
         Engine.Frame();
         Assert.Same(Jugabilidad.materialRojoEstatico, Jugabilidad.elementoConstruccion.renderer.material);
         Assert.True(General.estafueraDistancia);
+
+        Isla.PonerEnBolsa(2, "Bloque de Construccion Base de Madera", 3);
+        isla.equipo.PulsaEnArma2();
+        Assert.True(General.estaEnCamaraConstruccionC && !General.estaEnCamaraConstruccionO);
+        Assert.Equal("Bloque_de_Construccion_Base_de_Madera", Jugabilidad.elementoConstruccion.GetComponent<MeshFilter>().mesh.name);
     }
 
     [Fact]

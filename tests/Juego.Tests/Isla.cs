@@ -98,6 +98,7 @@ public class Isla
         joystick.base_joystick = baseJoystick.GetComponent<Image>();
         joystick.joystick = objetos.First(o => o.name == "Palanca Joystick").GetComponent<Image>();
 
+        objetos.First(o => o.name == "Elemento Construccion").AddComponent<MeshFilter>();
         objetos.First(o => o.name == "Cortina Menus").AddComponent<EventosCortinasMenus>();
         GameObject eliminar = objetos.First(o => o.name == "Boton Eliminar Elemento");
         eliminar.tag = "Eliminar";

@@ -112,22 +112,28 @@ public class RomperTests : Prueba
     PulsarEnBotonGolpe BotonC() { return isla.objetos.First(o => o.name == "Boton C").AddComponent<PulsarEnBotonGolpe>(); }
 
     [Fact]
-    public void UnaHogueraLlevadaSeColocaEnLaVistaPreviaYVaciaElHuecoYSiChocaSaleElAviso()
+    public void ConElBotonAUnaHogueraYUnBloqueSeColocanDondeLaCamaraPusoLaVistaPreviaYLejosSaleElAviso()
     {
         PulsarEnBotonGolpe golpe = BotonC();
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        CamaraPersonaje camara = isla.camara.AddComponent<CamaraPersonaje>();
+        camara.LayerSuelo = camara.LayerElementoConstruccion = 1 << 8;
+        isla.Rellenar(camara);
         isla.Despertar();
-        Engine.Frames(2);
+        Engine.Frames(50);
+        Collider suelo = new GameObject("Isla", typeof(BoxCollider)) { layer = 8 }.collider;
         Isla.PonerEnBolsa(1, "Hoguera", 1);
         isla.equipo.PulsaEnArma1();
-        General.estaEnCamaraConstruccionO = true;
-        Jugabilidad.elementoConstruccion.transform.position = new Vector3(5, 0, 5);
-        Jugabilidad.botonC.interactable = true;
-        General.chocaConOtroObjeto = true;
+        accion.HaPulsadoEnBotonAccion();
+        Physics.PlaceHit(new RaycastHit { collider = suelo, distance = 15, point = new Vector3(30, 0, 5) });
+        Engine.Frame();
         golpe.HaPulsadoBotonGolpe();
         Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteObjetosIdiomas("No puede Construirlo", 0), Jugabilidad.textoCuadroInformativo.text);
         Assert.Equal("Hoguera", sincronizarEquipo.objetosEquipo[1].sprite.name);
 
-        General.chocaConOtroObjeto = false;
+        Physics.ClearHits();
+        Physics.PlaceHit(new RaycastHit { collider = suelo, distance = 5, point = new Vector3(5, 0, 5) });
+        Engine.Frame();
         golpe.HaPulsadoBotonGolpe();
         Engine.Frame();
         GameObject hoguera = Engine.Objects().Single(o => o.GetComponent<Hoguera>() != null);
@@ -138,11 +144,13 @@ public class RomperTests : Prueba
 
         Isla.PonerEnBolsa(1, "Bloque de Construccion Base de Madera", 3);
         isla.equipo.PulsaEnArma1();
-        General.estaEnCamaraConstruccionC = true;
-        Jugabilidad.botonC.interactable = true;
-        CamaraPersonaje.HitSuelo = new RaycastHit { collider = new GameObject("Arena").AddComponent<BoxCollider>() };
+        accion.HaPulsadoEnBotonAccion();
+        Physics.ClearHits();
+        Physics.PlaceHit(new RaycastHit { collider = suelo, distance = 5, point = new Vector3(8, 0, 5) });
+        Physics.PlaceHit(new RaycastHit { collider = new GameObject("Arena", typeof(BoxCollider)) { tag = "Suelo Arena" }.collider, distance = 1 });
+        Engine.Frame();
         golpe.HaPulsadoBotonGolpe();
-        Assert.Single(Engine.Objects(), o => o.GetComponent<BloqueConstruccionBase>() != null);
+        Assert.Equal(new Vector3(8, 0, 5), Engine.Objects().Single(o => o.GetComponent<BloqueConstruccionBase>() != null).transform.position);
         Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[1]);
         Assert.Equal("2", sincronizarEquipo.numeroObjetosColectables[1].text);
     }
