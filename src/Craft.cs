@@ -1402,9 +1402,8 @@ public class Craft : MonoBehaviour {
 					
 					}
 					j++;
-				// The scan stops one short of the bag length, so the last bag slot is never taken
-				// from.
-				if(j >= sincronizarEquipo.objetosEquipo.Length - 1){//si nos hemos pasado tenemos que estar alerta con el rango de escala de los arrays :D
+				// The scan stops at the end of the bag, after its last slot.
+				if(j >= sincronizarEquipo.objetosEquipo.Length){//si nos hemos pasado tenemos que estar alerta con el rango de escala de los arrays :D
 				encontrado = true;
 				}
 					
@@ -1826,7 +1825,16 @@ public class Craft : MonoBehaviour {
 
 	}
 	
-	
+	// The bench's own slots of this tab take back their buttons: "Vacio Bolsa" still running,
+	// "Coger" ready to collect.
+	for(int k = 0; k < script.pestanaDelElementoCrafteandose.Length; k++){
+		if(script.pestanaDelElementoCrafteandose[k] == pestanaSeleccionada){
+			if(script.nombreTexturaCogerElementoCreado[k] == "Vacio Bolsa")
+				arrayBotonCraftEstatica[script.poscicionElementoCrafteandose[k]].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
+			if(script.nombreTexturaCogerElementoCreado[k] == "Coger")
+				arrayBotonCraftEstatica[script.poscicionElementoCrafteandose[k]].sprite = General.DameTexturaObjetoMenusSegunNombre("Coger");
+		}
+	}
 	}
 		
 											  	

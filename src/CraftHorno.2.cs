@@ -180,8 +180,8 @@ public partial class CraftHorno : UnityEngine.MonoBehaviour
 					StartCoroutine(Jugabilidad.MostrarVentanaEmergente());
 				}
 			}
-			else if (sincronizarEquipo.BolsaLlena()==activado   ){
-				// Reached for any button sprite while the bag is full. Collection goes through the
+			else if (elemento.sprite.name == "Coger" && sincronizarEquipo.BolsaLlena()==activado   ){
+				// A finished item taken while the bag is full. Collection goes through the
 				// full-bag routine only when the inventory is not completely full for this item
 				// name. Otherwise a "no space" message is shown.
 				if (General.DimeSiEstaCompletamenteLlenoEquipo ( arrayNombreCraftEstatico  [pocisionArray  ] )==false){
@@ -652,7 +652,7 @@ public partial class CraftHorno : UnityEngine.MonoBehaviour
 					StartCoroutine(Jugabilidad.MostrarVentanaEmergente());
 				}
 			}
-			else if (sincronizarEquipo.BolsaLlena()==activado   ){
+			else if (elemento.sprite.name == "Coger" && sincronizarEquipo.BolsaLlena()==activado   ){
 				// This is the bench counterpart of the full-bag path. It uses the bench's own
 				// collection routine, with the item name, the bench component and the button
 				// index.

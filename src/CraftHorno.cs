@@ -214,8 +214,8 @@ public partial class CraftHorno : MonoBehaviour
 		int posicion = int.Parse(elemento.name.Substring(21));
 
 		// Nails ("Clavo") are capped at 9 per craft while every other recipe is capped at 99; the
-		// name is compared against the slot's displayed text, so that label must match exactly.
-		if(CraftHorno.arrayNombreCraftHornoEstatica[posicion].text == "Clavo"){
+		// slot's item name is compared, not its translated label.
+		if(arrayNombreCraftEstatico[posicion] == "Clavo"){
 			if(contElementoAFabricar[posicion] < 9){
 				arrayFlechasIzquierdaHornoEstatica[posicion].gameObject.SetActive(true);
                 contElementoAFabricar[posicion]++;

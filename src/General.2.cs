@@ -454,10 +454,9 @@ public partial class General : MonoBehaviour {
 		//buscamos si tenemos el mismo objeto que el que estamos fabricando y si es asi 
 		//guardamos la cantidad total que saldra sin comprobar si se pasa de 99
 		while (contEquipo < sincronizarEquipo.objetosEquipo.Length) {
-			// Unlike the check above, this accepts a counter equal to 99, and it uses the first
-			// matching slot. The total is not capped yet. For example, 90 in the slot plus 15 made
-			// gives 105.
-			if(sincronizarEquipo.objetosEquipo[contEquipo].sprite.name == nombreElementoARecoger && sincronizarEquipo.contadoresObjetosColectables[contEquipo] <= 99){
+			// Like CogerElementoCrafteado, it uses the first matching slot under 99. The total is
+			// not capped yet. For example, 90 in the slot plus 15 made gives 105.
+			if(sincronizarEquipo.objetosEquipo[contEquipo].sprite.name == nombreElementoARecoger && sincronizarEquipo.contadoresObjetosColectables[contEquipo] < 99){
 				valorTotalSiSePonenLosElementos = sincronizarEquipo.contadoresObjetosColectables [contEquipo]+ numeroElementosFabricados;
 				// Setting the index to Length ends the loop without advancing past the matching
 				// slot.

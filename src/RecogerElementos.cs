@@ -103,7 +103,7 @@ public class RecogerElementos : MonoBehaviour {
 	
     /// <summary>
     /// The player's element collider touching the dropped material picks it up through General's
-    /// intake, as the bucket does with water (stacks up to 99); with no room it stays on the ground.
+    /// intake, as the bucket does with water (stacks up to 99); what has no room stays on the ground.
     /// Once taken it leaves the world but keeps running, so the next save writes HaCogidoMaterial.
     /// </summary>
     public void OnTriggerEnter(Collider colisionador)
@@ -112,7 +112,15 @@ public class RecogerElementos : MonoBehaviour {
         if (!sincronizarEquipo.BolsaLlena() && General.DimeSiSePuedeCogerONo(nombreElemento, numeroElementosObtenidos))
             General.CogerElementoCrafteado(nombreElemento);
         else if (sincronizarEquipo.BolsaLlena() && !General.DimeSiEstaCompletamenteLlenoEquipo(nombreElemento))
+        {
+            // Only the room left on this item's stacks goes in; what does not fit stays on the ground.
+            int cabe = 0;
+            for (int i = 0; i < sincronizarEquipo.objetosEquipo.Length; i++)
+                if (sincronizarEquipo.objetosEquipo[i].sprite.name == nombreElemento && sincronizarEquipo.contadoresObjetosColectables[i] < 99) cabe += 99 - sincronizarEquipo.contadoresObjetosColectables[i];
             General.RecogerElementosConEquipoLLeno(nombreElemento, numeroElementosObtenidos);
+            numeroElementosObtenidos -= Mathf.Min(cabe, numeroElementosObtenidos);
+            if (numeroElementosObtenidos > 0) return;
+        }
         else return;
         haRecogidoElemento = 1;
         collider.enabled = false;

@@ -139,15 +139,22 @@ public partial class sincronizarEquipo : MonoBehaviour {
 
 
 
+    /// <summary>True while a burnt-out torch waits for its put-out animation, so Update starts one wait per torch.</summary>
+    public bool apagandoAntorcha;
+
     public virtual IEnumerator EsperarAnimacionApagarAntorcha(float s)
     {
         // Para destruir el objeto del array cuando termina el animator.
-
+        apagandoAntorcha = true;
+        int huecoAntorcha = armaSeleccionado;
 
         yield return new WaitForSeconds(s);
 
-        // Runs only after the wait, so the torch stays in the slot while its animation plays.
-        objetosEquipo[armaSeleccionado].sprite = vacio;
+        // Runs only after the wait, so the torch stays in the slot while its animation plays. The
+        // torch's own slot is emptied, even if another slot was selected meanwhile.
+        objetosEquipo[huecoAntorcha].sprite = vacio;
+        apagandoAntorcha = false;
+        if (huecoAntorcha != armaSeleccionado) yield break;
 
         renderizarArma(objetosEquipo[armaSeleccionado].sprite.name);
 

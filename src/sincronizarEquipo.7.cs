@@ -96,7 +96,7 @@ public partial class sincronizarEquipo : MonoBehaviour
 			{
 				if (objetosEquipo[armaSeleccionado].sprite.name == "Antorcha Corta" || objetosEquipo[armaSeleccionado].sprite.name == "Antorcha Larga")
 				{
-					StartCoroutine_Auto(EsperarAnimacionApagarAntorcha(0.5f));
+					if (!apagandoAntorcha) StartCoroutine_Auto(EsperarAnimacionApagarAntorcha(0.5f));
 				}
 				else if (General.DimeSiEsElementoCazaADistancia(objetosEquipo[armaSeleccionado].sprite.name))
 				{

@@ -147,15 +147,18 @@ namespace UnityEngine
         public void SetLookAtPosition(Vector3 lookAtPosition) { }
     }
 
-    /// <summary>Records the clip played; it counts as playing until another plays or Stop.</summary>
+    /// <summary>Records the clip played; it plays for clipLength seconds of game time (a plain
+    /// default that the host may set), or until Stop.</summary>
     public class Animation : Behaviour
     {
+        public static float clipLength = 1f;
+        float fin;
         public string clip { get; private set; }
-        public bool isPlaying { get { return clip != null; } }
-        public bool IsPlaying(string name) { return clip == name; }
+        public bool isPlaying { get { return clip != null && Time.time < fin; } }
+        public bool IsPlaying(string name) { return clip == name && isPlaying; }
         public bool Play() { return true; }
-        public bool Play(string animation) { clip = animation; return true; }
-        public void CrossFade(string animation) { clip = animation; }
+        public bool Play(string animation) { clip = animation; fin = Time.time + clipLength; return true; }
+        public void CrossFade(string animation) { Play(animation); }
         public void Stop() { clip = null; }
     }
 

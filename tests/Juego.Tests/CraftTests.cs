@@ -36,11 +36,11 @@ public class CraftTests : Prueba
     Image Boton(int fila) { return craft.arrayBotonCraft[fila]; }
 
     [Fact]
-    public void ConMaderaSeCrafteaUnPaloQueTrasSuTiempoSeCogeYSinMaterialONivelNo()
+    public void ConMaderaEnElUltimoHuecoSeCrafteaUnPaloQueTrasSuTiempoSeCogeYSinMaterialONivelNo()
     {
         isla.Despertar();
         Engine.Frames(2);
-        Isla.PonerEnBolsa(1, "Madera", 10);
+        Isla.PonerEnBolsa(11, "Madera", 10);
         craft.ClickEnBotonArmasCraft();
         Assert.Equal("Boton Craft", Boton(0).sprite.name);
         Assert.Equal("8 Madera", craft.arrayElementosNecesariosCraft[0].text);
@@ -48,10 +48,10 @@ public class CraftTests : Prueba
         Assert.Equal("No Puede Craftear", Boton(2).sprite.name);
 
         craft.CrearElementoCraft(Boton(0));
-        Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[1]);
+        Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[11]);
         Assert.Equal("Palo de Madera", Craft.nombreElementoCrafteandoArmas[0]);
         craft.CrearElementoCraft(Boton(2));
-        Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[1]);
+        Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[11]);
         Assert.Equal("Vacio Bolsa", Craft.nombreElementoCrafteandoArmas[1]);
 
         Engine.Frames(240);
@@ -225,9 +225,33 @@ public class CraftTests : Prueba
     }
 
     [Fact]
-    public void ElBancoDeTrabajoAbreSuMenuCrafteaEnSusHuecosLoGuardaConSuNombreYElCargadorLoReconstruye()
+    public void ElHornoTopaLosClavosEnInglesYConLaBolsaLlenaUnaFilaEnMarchaNoSeRecogeHastaAcabar()
     {
-        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        SeleccionDeIdiomas.indiceIdioma = 1;   // English, as the opening left it
+        CraftHorno estacion = Estacion();
+        Horno horno = Abrir<Horno>("Horno", 3, "Madera", 20);
+        for (int i = 0; i < 12; i++) estacion.ClickEnFlechaDerecha(estacion.arrayFlechasDerechaHorno[1]);
+        Assert.Equal(9, CraftHorno.contElementoAFabricar[1]);
+
+        estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[2]);
+        Assert.Equal("Tela", horno.nombreElementoCrafteando[0]);
+        Isla.PonerEnBolsa(2, "Tela", 50);
+        for (int i = 3; i < 12; i++) Isla.PonerEnBolsa(i, "Piedra", 99);
+        estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[2]);
+        Engine.Frame();
+        Assert.Equal(50, sincronizarEquipo.contadoresObjetosColectables[2]);
+        Assert.Equal("Tela", horno.nombreElementoCrafteando[0]);
+        Assert.Empty(Engine.Errors);
+
+        Engine.Frames(45 * 50);
+        Assert.Equal("Coger", estacion.arrayBotonCraftHorno[2].sprite.name);
+        estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[2]);
+        Assert.Equal(51, sincronizarEquipo.contadoresObjetosColectables[2]);
+    }
+
+    /// <summary>Places the workbench beside the player with its materials in the bag, and opens its menu with A.</summary>
+    AdvancedCraft AbrirBanco(PulsarEnBotonAccion accion)
+    {
         isla.Despertar();
         Engine.Frames(2);
         Jugabilidad.nivelConocimientoPersonaje = 10;
@@ -240,6 +264,30 @@ public class CraftTests : Prueba
         Assert.Equal("Boton Interactuar Sin Pulsar", Jugabilidad.botonA.image.sprite.name);
         accion.HaPulsadoEnBotonAccion();
         Engine.Frames(30);
+        return banco;
+    }
+
+    [Fact]
+    public void UnCrafteoDelBancoDeTrabajoQueAcabaConElMenuCerradoSeCogeAlReabrirlo()
+    {
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        AdvancedCraft banco = AbrirBanco(accion);
+        craft.CrearElementoCraft(Boton(0));
+        craft.ClickBotonCerrarMenuCraft();
+        Engine.Frames(600);
+        Assert.Equal("Coger", banco.nombreTexturaCogerElementoCreado[0]);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(30);
+        Assert.Equal("Coger", Boton(0).sprite.name);
+        craft.CrearElementoCraft(Boton(0));
+        Assert.True(System.Array.Exists(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Hacha de Metal"));
+    }
+
+    [Fact]
+    public void ElBancoDeTrabajoAbreSuMenuCrafteaEnSusHuecosLoGuardaConSuNombreYElCargadorLoReconstruye()
+    {
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        AdvancedCraft banco = AbrirBanco(accion);
         Assert.Equal("AdvancedCraftArmas", Craft.pestanaSeleccionadaCraft);
         Assert.Equal("8 Madera, 4 Metal, 4 Fibra", craft.arrayElementosNecesariosCraft[0].text);
 

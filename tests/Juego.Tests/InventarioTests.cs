@@ -58,10 +58,12 @@ public class InventarioTests : Prueba
     }
 
     [Fact]
-    public void ArrastrarMaderaSobreMaderaLlenaHasta99YElRestoQuedaOLaVacia()
+    public void TrasDesplegarElEquipoArrastrarMaderaSobreMaderaLlenaHasta99YElRestoQuedaOLaVacia()
     {
         isla.Despertar();
         Engine.Frames(2);
+        isla.equipo.HaPulsadoEnFlechaEquipoArmas();
+        Engine.Frames(60);
         Isla.PonerEnBolsa(1, "Madera", 50);
         Isla.PonerEnBolsa(2, "Madera", 70);
         Arrastrar(1, Hueco(2));
@@ -164,24 +166,25 @@ public class InventarioTests : Prueba
         Assert.False(Jugabilidad.botonC.interactable);
     }
 
+    static RecogerElementos Material(int cantidad)
+    {
+        GameObject material = Objeto("Madera", null, typeof(BoxCollider), typeof(RecogerElementos));
+        GameObject hijo = new GameObject("Malla", typeof(MeshFilter));
+        hijo.GetComponent<MeshFilter>().mesh = new Mesh { name = "Madera" };
+        hijo.transform.SetParent(material.transform, false);
+        RecogerElementos recoger = material.GetComponent<RecogerElementos>();
+        recoger.hijo = hijo;
+        recoger.nombreElemento = "Madera";
+        recoger.numeroElementosObtenidos = cantidad;
+        material.SetActive(true);
+        return recoger;
+    }
+
     [Fact]
     public void ElMaterialTiradoSeRecogeAlTocarloYConLaBolsaLlenaSeQuedaEnElSuelo()
     {
         isla.Despertar();
         Engine.Frames(2);
-        RecogerElementos Material(int cantidad)
-        {
-            GameObject material = Objeto("Madera", null, typeof(BoxCollider), typeof(RecogerElementos));
-            GameObject hijo = new GameObject("Malla", typeof(MeshFilter));
-            hijo.GetComponent<MeshFilter>().mesh = new Mesh { name = "Madera" };
-            hijo.transform.SetParent(material.transform, false);
-            RecogerElementos recoger = material.GetComponent<RecogerElementos>();
-            recoger.hijo = hijo;
-            recoger.nombreElemento = "Madera";
-            recoger.numeroElementosObtenidos = cantidad;
-            material.SetActive(true);
-            return recoger;
-        }
         Collider colliderElemento = isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>();
         Isla.PonerEnBolsa(1, "Madera", 90);
         RecogerElementos primero = Material(15);
@@ -202,5 +205,44 @@ public class InventarioTests : Prueba
         Engine.Frame();
         Assert.Equal(1, PlayerPrefs.GetInt("HaCogidoMaterial" + primero.name));
         Assert.Equal(0, PlayerPrefs.GetInt("HaCogidoMaterial" + segundo.name));
+    }
+
+    [Fact]
+    public void ElMaterialVaAlMontonBajoDe99YConLaBolsaLlenaLoQueNoCabeSeQuedaEnElSuelo()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        Collider colliderElemento = isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>();
+        Isla.PonerEnBolsa(1, "Madera", 99);
+        Isla.PonerEnBolsa(2, "Madera", 3);
+        Material(5).SendMessage("OnTriggerEnter", colliderElemento);
+        Assert.Equal(new[] { 99, 8, 0 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(3));
+        Assert.Equal("Vacio Bolsa", sincronizarEquipo.objetosEquipo[3].sprite.name);
+
+        Isla.PonerEnBolsa(1, "Madera", 97);
+        Isla.PonerEnBolsa(2, "Madera", 98);
+        for (int i = 3; i < 12; i++) Isla.PonerEnBolsa(i, "Piedra", 99);
+        RecogerElementos resto = Material(10);
+        resto.SendMessage("OnTriggerEnter", colliderElemento);
+        Assert.Equal(new[] { 99, 99 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));
+        Assert.Equal(7, resto.numeroElementosObtenidos);
+        Assert.Equal(0, resto.haRecogidoElemento);
+        Assert.True(resto.hijo.activeSelf);
+    }
+
+    [Fact]
+    public void LaAntorchaApagadaVaciaSuHuecoYNoElDelPicoElegidoDespues()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        Isla.PonerEnBolsa(1, "Antorcha Corta", 0, 3);
+        Isla.PonerEnBolsa(2, "Pico de Metal", 0, 50);
+        isla.equipo.PulsaEnArma1();
+        Engine.Frames(10);
+        isla.equipo.PulsaEnArma2();
+        Engine.Frames(50);
+        Assert.Equal("Vacio Bolsa", sincronizarEquipo.objetosEquipo[1].sprite.name);
+        Assert.Equal("Pico de Metal", sincronizarEquipo.objetosEquipo[2].sprite.name);
+        Assert.Equal("Pico de Metal(Clone)", EnMano().name);
     }
 }

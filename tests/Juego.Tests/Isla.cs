@@ -154,6 +154,8 @@ public class Isla
 
         equipo = objetos.First(o => o.name == "Botones Barra Vida").AddComponent<sincronizarEquipo>();
         equipo.valorNumeroMaximoArmasBolsa = 12;
+        equipo.equipoPersonaje = bolsa.gameObject;
+        equipo.tiempoRecogerEquipoArmas = 3f;
         equipo.barraDuracionArma = Objeto("Barra Duracion Arma", null, ComponentesDeEscena).GetComponent<Image>();
         equipo.imagenElementoSeleccionado = Objeto("Imagen Elemento Seleccionado", null, ComponentesDeEscena).GetComponent<Image>();
         equipo.numeroElementos = Objeto("Numero Elementos", null, ComponentesDeEscena).GetComponent<Text>();
