@@ -353,12 +353,10 @@ public class CamaraAntiguaCopichuela : MonoBehaviour
 					rotY = Mathf.LerpAngle(rotY, inputMainY, Jugabilidad.animPersonaje.GetFloat("Direction") * lerpCambioCam);
 
 					Quaternion rot = Quaternion.Euler (rotX, rotY, 0);
-					// offsetPersonaje already contains personaje.position, so the position is
-					// added twice here.
-					transform.position = personaje.position + offsetPersonaje;
+					transform.position = offsetPersonaje;
 					transform.position = transform.position - (rot * Vector3.forward) * distanciaCamPos;
 					
-					transform.LookAt(personaje.position + offsetPersonaje);
+					transform.LookAt(offsetPersonaje);
 		       	}
 		        
 	        }

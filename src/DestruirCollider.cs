@@ -10,7 +10,7 @@ public class DestruirCollider : MonoBehaviour {
 	public virtual void Update() {
 	}
 	
-	public virtual void OnTriggerS(Collider colisionador) {
+	public virtual void OnTriggerStay(Collider colisionador) {
 		// Matches exact object names, so a renamed marker or block no longer removes this object.
 		if ((colisionador.transform.name == "ColliderPos") || (colisionador.transform.name == "Bloque Construccion Base")) {
 			Destroy(gameObject);

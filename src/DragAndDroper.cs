@@ -277,7 +277,7 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
     {
         if (haTocadoConRaton)
             this.transform.position = global::UnityEngine.Input.mousePosition;
-        else if (global::UnityEngine.Input.GetTouch((int)IdDedo).fingerId == IdDedo)
+        else if (System.Array.Exists(global::UnityEngine.Input.touches, t => t.fingerId == IdDedo))
         {
             haTocadoConRaton = false;
             elementoMoviendose = true;

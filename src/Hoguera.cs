@@ -115,9 +115,9 @@ public class Hoguera : MonoBehaviour
 		PlayerPrefs.SetFloat ("positionx" + indentificador, transform.position.x);
 		PlayerPrefs.SetFloat ("positiony" + indentificador, transform.position.y);
 		PlayerPrefs.SetFloat ("positionz" + indentificador, transform.position.z);
-		PlayerPrefs.SetFloat ("rotationx" + indentificador, transform.rotation.x);
-		PlayerPrefs.SetFloat ("rotationy" + indentificador, transform.rotation.y);
-		PlayerPrefs.SetFloat ("rotationz" + indentificador, transform.rotation.z);
+		PlayerPrefs.SetFloat ("rotationx" + indentificador, transform.eulerAngles.x);
+		PlayerPrefs.SetFloat ("rotationy" + indentificador, transform.eulerAngles.y);
+		PlayerPrefs.SetFloat ("rotationz" + indentificador, transform.eulerAngles.z);
 		// Key uses name, not the argument; both are the same only when called with name.
 		PlayerPrefs.SetInt ("haDestruidoElemento" + name, haDestruidoElemento);
 		General.contadorIndentificadores++;

@@ -440,7 +440,7 @@ public class Jugabilidad : MonoBehaviour
             General.chocaConPersonaje = true;
         }
         // Si el personaje esta dentro del collider de agua
-        if (colisionador.gameObject.tag == "Elemento Agua") estaEnAgua = true;         
+        if (colisionador.gameObject.tag == "Elemento Agua") estaEnAgua = sincronizarEquipo.agua = true;         
     }
     
     public virtual void OnTriggerEnter(Collider colisionador) {
@@ -455,7 +455,7 @@ public class Jugabilidad : MonoBehaviour
             General.chocaConPersonaje = false;
         }
         // Si ya no esta dentro del collider de agua
-        if (colisionador.gameObject.tag == "Elemento Agua") estaEnAgua = false;         
+        if (colisionador.gameObject.tag == "Elemento Agua") estaEnAgua = sincronizarEquipo.agua = false;         
     }
     //Función donde guardamos el tuto que ha finalizado el jugador
     

@@ -922,6 +922,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 									// so it can be removed later.
 									scriptBloqueConstruccionPlanta.DestruirHijosPlanta();
 									scriptBloqueConstruccionPlanta.haDestruidoElemento = 1;
+									General.RetirarElementoDestruido(gameObject);
 									if (scriptBloqueConstruccionPlanta.nombreBasePlanta == "Bloque de Construccion Base de Madera" || scriptBloqueConstruccionPlanta.nombreBasePlanta == "Bloque de Construccion Base de Piedra")
 									{
 										elementoBase = scriptBloqueConstruccionPlanta.bloqueConstruccionBase;

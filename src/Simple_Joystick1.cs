@@ -197,7 +197,7 @@ public class Simple_Joystick1 : MonoBehaviour
                
             }
 
-            else if (Input.GetTouch(IdDedo).fingerId == IdDedo)
+            else if (System.Array.Exists(Input.touches, t => t.fingerId == IdDedo))
             {
 
                 seEstaMovimiendo = true;

@@ -72,7 +72,7 @@ public class botonRotarCamara : MonoBehaviour
 			tiempoRotarCamaraManual = valorTiempoRotarCamaraManual;
 			timer = 0;
 
-		}else if(Input.GetTouch(IdDedo).fingerId == IdDedo){
+		}else if(System.Array.Exists(Input.touches, t => t.fingerId == IdDedo)){
 			camaraMoviendose = true;
 			activarCronometro = false;
 			rotandoCamara = true;

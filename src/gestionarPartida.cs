@@ -50,8 +50,7 @@ public class gestionarPartida : MonoBehaviour
 
 		PlayerPrefs.SetInt("nivelConocimientoPersonaje", Jugabilidad.nivelConocimientoPersonaje);
 		PlayerPrefs.SetFloat("ValorBarraConocimientoPersonaje", sincronizarEquipo.barraConocimientoPersonaje.value);		
-		// Stored as float here but GuardarElementosPersonaje writes the same key as int, and the
-		// later write decides the stored type.
+		// GuardarElementosPersonaje writes the same key, also as a float.
 		PlayerPrefs.SetFloat("valorMaximoSubirNivel", sincronizarEquipo.barraConocimientoPersonaje.maxValue);
 	}
 
@@ -152,7 +151,7 @@ public class gestionarPartida : MonoBehaviour
 
 	public static void GuardarElementosPersonaje(){
 		PlayerPrefs.SetInt("valorNivelPersonaje", sincronizarEquipo.valorNivelPersonaje);
-		PlayerPrefs.SetInt("valorMaximoSubirNivel", sincronizarEquipo.valorMaximoSubirNivel);
+		PlayerPrefs.SetFloat("valorMaximoSubirNivel", sincronizarEquipo.valorMaximoSubirNivel);
 		PlayerPrefs.SetInt("expRecogida", sincronizarEquipo.expRecogida);
 		PlayerPrefs.SetInt("expTotal", sincronizarEquipo.expTotal);
 	}

@@ -1993,6 +1993,7 @@ public class menuPausa : MonoBehaviour
 			if(enMenuCamara == ok)
 			{
 				MostrarPorcentageSliders("Camara");
+				CambiarCamara();
 			}
 			
 			if(enMenuGraficos == ok)

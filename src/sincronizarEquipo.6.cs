@@ -288,6 +288,7 @@ public partial class sincronizarEquipo : MonoBehaviour {
         transformArmasManoDerecha = GameObject.Find("Armas Mano Derecha").GetComponent(typeof(Transform)) as Transform;
         transformArmasManoIzquierda = GameObject.Find("Armas Mano Izquierda").GetComponent(typeof(Transform)) as Transform;
         transformPuntoFlechaArco = GameObject.Find("Punto Flecha Arco").GetComponent(typeof(Transform)) as Transform;
+        transformPuntoFlechaBallesta = GameObject.Find("Punto Flecha Ballesta").GetComponent(typeof(Transform)) as Transform;
 
 
         sonidoCambio = GameObject.Find("Sonido Cambio");

@@ -39,7 +39,7 @@ public class CamaraTests : Prueba
     }
 
     [Fact]
-    public void ElBotonDeRotarGiraLaCamaraConElArrastreIgnoraOtroDedoYElTiempoLoTermina()
+    public void ElBotonDeRotarGiraLaCamaraConElArrastreDeSuDedoIgnoraOtroDedoYElTiempoLoTermina()
     {
         botonRotarCamara boton = isla.objetos.First(o => o.name == "Rotar Camara").AddComponent<botonRotarCamara>();
         boton.valorTiempoRotarCamaraManual = 1f;
@@ -47,11 +47,11 @@ public class CamaraTests : Prueba
         Engine.Frames(100);
         float antes = camara.transform.eulerAngles.y;
 
-        Input.SetTouches(new Touch { fingerId = 0, phase = TouchPhase.Began });
+        Input.SetTouches(new Touch { fingerId = 1, phase = TouchPhase.Began });
         boton.HaTocadoEnBotonRotarCamara();
         for (int i = 0; i < 20; i++)
         {
-            Input.SetTouches(new Touch { fingerId = 0, phase = TouchPhase.Moved, deltaPosition = new Vector2(3, 0) });
+            Input.SetTouches(new Touch { fingerId = 1, phase = TouchPhase.Moved, deltaPosition = new Vector2(3, 0) });
             boton.SeEstaMoviendoDentro();
             Engine.Frame();
         }
@@ -60,13 +60,13 @@ public class CamaraTests : Prueba
 
         for (int i = 0; i < 30; i++)
         {
-            Input.SetTouches(new Touch { fingerId = 0, phase = TouchPhase.Stationary });
+            Input.SetTouches(new Touch { fingerId = 1, phase = TouchPhase.Stationary });
             Engine.Frame();
         }
         antes = camara.transform.eulerAngles.y;
         for (int i = 0; i < 20; i++)
         {
-            Input.SetTouches(new Touch { fingerId = 0, phase = TouchPhase.Stationary }, new Touch { fingerId = 1, phase = TouchPhase.Moved, deltaPosition = new Vector2(30, 0) });
+            Input.SetTouches(new Touch { fingerId = 1, phase = TouchPhase.Stationary }, new Touch { fingerId = 0, phase = TouchPhase.Moved, deltaPosition = new Vector2(30, 0) });
             Engine.Frame();
         }
         Assert.InRange(Mathf.DeltaAngle(antes, camara.transform.eulerAngles.y), -0.5f, 0.5f);
@@ -186,13 +186,13 @@ public class OtrasCamarasTests : Prueba
     }
 
     [Fact]
-    public void CamaraAntiguaCopichuelaMiraAlDobleDeLaPosicionDelJugadorComoCalculaSuCodigo()
+    public void CamaraAntiguaCopichuelaSigueAlJugadorASuDistanciaYLeMira()
     {
         CamaraAntiguaCopichuela camara = Camara<CamaraAntiguaCopichuela>();
         Engine.Frames(200);
         jugador.transform.position = new Vector3(20, 0, 30);
         Engine.Frames(300);
-        Vector3 enfoque = jugador.transform.position * 2 + new Vector3(0, camara.alturaCamara, 0);
+        Vector3 enfoque = jugador.transform.position + new Vector3(0, camara.alturaCamara, 0);
         Assert.Equal(camara.distanciaCamPos, Vector3.Distance(camara.transform.position, enfoque), 2);
         Assert.True(Vector3.Angle(camara.transform.forward, enfoque - camara.transform.position) < 1f);
     }

@@ -135,4 +135,20 @@ public class ElementosTests : Prueba
         Assert.False(sincronizarEquipo.estaEnHoguera);
         Assert.True(hoguera.GetComponent<Animator>().enabled);
     }
+
+    [Fact]
+    public void UnaHogueraGiradaVuelveConSuGiroTrasGuardarYCargar()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        Hoguera hoguera = isla.Colocar<Hoguera>("Hoguera", new Vector3(2, 0, 0));
+        hoguera.transform.rotation = Quaternion.Euler(0, 90, 0);
+        menuPausa.guardarPartida = true;
+        Engine.Frame();
+        General.estaCreandoElemento = false;
+        isla.general.CargarElementoDelArrayDeIdentificadores();
+        isla.general.CargarElementosDentroDeIdentificadores();
+        GameObject cargada = Engine.Objects().Single(o => o.name == hoguera.name && o != hoguera.gameObject);
+        Assert.Equal(90f, cargada.transform.eulerAngles.y, 2);
+    }
 }

@@ -38,8 +38,9 @@ public class InventarioTests : Prueba
     }
 
     [Fact]
-    public void ElegirElHuecoDelHachaLaEnmarcaMuestraSuDuracionYLaPoneEnLaMano()
+    public void ElegirElHuecoDelHachaLaEnmarcaMuestraSuDuracionYLaPoneEnLaManoYLaBallestaConSuVirote()
     {
+        isla.equipo.armas = isla.equipo.armas.Append(Engine.Prefab("Flecha Ballesta")).ToArray();
         isla.Despertar();
         Engine.Frames(2);
         Isla.PonerEnBolsa(3, "Hacha de Piedra", 0, 30);
@@ -55,10 +56,17 @@ public class InventarioTests : Prueba
         isla.equipo.PulsaEnArma5();
         Engine.Frame();
         Assert.False(Jugabilidad.botonC.interactable);
+
+        Isla.PonerEnBolsa(4, "Ballesta", 0, 50);
+        isla.equipo.PulsaEnArma4();
+        Engine.Frame();
+        Assert.Empty(Engine.Errors);
+        Assert.Equal("Ballesta(Clone)", Jugabilidad.manoIzquierda.transform.GetChild(0).name);
+        Assert.Equal("Flecha Ballesta(Clone)", EnMano().name);
     }
 
     [Fact]
-    public void TrasDesplegarElEquipoArrastrarMaderaSobreMaderaLlenaHasta99YElRestoQuedaOLaVacia()
+    public void TrasDesplegarElEquipoArrastrarMaderaConRatonODedoSobreMaderaLlenaHasta99YElRestoQuedaOLaVacia()
     {
         isla.Despertar();
         Engine.Frames(2);
@@ -76,6 +84,18 @@ public class InventarioTests : Prueba
         Assert.Equal(new[] { 0, 70 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));
 
         Isla.PonerEnBolsa(1, "Madera", 30);
+        Input.SetTouches(new Touch { fingerId = 1, phase = TouchPhase.Began });
+        Hueco(1).HaTocadoEnObjetoDrag();
+        Hueco(1).OnBeginDrag();
+        Input.SetTouches(new Touch { fingerId = 1, phase = TouchPhase.Moved, position = new Vector2(40, 60) });
+        Hueco(1).OnDrag();
+        Assert.Equal(new Vector3(40, 60, 0), Hueco(1).transform.position);
+        Hueco(2).OnDrop();
+        Hueco(1).OnEndDrag();
+        Assert.Equal(new[] { 1, 99 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));
+
+        Isla.PonerEnBolsa(1, "Madera", 30);
+        Isla.PonerEnBolsa(2, "Madera", 70);
         MenuEliminarElemento.estaEnMenuEliminarElemento = true;
         Arrastrar(1, Hueco(2));
         Assert.Equal(new[] { 30, 70 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));

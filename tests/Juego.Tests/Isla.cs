@@ -74,6 +74,8 @@ public class Isla
         // The project's script execution order: General saves the identifier list and clears the
         // save request after the elements have saved themselves in that frame.
         Engine.SetExecutionOrder(typeof(General), 100);
+        // The pause menu runs first, so the scripts that save themselves see its save request in that frame.
+        Engine.SetExecutionOrder(typeof(menuPausa), -100);
         foreach (string nombre in ObjetosDeEscena) Objeto(nombre, null, ComponentesDeEscena);
         Transform bolsa = objetos.First(o => o.name == "Equipo").transform;
         for (int i = 0; i < 12; i++)
@@ -116,7 +118,7 @@ public class Isla
         personaje.tag = "Player";
         personaje.GetComponent<Animator>().Play("Andar");   // the controller's default state
         Transform p = personaje.transform;
-        foreach (string nombre in new[] { "TransformPersonaje", "TransformPersonajeFijo", "Punto Mira", "Punto Flecha Arco", "Punto Disparo Rayo" })
+        foreach (string nombre in new[] { "TransformPersonaje", "TransformPersonajeFijo", "Punto Mira", "Punto Flecha Arco", "Punto Flecha Ballesta", "Punto Disparo Rayo" })
             Objeto(nombre, p);
         Objeto("Armas Mano Derecha", p).tag = "Mano Derecha Personaje";
         Objeto("Armas Mano Izquierda", p).tag = "Mano Izquierda Personaje";

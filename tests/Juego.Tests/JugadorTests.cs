@@ -13,7 +13,7 @@ public class JugadorTests : Prueba
     Animator Animador { get { return isla.personaje.GetComponent<Animator>(); } }
 
     [Fact]
-    public void ElJoystickMueveLaPalancaDentroDeSuRadioYElPersonajeAnda()
+    public void ElJoystickMueveLaPalancaDentroDeSuRadioConElRatonOUnDedoYElPersonajeAnda()
     {
         isla.Despertar();
         Engine.Frame();
@@ -36,6 +36,16 @@ public class JugadorTests : Prueba
         Assert.Equal(0f, Simple_Joystick1.joystick_x);
         Assert.Equal(0f, Animador.GetFloat("Direccion"), 2);
         Assert.Empty(Engine.Errors);
+
+        Input.SetTouches(new Touch { fingerId = 1, phase = TouchPhase.Began, position = new Vector2(100, 100) });
+        isla.joystick.HaTocadoEnJoystick1();
+        isla.joystick.SeEstaMovimiendo();
+        for (int i = 0; i < 30; i++)
+        {
+            Input.SetTouches(new Touch { fingerId = 1, phase = TouchPhase.Moved, position = new Vector2(100, 300) });
+            Engine.Frame();
+        }
+        Assert.Equal(1f, Simple_Joystick1.joystick_y);
     }
 
     [Fact]
@@ -100,7 +110,7 @@ public class JugadorTests : Prueba
     }
 
     [Fact]
-    public void ConAguaDebajoNadaYDesactivaCYDYAlSalirDejaDeNadar()
+    public void ConAguaDebajoNadaDesactivaCYDEnfriaYAlSalirDejaDeNadar()
     {
         isla.jugabilidad.LayerAgua = 1 << 4;
         isla.Despertar();
@@ -112,6 +122,11 @@ public class JugadorTests : Prueba
         Assert.True(isla.personaje.GetComponent<Animator>().GetBool("estaNadando"));
         Assert.False(Jugabilidad.botonC.interactable);
         Assert.False(Jugabilidad.botonD.interactable);
+
+        agua.tag = "Elemento Agua";
+        isla.personaje.SendMessage("OnTriggerStay", agua.collider);
+        Engine.Frames(50);
+        Assert.Equal(94f, sincronizarEquipo.barraTemperaturaPersonaje.value, 0);
 
         Physics.ClearHits();
         Engine.Frames(3);

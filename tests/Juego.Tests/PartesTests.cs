@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The small parts: FPS counter, server reply, player rating, fight-scene door, weapons rack, back button.</summary>
+/// <summary>The small parts: FPS counter, server reply, player rating, fight-scene door, weapons rack, back button, DestruirCollider.</summary>
 public class PartesTests : Prueba
 {
     [Fact]
@@ -143,5 +143,18 @@ public class PartesTests : Prueba
         Assert.True(pulsaEnBotonAtras.tocaBotonAtras);
         new GameObject("Otro").AddComponent<botonAtras>().HaTocadoEnBotonAtras();
         Assert.True(botonAtras.haTocadoEnBotonAtras);
+    }
+
+    [Fact]
+    public void DestruirColliderDesapareceCuandoUnColliderPosSeQuedaEnSuDisparadorYNoConOtro()
+    {
+        DestruirCollider marca = new GameObject("Marca", typeof(BoxCollider)).AddComponent<DestruirCollider>();
+        Engine.Frame();
+        marca.SendMessage("OnTriggerStay", new GameObject("Piedra", typeof(BoxCollider)).collider);
+        Engine.Frame();
+        Assert.True(marca.gameObject);
+        marca.SendMessage("OnTriggerStay", new GameObject("ColliderPos", typeof(BoxCollider)).collider);
+        Engine.Frame();
+        Assert.False(marca.gameObject);
     }
 }

@@ -10,9 +10,11 @@ using Xunit;
 public class PartidaTests : Prueba
 {
     [Fact]
-    public void UnGuardadoEscribeLosElementosLaBolsaYLaListaYUnaIslaNuevaLoReconstruye()
+    public void GuardarDesdeLaPausaEscribeLosElementosLaBolsaLaListaYLaHoraYUnaIslaNuevaLoReconstruye()
     {
-        Isla isla = new Isla().Despertar();
+        Isla isla = new Isla();
+        menuPausa menu = Menu(isla);
+        isla.Despertar();
         Engine.Frames(2);
         Hoguera hoguera = isla.Colocar<Hoguera>("Hoguera", new Vector3(2, 0, 0));
         hoguera.vidaActualHoguera = 50f;
@@ -22,10 +24,11 @@ public class PartidaTests : Prueba
         Isla.PonerEnBolsa(2, "Madera", 40);
         sincronizarEquipo.barraSedPersonaje.value = 61f;
         General.arrayIndentificadores[0] = "Vacio";
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
+        float hora = GuardarDesdeLaPausa(menu);
 
         Assert.False(menuPausa.guardarPartida);
+        Assert.Equal(1, PlayerPrefs.GetInt("HaGuardadoHora"));
+        Assert.True(PlayerPrefs.GetFloat("tiempoLluvia") > 0f);
         Assert.Equal(1, PlayerPrefs.GetInt("HaGuardoPartida"));
         Assert.Equal(new[] { hoguera.name, almacen.name }, Enumerable.Range(0, PlayerPrefs.GetInt("tamanoArrayIdentificadores")).Select(i => PlayerPrefs.GetString("Identificador" + i)));
         Assert.True(General.autoGuardadoEstatico.activeSelf);
@@ -45,6 +48,20 @@ public class PartidaTests : Prueba
         Assert.Equal("Madera", sincronizarEquipo.objetosEquipo[2].sprite.name);
         Assert.Equal(40, sincronizarEquipo.contadoresObjetosColectables[2]);
         Assert.Equal(61f, sincronizarEquipo.barraSedPersonaje.value, 0);
+        Assert.InRange(Entorno.horaReloj, hora, hora + 0.2f);
+    }
+
+    /// <summary>Pause, Guardar, Si, as the player presses them; the clock's hour at the save.</summary>
+    static float GuardarDesdeLaPausa(menuPausa menu)
+    {
+        menu.HaPulsadoEnBotonPausa();
+        Engine.Frame();
+        menu.HaPulsadoEnBotonGuardar();
+        Engine.Frame();
+        menu.HaPulsadoEnBotonSiGuardar();
+        float hora = Entorno.horaReloj;
+        Engine.Frame();
+        return hora;
     }
 
     static menuPausa Menu(Isla isla)
@@ -85,7 +102,7 @@ public class PartidaTests : Prueba
     }
 
     [Fact]
-    public void LasFlechasDeGraficosCambianElNivelHastaSusTopesYAtrasGuardaLasOpcionesQueLeeUnNuevoStart()
+    public void LasFlechasDeGraficosYCamaraCambianSusOpcionesHastaSusTopesYAtrasGuardaLasOpcionesQueLeeUnNuevoStart()
     {
         Isla isla = new Isla();
         menuPausa menu = Menu(isla);
@@ -107,6 +124,14 @@ public class PartidaTests : Prueba
         menu.HaPulsadoEnBotonFlechaIzquierdaGraficos();
         Engine.Frame();
         Assert.Equal(0, menuPausa.contGraficos);
+
+        menu.HaPulsadoEnBotonCamara();
+        Engine.Frame();
+        menu.HaPulsadoEnBotonFlechaDerechaCamara();
+        Engine.Frame();
+        Assert.Equal(1, menuPausa.contCamara);
+        Assert.Equal(LibreriaTextos.DameTextosMenusTipoCamara(1, 0), menu.texturaCamara.text);
+        Assert.False(menu.flechaDerechaCamara.image.enabled);
 
         menu.HaPulsadoEnBotonAtras();
         Engine.Frame();
@@ -167,5 +192,31 @@ public class PartidaTests : Prueba
         Assert.True(PlayerPrefs.All().Length <= 1);
         Engine.Frames(100);
         Assert.Equal("Sesion Usuario", escena);
+    }
+
+    [Fact]
+    public void UnGuardadoEnElPuntoTrasUnoDesdeLaPausaConservaElNivelYSuUmbralAlCargar()
+    {
+        Isla isla = new Isla();
+        menuPausa menu = Menu(isla);
+        entrarEnColliderGuardar punto = isla.Objeto("Punto Guardar", null, typeof(BoxCollider), typeof(entrarEnColliderGuardar)).GetComponent<entrarEnColliderGuardar>();
+        isla.Rellenar(punto);
+        isla.Despertar();
+        Engine.Frames(2);
+        int nivel = Jugabilidad.nivelConocimientoPersonaje;
+        isla.general.StartCoroutine(General.SubirExperienciaPersonaje(150));
+        Engine.Frame();
+        Assert.Equal(nivel + 1, Jugabilidad.nivelConocimientoPersonaje);
+        GuardarDesdeLaPausa(menu);
+        punto.PulsaEnGuardarPartida();
+        punto.HaPulsadoEnSi();
+        Engine.Frames(2);
+
+        Engine.Reset();
+        new Isla().Despertar();
+        Engine.Frames(3);
+        Assert.Equal(nivel + 1, Jugabilidad.nivelConocimientoPersonaje);
+        Assert.Equal(200f, sincronizarEquipo.barraConocimientoPersonaje.maxValue);
+        Assert.Equal(50f, sincronizarEquipo.barraConocimientoPersonaje.value);
     }
 }

@@ -156,9 +156,17 @@ public class RomperTests : Prueba
     }
 
     [Fact]
-    public void EnDemolicionLaCamaApuntadaVuelveALaBolsaYSaleDelMundoYConLaBolsaLlenaSaleElAviso()
+    public void EnDemolicionLaCamaApuntadaVuelveALaBolsaYSaleDelMundoYConLaBolsaLlenaSaleElAvisoYLaPlantaDerribadaNoVuelve()
     {
         PulsarEnBotonGolpe golpe = BotonC();
+        BloqueConstruccionPlanta planta = isla.Prefab("Bloque de Construccion Planta de Madera", typeof(BloqueConstruccionPlanta), "Bloque de Construccion Planta de Madera").GetComponent<BloqueConstruccionPlanta>();
+        GameObject hueco = new GameObject("Hueco Pared", typeof(MeshFilter), typeof(MeshRenderer), typeof(BoxCollider));
+        hueco.renderer.sharedMaterial = new Material { name = "No Name" };
+        hueco.transform.SetParent(planta.transform, false);
+        planta.arrayElementosBloqueConstruccionPlanta = new[] { hueco };
+        planta.arrayMeshFilterBloqueConstruccionPlanta = new[] { hueco.GetComponent<MeshFilter>() };
+        planta.arrayNombreMaterialBloqueConstruccionPlanta = planta.arrayNombreMeshBloqueConstruccionPlanta = new[] { "No Name" };
+        isla.general.arrayObjetosInstanciasElementosConstruccion = isla.prefabs.ToArray();
         isla.Despertar();
         Engine.Frames(2);
         Cama cama = isla.Colocar<Cama>("Cama de Hojas", new Vector3(3, 0, 0));
@@ -192,6 +200,20 @@ public class RomperTests : Prueba
         Engine.Frame();
         Assert.False(bloque.gameObject.activeSelf);
         Assert.Contains(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Bloque de Construccion Base de Madera");
+
+        BloqueConstruccionPlanta suelo = isla.Colocar<BloqueConstruccionPlanta>("Bloque de Construccion Planta de Madera", new Vector3(9, 0, 0));
+        menuPausa.guardarPartida = true;
+        Engine.Frame();
+        menuPausa.guardarPartida = false;
+        Isla.PonerEnBolsa(7, "Vacio Bolsa", 0);
+        CamaraPersonaje.HitDestruccion = new RaycastHit { collider = suelo.collider, distance = 4 };
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frame();
+        Assert.Contains(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Bloque de Construccion Planta de Madera");
+        General.estaCreandoElemento = false;
+        isla.general.CargarElementoDelArrayDeIdentificadores();
+        isla.general.CargarElementosDentroDeIdentificadores();
+        Assert.DoesNotContain(Engine.Objects(), o => o.name == suelo.name && o != suelo.gameObject);
     }
 
     [Fact]
