@@ -128,14 +128,13 @@ public class AperturaTests : Prueba
     {
         PlayerPrefs.SetInt("HaGuardadoDemo", 1);
         PlayerPrefs.SetFloat("tiempoActualDemoJugable", 9.5f);
-        GameObject go = Objeto("Demo", null, typeof(Demo));
-        go.GetComponent<Demo>().tiempoJugableDemo = 10f;
-        go.SetActive(true);
+        Isla isla = new Isla();
+        isla.Objeto("Demo", null, typeof(Demo)).GetComponent<Demo>().tiempoJugableDemo = 10f;
+        isla.Despertar();
+        escenas.Clear();
         Engine.Frame();
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
-        menuPausa.guardarPartida = false;
-        Assert.Equal(9.54f, PlayerPrefs.GetFloat("tiempoActualDemoJugable"), 3);
+        isla.Guardar();
+        Assert.Equal(9.58f, PlayerPrefs.GetFloat("tiempoActualDemoJugable"), 3);
         Engine.Frames(20);
         Assert.Empty(escenas);
         Engine.Frames(10);

@@ -81,10 +81,13 @@ public class CamaraTests : Prueba
     [Fact]
     public void AlApuntarConElArcoGiraAlJugadorHaciaLaCamaraYSeAcerca()
     {
+        isla.equipo.armas = isla.equipo.armas.Append(Engine.Prefab("Flecha")).ToArray();
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
         isla.Despertar();
         Engine.Frames(100);
-        isla.personaje.GetComponent<Animator>().SetBool("enArco", true);
-        General.estaEnCamaraArco = true;
+        Isla.PonerEnBolsa(1, "Arco", 0, 50);
+        isla.equipo.PulsaEnArma1();
+        accion.HaPulsadoEnBotonAccion();
         Engine.Frames(300);
         Assert.Equal(camara.transform.eulerAngles.y, isla.personaje.transform.eulerAngles.y, 1);
         Assert.Equal(camara.distanciaArco, camara.distance, 1);
@@ -129,7 +132,9 @@ public class CamaraTests : Prueba
         Cama cama = isla.Colocar<Cama>("Cama de Hojas", new Vector3(12, 0, 20));
         Material propio = cama.renderer.material;
         cama.gameObject.layer = 9;
-        General.estaEnCamaraDestruccion = true;
+        Isla.PonerEnBolsa(1, "Herramienta de Destruccion", 0, 40);
+        isla.equipo.PulsaEnArma1();
+        isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>().HaPulsadoEnBotonAccion();
         Physics.PlaceHit(new RaycastHit { collider = cama.collider, distance = 5 });
         Engine.Frame();
         Assert.Same(camara.materalElementoADestruir, cama.renderer.material);

@@ -20,9 +20,7 @@ public class ClimaTests : Prueba
         Assert.True(Entorno.noche);
         Assert.Equal("Bajar Volumen", Jugabilidad.sonidoSelvaDia.animation.clip);
         Assert.Equal("Subir Volumen", Jugabilidad.sonidoSelvaNoche.animation.clip);
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
-        menuPausa.guardarPartida = false;
+        isla.Guardar();
         isla.entorno.EventoSonidoDia();
         Assert.False(Entorno.noche);
         Assert.Equal("Subir Volumen", Jugabilidad.sonidoSelvaDia.animation.clip);
@@ -30,7 +28,7 @@ public class ClimaTests : Prueba
         Entorno.horaReloj = 0;
         Entorno.CargarDatosDiaNoche();
         Assert.True(Entorno.noche);
-        Assert.Equal(11.02f, Entorno.horaReloj, 2);
+        Assert.Equal(11.06f, Entorno.horaReloj, 2);
     }
 
     [Fact]

@@ -107,8 +107,7 @@ public class CraftTests : Prueba
         craft.ClickEnBotonArmasCraft();
         craft.CrearElementoCraft(Boton(0));
         Engine.Frames(100);
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
+        isla.Guardar();
         Assert.Equal("Palo de Madera", PlayerPrefs.GetString("nombreElementoCrafteandoArmas0"));
         float guardado = PlayerPrefs.GetFloat("tiempoElementoCrafteandoArmas0");
         Assert.InRange(guardado, 1.9f, 2.1f);
@@ -186,9 +185,7 @@ public class CraftTests : Prueba
         estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[1]);
         Assert.Equal(4, sincronizarEquipo.contadoresObjetosColectables[1]);
         Assert.Equal("Clavo", horno.nombreElementoCrafteando[0]);
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
-        menuPausa.guardarPartida = false;
+        isla.Guardar();
         Assert.Equal("Clavo", PlayerPrefs.GetString("nombreElementoCrafteando" + horno.name + "0"));
         Engine.Frames(General.DameTiempoSegunNombreElementoSegunElementosAFabricar("Clavo", 3) * 50);
         Assert.Equal("Coger", estacion.arrayBotonCraftHorno[1].sprite.name);
@@ -296,9 +293,7 @@ public class CraftTests : Prueba
         Assert.Equal(16, sincronizarEquipo.contadoresObjetosColectables[2]);
         Assert.Equal("Vacio Bolsa", Craft.nombreElementoCrafteandoArmas[0]);
         Engine.Frames(100);
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
-        menuPausa.guardarPartida = false;
+        isla.Guardar();
         Assert.Equal("Hacha de Metal", PlayerPrefs.GetString("nombreElementoCrafteando" + banco.name + "0"));
 
         General.estaCreandoElemento = false;

@@ -76,14 +76,11 @@ public class ElementosTests : Prueba
         Assert.Equal(99, sincronizarEquipo.contadoresObjetosColectables[1]);
         Assert.Equal(1, sincronizarEquipo.contadoresObjetosColectables[2]);
 
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
-        menuPausa.guardarPartida = false;
+        isla.Guardar();
         Assert.Equal(1, PlayerPrefs.GetInt("HaGuardadoPozo" + pozo.name));
         Assert.Equal(1, General.arrayIndentificadores.Count(n => n == pozo.name));
         pozo.primeraVezGuardar = true;
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
+        isla.Guardar();
         Assert.Equal(1, General.arrayIndentificadores.Count(n => n == pozo.name));
     }
 
@@ -143,8 +140,7 @@ public class ElementosTests : Prueba
         Engine.Frames(2);
         Hoguera hoguera = isla.Colocar<Hoguera>("Hoguera", new Vector3(2, 0, 0));
         hoguera.transform.rotation = Quaternion.Euler(0, 90, 0);
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
+        isla.Guardar();
         General.estaCreandoElemento = false;
         isla.general.CargarElementoDelArrayDeIdentificadores();
         isla.general.CargarElementosDentroDeIdentificadores();

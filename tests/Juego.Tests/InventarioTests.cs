@@ -25,8 +25,7 @@ public class InventarioTests : Prueba
 
         Isla.PonerEnBolsa(2, "Madera", 40);
         Isla.PonerEnBolsa(3, "Hacha de Piedra", 0, 50);
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
+        isla.Guardar();
 
         Engine.Reset();
         new Isla().Despertar();
@@ -221,8 +220,7 @@ public class InventarioTests : Prueba
         Assert.Equal(0, segundo.haRecogidoElemento);
         Assert.True(segundo.hijo.activeSelf);
 
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
+        isla.Guardar();
         Assert.Equal(1, PlayerPrefs.GetInt("HaCogidoMaterial" + primero.name));
         Assert.Equal(0, PlayerPrefs.GetInt("HaCogidoMaterial" + segundo.name));
     }

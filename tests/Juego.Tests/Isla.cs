@@ -10,7 +10,7 @@ using UnityEngine.UI;
 /// The island scene's common objects, as the scene holds them: every object the scripts look up by
 /// name (each with the UI, sound and animation components a scene object may carry), the player
 /// with its body and the player's scripts, General with blank art named as the game asks for it,
-/// and the equipment bar. Build, adjust fields, then Despertar.
+/// the equipment bar and the pause menu. Build, adjust fields, then Despertar.
 /// </summary>
 public class Isla
 {
@@ -54,6 +54,7 @@ public class Isla
     public Simple_Joystick1 joystick;
     public Entorno entorno;
     public Lluvia lluvia;
+    public menuPausa menu;
     public readonly List<GameObject> prefabs = new List<GameObject>();
 
     public static T[] Arte<T>() where T : UnityEngine.Object, new() { return Nombres.Select(n => new T { name = n }).ToArray(); }
@@ -193,6 +194,22 @@ public class Isla
         Rellenar(jugabilidad);
         Rellenar(equipo);
         Rellenar(general);
+        menu = Objeto("Menus", null).AddComponent<menuPausa>();
+        Rellenar(menu);
+        // The pause menu's panels start hidden in the scene.
+        foreach (GameObject panel in new[] { menu.menuOpciones, menu.menuGuardar, menu.menuGuia, menu.menuSalir, menu.menuGeneral, menu.menuSonido, menu.menuControles, menu.menuCamara, menu.menuGraficos })
+            objetos.Remove(panel);
+    }
+
+    /// <summary>Saves as the player does: pause, Guardar, Si, each with its frame.</summary>
+    public void Guardar()
+    {
+        menu.HaPulsadoEnBotonPausa();
+        Engine.Frame();
+        menu.HaPulsadoEnBotonGuardar();
+        Engine.Frame();
+        menu.HaPulsadoEnBotonSiGuardar();
+        Engine.Frame();
     }
 
     /// <summary>A dropped material's prefab: a body, a collider, the mesh child and RecogerElementos.</summary>

@@ -32,8 +32,7 @@ public class MiembrosTests : Prueba
         BloqueConstruccionBase bloque = isla.Colocar<BloqueConstruccionBase>("Bloque de Construccion Base de Madera", new Vector3(7, 0, 0));
         Component[] elementos = { cama, hoguera, horno, pozo, banco, almacen, bloque };
         string[] nombres = elementos.Select(e => e.name).ToArray();
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
+        isla.Guardar();
         Assert.Equal(nombres, General.arrayIndentificadores.Take(7));
 
         cama.haDestruidoElemento = 1; cama.DestruirCama();

@@ -13,7 +13,6 @@ public class PartidaTests : Prueba
     public void GuardarDesdeLaPausaEscribeLosElementosLaBolsaLaListaYLaHoraYUnaIslaNuevaLoReconstruye()
     {
         Isla isla = new Isla();
-        menuPausa menu = Menu(isla);
         isla.Despertar();
         Engine.Frames(2);
         Hoguera hoguera = isla.Colocar<Hoguera>("Hoguera", new Vector3(2, 0, 0));
@@ -24,7 +23,8 @@ public class PartidaTests : Prueba
         Isla.PonerEnBolsa(2, "Madera", 40);
         sincronizarEquipo.barraSedPersonaje.value = 61f;
         General.arrayIndentificadores[0] = "Vacio";
-        float hora = GuardarDesdeLaPausa(menu);
+        float hora = Entorno.horaReloj;
+        isla.Guardar();
 
         Assert.False(menuPausa.guardarPartida);
         Assert.Equal(1, PlayerPrefs.GetInt("HaGuardadoHora"));
@@ -51,34 +51,11 @@ public class PartidaTests : Prueba
         Assert.InRange(Entorno.horaReloj, hora, hora + 0.2f);
     }
 
-    /// <summary>Pause, Guardar, Si, as the player presses them; the clock's hour at the save.</summary>
-    static float GuardarDesdeLaPausa(menuPausa menu)
-    {
-        menu.HaPulsadoEnBotonPausa();
-        Engine.Frame();
-        menu.HaPulsadoEnBotonGuardar();
-        Engine.Frame();
-        menu.HaPulsadoEnBotonSiGuardar();
-        float hora = Entorno.horaReloj;
-        Engine.Frame();
-        return hora;
-    }
-
-    static menuPausa Menu(Isla isla)
-    {
-        menuPausa menu = isla.Objeto("Menus", null).AddComponent<menuPausa>();
-        isla.Rellenar(menu);
-        // The pause menu's panels start hidden in the scene.
-        foreach (GameObject panel in new[] { menu.menuOpciones, menu.menuGuardar, menu.menuGuia, menu.menuSalir, menu.menuGeneral, menu.menuSonido, menu.menuControles, menu.menuCamara, menu.menuGraficos })
-            isla.objetos.Remove(panel);
-        return menu;
-    }
-
     [Fact]
     public void LaPausaParaElTiempoYMuestraElMenuContinuarLoDevuelveYUnaSegundaPausaSeIgnora()
     {
         Isla isla = new Isla();
-        menuPausa menu = Menu(isla);
+        menuPausa menu = isla.menu;
         EventosCortinasMenus cortina = isla.objetos.First(o => o.name == "Cortina Menus").GetComponent<EventosCortinasMenus>();
         isla.Despertar();
         Engine.Frames(2);
@@ -105,7 +82,7 @@ public class PartidaTests : Prueba
     public void LasFlechasDeGraficosYCamaraCambianSusOpcionesHastaSusTopesYAtrasGuardaLasOpcionesQueLeeUnNuevoStart()
     {
         Isla isla = new Isla();
-        menuPausa menu = Menu(isla);
+        menuPausa menu = isla.menu;
         isla.Despertar();
         Engine.Frames(2);
         menu.HaPulsadoEnBotonPausa();
@@ -140,7 +117,7 @@ public class PartidaTests : Prueba
 
         Engine.Reset();
         Isla otra = new Isla();
-        menuPausa nuevo = Menu(otra);
+        menuPausa nuevo = otra.menu;
         otra.Despertar();
         Engine.Frame();
         Assert.Equal(0, menuPausa.contGraficos);
@@ -198,7 +175,6 @@ public class PartidaTests : Prueba
     public void UnGuardadoEnElPuntoTrasUnoDesdeLaPausaConservaElNivelYSuUmbralAlCargar()
     {
         Isla isla = new Isla();
-        menuPausa menu = Menu(isla);
         entrarEnColliderGuardar punto = isla.Objeto("Punto Guardar", null, typeof(BoxCollider), typeof(entrarEnColliderGuardar)).GetComponent<entrarEnColliderGuardar>();
         isla.Rellenar(punto);
         isla.Despertar();
@@ -207,7 +183,7 @@ public class PartidaTests : Prueba
         isla.general.StartCoroutine(General.SubirExperienciaPersonaje(150));
         Engine.Frame();
         Assert.Equal(nivel + 1, Jugabilidad.nivelConocimientoPersonaje);
-        GuardarDesdeLaPausa(menu);
+        isla.Guardar();
         punto.PulsaEnGuardarPartida();
         punto.HaPulsadoEnSi();
         Engine.Frames(2);

@@ -167,15 +167,25 @@ public class RomperTests : Prueba
         planta.arrayMeshFilterBloqueConstruccionPlanta = new[] { hueco.GetComponent<MeshFilter>() };
         planta.arrayNombreMaterialBloqueConstruccionPlanta = planta.arrayNombreMeshBloqueConstruccionPlanta = new[] { "No Name" };
         isla.general.arrayObjetosInstanciasElementosConstruccion = isla.prefabs.ToArray();
+        CamaraPersonaje camara = isla.camara.AddComponent<CamaraPersonaje>();
+        camara.LayerDestruccion = 1 << 9;
+        isla.Rellenar(camara);
+        void Apuntar(Collider objetivo)
+        {
+            objetivo.gameObject.layer = 9;
+            Physics.ClearHits();
+            Physics.PlaceHit(new RaycastHit { collider = objetivo, distance = 4 });
+            Engine.Frame();
+        }
         isla.Despertar();
-        Engine.Frames(2);
+        Engine.Frames(50);
         Cama cama = isla.Colocar<Cama>("Cama de Hojas", new Vector3(3, 0, 0));
         Isla.PonerEnBolsa(1, "Herramienta de Destruccion", 0, 40);
         isla.equipo.PulsaEnArma1();
-        General.estaEnCamaraDestruccion = true;
-        CamaraPersonaje.HitDestruccion = new RaycastHit { collider = cama.collider, distance = 4 };
+        isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>().HaPulsadoEnBotonAccion();
+        Assert.True(General.estaEnCamaraDestruccion);
+        Apuntar(cama.collider);
         for (int i = 2; i < 12; i++) Isla.PonerEnBolsa(i, "Piedra", 99);
-        Jugabilidad.botonC.interactable = true;
         golpe.HaPulsadoBotonGolpe();
         Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Espacio", 0), Jugabilidad.textoCuadroInformativo.text);
         Assert.True(cama.gameObject.activeSelf);
@@ -190,7 +200,7 @@ public class RomperTests : Prueba
 
         BloqueConstruccionBase bloque = isla.Colocar<BloqueConstruccionBase>("Bloque de Construccion Base de Madera", new Vector3(6, 0, 0));
         bloque.tieneBloquePlanta = true;
-        CamaraPersonaje.HitDestruccion = new RaycastHit { collider = bloque.collider, distance = 4 };
+        Apuntar(bloque.collider);
         golpe.HaPulsadoBotonGolpe();
         Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteObjetosIdiomas("No puede Destruirlo", 0), Jugabilidad.textoCuadroInformativo.text);
         Assert.True(bloque.gameObject.activeSelf);
@@ -202,11 +212,9 @@ public class RomperTests : Prueba
         Assert.Contains(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Bloque de Construccion Base de Madera");
 
         BloqueConstruccionPlanta suelo = isla.Colocar<BloqueConstruccionPlanta>("Bloque de Construccion Planta de Madera", new Vector3(9, 0, 0));
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
-        menuPausa.guardarPartida = false;
+        isla.Guardar();
         Isla.PonerEnBolsa(7, "Vacio Bolsa", 0);
-        CamaraPersonaje.HitDestruccion = new RaycastHit { collider = suelo.collider, distance = 4 };
+        Apuntar(suelo.collider);
         golpe.HaPulsadoBotonGolpe();
         Engine.Frame();
         Assert.Contains(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Bloque de Construccion Planta de Madera");
@@ -228,8 +236,7 @@ public class RomperTests : Prueba
         hijo.padreElementoRompibleScriptGuardar.vidaActualElemento = 0;
         Engine.Frame();
         BloqueConstruccionBase bloque = isla.Colocar<BloqueConstruccionBase>("Bloque de Construccion Base de Madera", new Vector3(6, 0, 1));
-        menuPausa.guardarPartida = true;
-        Engine.Frame();
+        isla.Guardar();
         Assert.Equal(1, PlayerPrefs.GetInt("HaGuardadoBloqueConstruccionBase" + bloque.name));
         Assert.Equal(6f, PlayerPrefs.GetFloat("positionx" + bloque.name));
         Assert.Equal(1, PlayerPrefs.GetInt("SeHaDestruido" + arbol));
@@ -266,9 +273,9 @@ public class RomperTests : Prueba
         Engine.Frames(2);
         Isla.PonerEnBolsa(1, "Arco", 0, 50);
         isla.equipo.PulsaEnArma1();
-        General.estaEnCamaraArco = true;
-        Jugabilidad.animPersonaje.Play("Movimientos Especiales");
-        Jugabilidad.botonC.interactable = true;
+        isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>().HaPulsadoEnBotonAccion();
+        Assert.True(General.estaEnCamaraArco);
+        Jugabilidad.animPersonaje.Play("Movimientos Especiales");   // the controller's state for the aiming bool
         golpe.HaPulsadoBotonGolpe();
         Assert.True(Jugabilidad.animPersonaje.GetTrigger("disparoArco"));
         isla.jugabilidad.EventoActivarFlecha();
