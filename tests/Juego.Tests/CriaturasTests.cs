@@ -110,9 +110,12 @@ public class CriaturasTests : Prueba
         cuerpo.transform.position = new Vector3(0, 0, 1.5f);
         ColliderManosZombie manos = isla.Objeto("Manos", cuerpo.transform, typeof(SphereCollider), typeof(ColliderManosZombie)).GetComponent<ColliderManosZombie>();
         manos.animZombie = cuerpo.GetComponent<Animator>();
-        Entorno.noche = true;
+        isla.objetos.Remove(cuerpo);   // General brings it out at night
         isla.Despertar();
-        Engine.Frames(2);
+        Engine.Frame();
+        isla.entorno.EventoSonidoNoche();
+        cuerpo.SetActive(true);
+        Engine.Frame();
         Isla.PonerEnBolsa(1, "Hacha de Metal", 0, 40);
         isla.equipo.PulsaEnArma1();
         Engine.Frame();
@@ -128,7 +131,7 @@ public class CriaturasTests : Prueba
         Assert.Equal(0f, sincronizarEquipo.barraSaludPersonaje.value);
 
         General.primeraVezInstanciaZombie = false;
-        Entorno.noche = false;
+        isla.entorno.EventoSonidoDia();
         Engine.Frames(2);
         Assert.True(zombi.muerteZombie);
         Assert.Equal("Zombie Muerte", cuerpo.GetComponent<Animator>().CurrentState());

@@ -64,11 +64,13 @@ public class ElementosTests : Prueba
         pozo.SendMessage("OnTriggerStay", ColliderElemento);
         Engine.Frame();
         Assert.Equal(LibreriaTextos.DameTextoElementoRompible("Pozo", 0) + "  2 / 2", Jugabilidad.nombreVidaElemento.text);
-        menuPausa.enPausa = true;
+        isla.menu.HaPulsadoEnBotonPausa();
+        Engine.Frame();
         accion.HaPulsadoEnBotonAccion();
         Engine.Frame();
         Assert.Equal(2, pozo.aguaRecolectada);
-        menuPausa.enPausa = false;
+        isla.menu.HaPulsadoEnBotonCotinuar();
+        Engine.Frame();
         Isla.PonerEnBolsa(1, "Agua", 98);
         accion.HaPulsadoEnBotonAccion();
         Engine.Frame();

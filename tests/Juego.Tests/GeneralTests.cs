@@ -143,7 +143,7 @@ public class GeneralTests : Prueba
         Engine.Frames(120);
         Assert.Empty(Engine.Objects().Where(o => o.name == "Zombie_1(Clone)"));
 
-        Entorno.noche = true;
+        isla.entorno.EventoSonidoNoche();
         Engine.Frames(20);
         GameObject zombie = Engine.Objects().Single(o => o.name == "Zombie_1(Clone)");
         Assert.InRange(zombie.transform.position.x, 10f, 15f);

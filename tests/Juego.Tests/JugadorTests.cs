@@ -110,7 +110,7 @@ public class JugadorTests : Prueba
     }
 
     [Fact]
-    public void ConAguaDebajoNadaDesactivaCYDEnfriaYAlSalirDejaDeNadar()
+    public void ConAguaDebajoNadaYDesactivaCYDYAlSalirDejaDeNadar()
     {
         isla.jugabilidad.LayerAgua = 1 << 4;
         isla.Despertar();
@@ -123,10 +123,6 @@ public class JugadorTests : Prueba
         Assert.False(Jugabilidad.botonC.interactable);
         Assert.False(Jugabilidad.botonD.interactable);
 
-        agua.tag = "Elemento Agua";
-        isla.personaje.SendMessage("OnTriggerStay", agua.collider);
-        Engine.Frames(50);
-        Assert.Equal(94f, sincronizarEquipo.barraTemperaturaPersonaje.value, 0);
 
         Physics.ClearHits();
         Engine.Frames(3);
@@ -138,6 +134,7 @@ public class JugadorTests : Prueba
     {
         isla.equipo.tiempoEsperarTenerHambre = 1f;
         isla.equipo.tiempoEsperarTenerSed = 1f;
+        ColliderFuego fuego = isla.Objeto("Fuego", null, typeof(SphereCollider), typeof(ColliderFuego)).GetComponent<ColliderFuego>();
         isla.Despertar();
         Engine.Frames(150);
         Assert.Equal(98f, sincronizarEquipo.barraHambrePersonaje.value, 1);
@@ -145,15 +142,16 @@ public class JugadorTests : Prueba
         Assert.Equal("-1", sincronizarEquipo.numeroSed.text);
         Assert.Equal(100f, sincronizarEquipo.barraTemperaturaPersonaje.value);
 
-        sincronizarEquipo.agua = true;
+        Collider agua = new GameObject("Agua", typeof(BoxCollider)) { tag = "Elemento Agua" }.collider;
+        isla.personaje.SendMessage("OnTriggerStay", agua);
         Engine.Frames(50);
         Assert.Equal(94f, sincronizarEquipo.barraTemperaturaPersonaje.value, 1);
         Assert.Equal("-6", sincronizarEquipo.numeroTemperatura.text);
-        sincronizarEquipo.agua = false;
+        isla.personaje.SendMessage("OnTriggerExit", agua);
         Entorno.lluvia = true;
         Engine.Frames(50);
         Assert.Equal(91f, sincronizarEquipo.barraTemperaturaPersonaje.value, 1);
-        sincronizarEquipo.estaEnHoguera = true;
+        fuego.SendMessage("OnTriggerStay", isla.personaje.collider);
         Engine.Frames(50);
         Assert.Equal(100f, sincronizarEquipo.barraTemperaturaPersonaje.value, 1);
         Assert.Equal("+10", sincronizarEquipo.numeroTemperatura.text);
@@ -187,9 +185,8 @@ public class JugadorTests : Prueba
         isla.Despertar();
         Engine.Frame();
         Isla.PonerEnBolsa(1, "Manzana", 3);
-        sincronizarEquipo.armaSeleccionado = 1;
-        Jugabilidad.botonA.interactable = true;
-        Jugabilidad.botonA.image.sprite = new Sprite { name = "Boton Comer Sin Pulsar" };
+        isla.equipo.PulsaEnArma1();
+        Assert.Equal("Boton Comer Sin Pulsar", Jugabilidad.botonA.image.sprite.name);
         sincronizarEquipo.barraHambrePersonaje.value = 50f;
         accion.HaPulsadoEnBotonAccion();
         Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[1]);
@@ -202,8 +199,7 @@ public class JugadorTests : Prueba
         Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[1]);
         Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteObjetosIdiomas("No Necesita Comer", 0), Jugabilidad.textoCuadroInformativo.text);
 
-        sincronizarEquipo.armaSeleccionado = 0;
-        Jugabilidad.botonA.image.sprite = new Sprite { name = "Boton Camara Sin Pulsar" };
+        isla.equipo.PulsaEnArma0();
         accion.HaPulsadoEnBotonAccion();
         Assert.True(Jugabilidad.animPersonaje.GetBool("MovimientoEnAccion"));
         accion.HaPulsadoEnBotonAccion();
