@@ -29,10 +29,10 @@ public class CriaturasTests : Prueba
         return g;
     }
 
-    static void Golpear(Component animal, string arma)
+    void Golpear(Component animal, string arma)
     {
         Jugabilidad.animPersonaje.SetFloat("DarGolpe", 1);
-        Jugabilidad.contGolpe = 0;
+        isla.jugabilidad.EventoRestablecerContGolpes();
         animal.SendMessage("OnTriggerEnter", new GameObject(arma + "(Clone)", typeof(BoxCollider)) { tag = "Arma" }.collider);
     }
 
@@ -122,7 +122,7 @@ public class CriaturasTests : Prueba
         Assert.True(cuerpo.GetComponent<Animator>().GetBool("PuedeAtacar"));
 
         Jugabilidad.animPersonaje.SetFloat("DarGolpe", 1);
-        Jugabilidad.contGolpe = 0;
+        isla.jugabilidad.EventoRestablecerContGolpes();
         zombi.SendMessage("OnTriggerEnter", new GameObject("Hacha de Metal(Clone)", typeof(BoxCollider)) { tag = "Arma" }.collider);
         Assert.Equal(200f - General.DimeCuantoQuitaSegunArma("Hacha de Metal"), zombi.vidaActualZombie);
 

@@ -152,7 +152,7 @@ public class InventarioTests : Prueba
         GameObject cubo = new GameObject("Cubo de Madera(Clone)", typeof(BoxCollider)) { tag = "Arma" };
         agua.SendMessage("OnTriggerStay", colliderElemento.collider);
         Jugabilidad.animPersonaje.SetFloat("Golpeando", 1);
-        Jugabilidad.contGolpe = 0;
+        isla.jugabilidad.EventoRestablecerContGolpes();
         agua.SendMessage("OnTriggerStay", cubo.collider);
         agua.SendMessage("OnTriggerStay", cubo.collider);
 
@@ -176,7 +176,7 @@ public class InventarioTests : Prueba
         agua.numeroElementosObtenidos = 1;
         agua.SendMessage("OnTriggerStay", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
         Jugabilidad.animPersonaje.SetFloat("Golpeando", 1);
-        Jugabilidad.contGolpe = 0;
+        isla.jugabilidad.EventoRestablecerContGolpes();
         agua.SendMessage("OnTriggerStay", new GameObject("Cubo de Metal(Clone)", typeof(BoxCollider)).collider);
         Assert.Equal(0, sincronizarEquipo.vidaElementosEquipo[1]);
         Engine.Frame();

@@ -49,14 +49,14 @@ public class RomperTests : Prueba
         Engine.Frame();
         Assert.Equal("300 / 300", Jugabilidad.valorVidaElemento.text);
 
-        Jugabilidad.contGolpe = 0;
+        isla.jugabilidad.EventoRestablecerContGolpes();
         Golpe(hijo, "Hacha de Metal");
         Golpe(hijo, "Hacha de Metal");
         Engine.Frame();
         Assert.Equal("230 / 300", Jugabilidad.valorVidaElemento.text);
         Assert.Equal(100 - sincronizarEquipo.DameValorAQuitarArma("Hacha de Metal"), sincronizarEquipo.vidaElementosEquipo[1]);
 
-        for (int i = 0; i < 4; i++) { Jugabilidad.contGolpe = 0; Golpe(hijo, "Hacha de Metal"); }
+        for (int i = 0; i < 4; i++) { isla.jugabilidad.EventoRestablecerContGolpes(); Golpe(hijo, "Hacha de Metal"); }
         Engine.Frame();
         GameObject caido = Engine.Objects().Single(o => o.name == "Nogal Talado(Clone)");
         Assert.Equal(1, hijo.padreElementoRompibleScriptGuardar.elementoRompibleDestruido);
@@ -298,7 +298,7 @@ public class RomperTests : Prueba
         collFlecha otra = ((Rigidbody)UnityEngine.Object.Instantiate(flecha.GetComponent<Rigidbody>())).GetComponent<collFlecha>();
         Engine.Frame();
         otra.SendMessage("OnTriggerEnter", new GameObject("Campo de Vision", typeof(SphereCollider)).collider);
-        Jugabilidad.contGolpe = 0;
+        isla.jugabilidad.EventoRestablecerContGolpes();
         cerdo.SendMessage("OnTriggerEnter", otra.collider);
         Assert.Equal(60, cerdo.vidaActualAnimal);
     }
