@@ -1634,9 +1634,9 @@ public partial class General : MonoBehaviour
 	/// and whose counter is below 99, filling them in slot order and passing any overflow on to the
 	/// next matching slot. For example, a slot holding 90 that receives 15 gives totalEnHueco 105
 	/// and sobrante 6; the slot is set to 99 and 6 units go on to the next matching slot. Whatever
-	/// is left after the last slot is not stored by this method.
+	/// is left after the last slot is not stored by this method; it is returned.
 	/// </summary>
-	public static void RecogerElementosConEquipoLLeno(string nombreElemento, int elementosARecoger)
+	public static int RecogerElementosConEquipoLLeno(string nombreElemento, int elementosARecoger)
 	{
 		var indice = default(int);
 		indice = 0;
@@ -1690,6 +1690,7 @@ public partial class General : MonoBehaviour
 				}
 			}
 		}
+		return elementosARecoger;
 	}
 
 	/// <summary>

@@ -114,11 +114,7 @@ public class RecogerElementos : MonoBehaviour {
         else if (sincronizarEquipo.BolsaLlena() && !General.DimeSiEstaCompletamenteLlenoEquipo(nombreElemento))
         {
             // Only the room left on this item's stacks goes in; what does not fit stays on the ground.
-            int cabe = 0;
-            for (int i = 0; i < sincronizarEquipo.objetosEquipo.Length; i++)
-                if (sincronizarEquipo.objetosEquipo[i].sprite.name == nombreElemento && sincronizarEquipo.contadoresObjetosColectables[i] < 99) cabe += 99 - sincronizarEquipo.contadoresObjetosColectables[i];
-            General.RecogerElementosConEquipoLLeno(nombreElemento, numeroElementosObtenidos);
-            numeroElementosObtenidos -= Mathf.Min(cabe, numeroElementosObtenidos);
+            numeroElementosObtenidos = General.RecogerElementosConEquipoLLeno(nombreElemento, numeroElementosObtenidos);
             if (numeroElementosObtenidos > 0) return;
         }
         else return;

@@ -43,9 +43,10 @@ public virtual void MostrarBanner(){
 public static IEnumerator RenderizarElementoConstruccion(string nombreElementoConstruccion){
 	// A carried construction item enters its build mode: the preview takes the item's mesh and the
 	// camera places it (CamaraPersonaje.ConstruirElementosConstruccionO/C).
-	if(General.DimeQueTipoElementoEres(nombreElementoConstruccion) == "ConstruccionO" || General.DimeQueTipoElementoEres(nombreElementoConstruccion) == "ConstruccionC"){
-		General.estaEnCamaraConstruccionO = General.DimeQueTipoElementoEres(nombreElementoConstruccion) == "ConstruccionO";
-		General.estaEnCamaraConstruccionC = !General.estaEnCamaraConstruccionO;
+	string tipoElemento = General.DimeQueTipoElementoEres(nombreElementoConstruccion);
+	if(tipoElemento == "ConstruccionO" || tipoElemento == "ConstruccionC"){
+		General.estaEnCamaraConstruccionO = tipoElemento == "ConstruccionO";
+		General.estaEnCamaraConstruccionC = tipoElemento == "ConstruccionC";
 		((MeshFilter)Jugabilidad.elementoConstruccion.GetComponent(typeof(MeshFilter))).mesh = General.estaEnCamaraConstruccionO ? General.DameMeshElementosConstruccionObjeto(nombreElementoConstruccion) : General.DameMeshElementosConstruccion(nombreElementoConstruccion);
 	}
 	// The pattern below is repeated in every branch. The type is stored before the wait, so a
