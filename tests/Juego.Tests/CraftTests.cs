@@ -9,6 +9,10 @@ public class CraftTests : Prueba
     readonly Isla isla;
     readonly Craft craft;
 
+    /// <summary>Six rows of a menu's images or texts, as the scene's panel holds them.</summary>
+    Image[] Imagenes(string nombre) { return Enumerable.Range(0, 6).Select(i => isla.Objeto(nombre + i, null, typeof(Image)).GetComponent<Image>()).ToArray(); }
+    Text[] Textos(string nombre) { return Enumerable.Range(0, 6).Select(i => isla.Objeto(nombre + i, null, typeof(Text)).GetComponent<Text>()).ToArray(); }
+
     public CraftTests()
     {
         isla = new Isla();
@@ -18,8 +22,6 @@ public class CraftTests : Prueba
         craft.elementosCraftHerramientasTrabajo = new[] { "Herramienta de Destruccion" };
         craft.elementosCraftObjetosConstruccion = new[] { "Hoguera", "Pozo" };
         craft.elementosAdvancedCraftArmas = new[] { "Hacha de Metal", "Pico de Metal" };
-        Image[] Imagenes(string nombre) { return Enumerable.Range(0, 6).Select(i => isla.Objeto(nombre + i, null, typeof(Image)).GetComponent<Image>()).ToArray(); }
-        Text[] Textos(string nombre) { return Enumerable.Range(0, 6).Select(i => isla.Objeto(nombre + i, null, typeof(Text)).GetComponent<Text>()).ToArray(); }
         craft.arraySlotPanelCraft = Imagenes("Slot Craft ");
         craft.arrayTiempoCraft = Imagenes("Tiempo Craft ");
         craft.arrayNombreCraft = Textos("Nombre Craft ");
@@ -136,8 +138,6 @@ public class CraftTests : Prueba
         estacion.elementosCraftHorno = new[] { "Carbon", "Clavo", "Tela" };
         estacion.elementosCraftParedes = new[] { "Pared de Madera", "Pared de Piedra" };
         estacion.elementosCraftConstruccion = new[] { "Bloque de Construccion Base de Madera" };
-        Image[] Imagenes(string nombre) { return Enumerable.Range(0, 6).Select(i => isla.Objeto(nombre + i, null, typeof(Image)).GetComponent<Image>()).ToArray(); }
-        Text[] Textos(string nombre) { return Enumerable.Range(0, 6).Select(i => isla.Objeto(nombre + i, null, typeof(Text)).GetComponent<Text>()).ToArray(); }
         estacion.arraySlotPanelCraftHorno = Imagenes("Slot Horno ");
         estacion.arrayTiempoCraftHorno = Imagenes("Tiempo Horno ");
         estacion.arrayNombreCraftHorno = Textos("Nombre Horno ");
