@@ -906,10 +906,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							GameObject gameObject = CamaraPersonaje.HitDestruccion.collider.gameObject;
 							scriptBloqueConstruccionPlanta = (BloqueConstruccionPlanta)gameObject.gameObject.GetComponent(typeof(BloqueConstruccionPlanta));
 							nombreElemento = CamaraPersonaje.HitDestruccion.collider.name;
-							// The identifier length comes from scriptBloqueConstruccionBase, the
-							// last base component this class touched, not from the floor being
-							// removed.
-							nombreElemento = nombreElemento.Substring(0, nombreElemento.Length - scriptBloqueConstruccionBase.tamanoIdentificador);
+							nombreElemento = nombreElemento.Substring(0, nombreElemento.Length - scriptBloqueConstruccionPlanta.tamanoIdentificador);
 							// A floor can only be removed when no socket pieces are built and
 							// nothing stands on it. Otherwise the "No puede Destruirlo" popup is
 							// shown.

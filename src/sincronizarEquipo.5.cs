@@ -41,13 +41,15 @@ public virtual void MostrarBanner(){
 /// name enters its build mode instead. A name that matches no branch does nothing.
 /// </summary>
 public static IEnumerator RenderizarElementoConstruccion(string nombreElementoConstruccion){
-	// A carried construction item enters its build mode: the preview takes the item's mesh and the
-	// camera places it (CamaraPersonaje.ConstruirElementosConstruccionO/C).
+	// A carried construction item enters its build mode: the preview takes the item's mesh and is
+	// shown (with the slope collider in mode O), and the camera places it (CamaraPersonaje.ConstruirElementosConstruccionO/C).
 	string tipoElemento = General.DimeQueTipoElementoEres(nombreElementoConstruccion);
 	if(tipoElemento == "ConstruccionO" || tipoElemento == "ConstruccionC"){
 		General.estaEnCamaraConstruccionO = tipoElemento == "ConstruccionO";
 		General.estaEnCamaraConstruccionC = tipoElemento == "ConstruccionC";
 		((MeshFilter)Jugabilidad.elementoConstruccion.GetComponent(typeof(MeshFilter))).mesh = General.estaEnCamaraConstruccionO ? General.DameMeshElementosConstruccionObjeto(nombreElementoConstruccion) : General.DameMeshElementosConstruccion(nombreElementoConstruccion);
+		Jugabilidad.elementoConstruccion.SetActive(true);
+		Jugabilidad.colliderPendienteO.SetActive(General.estaEnCamaraConstruccionO);
 	}
 	// The pattern below is repeated in every branch. The type is stored before the wait, so a
 	// failure report sent after the wait carries the type of this request.

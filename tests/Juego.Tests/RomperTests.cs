@@ -5,7 +5,7 @@ using Xunit;
 /// <summary>Hitting breakables, shooting, placing and knocking down pieces, saving them, rooms, the removal report.</summary>
 public class RomperTests : Prueba
 {
-    readonly Isla isla;
+    Isla isla;
     Collider ColliderElemento { get { return isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>(); } }
 
     public RomperTests() { isla = new Isla(); }
@@ -111,22 +111,52 @@ public class RomperTests : Prueba
 
     PulsarEnBotonGolpe BotonC() { return isla.objetos.First(o => o.name == "Boton C").AddComponent<PulsarEnBotonGolpe>(); }
 
-    [Fact]
-    public void ConElBotonAUnaHogueraYUnBloqueSeColocanDondeLaCamaraPusoLaVistaPreviaYLejosSaleElAviso()
+    /// <summary>The island awake for building and demolition: the floor block's prefab with one wall
+    /// socket, the camera's building rays on layer 8 and its demolition ray on layer 9.</summary>
+    PulsarEnBotonGolpe Obras()
     {
         PulsarEnBotonGolpe golpe = BotonC();
-        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        BloqueConstruccionPlanta planta = isla.Prefab("Bloque de Construccion Planta de Madera", typeof(BloqueConstruccionPlanta), "Bloque de Construccion Planta de Madera").GetComponent<BloqueConstruccionPlanta>();
+        GameObject hueco = new GameObject("Hueco Pared", typeof(MeshFilter), typeof(MeshRenderer), typeof(BoxCollider));
+        hueco.renderer.sharedMaterial = new Material { name = "No Name" };
+        hueco.transform.SetParent(planta.transform, false);
+        planta.arrayElementosBloqueConstruccionPlanta = new[] { hueco };
+        planta.arrayMeshFilterBloqueConstruccionPlanta = new[] { hueco.GetComponent<MeshFilter>() };
+        planta.arrayNombreMaterialBloqueConstruccionPlanta = planta.arrayNombreMeshBloqueConstruccionPlanta = new[] { "No Name" };
+        isla.general.arrayObjetosInstanciasElementosConstruccion = isla.prefabs.ToArray();
+        isla.general.materialNoNameElelemntosConstruccion.name = "No Name";   // the scene's empty-socket material
         CamaraPersonaje camara = isla.camara.AddComponent<CamaraPersonaje>();
         camara.LayerSuelo = camara.LayerElementoConstruccion = 1 << 8;
+        camara.LayerDestruccion = 1 << 9;
         isla.Rellenar(camara);
         isla.Despertar();
         Engine.Frames(50);
+        return golpe;
+    }
+
+    PulsarEnBotonAccion BotonA() { return isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>(); }
+
+    /// <summary>The camera's rays meet only this collider, on the given layer, at distance 4.</summary>
+    static void Apuntar(Collider objetivo, int capa)
+    {
+        objetivo.gameObject.layer = capa;
+        Physics.ClearHits();
+        Physics.PlaceHit(new RaycastHit { collider = objetivo, distance = 4 });
+        Engine.Frame();
+    }
+
+    [Fact]
+    public void ConElBotonAUnaHogueraYUnBloqueSeColocanDondeLaCamaraPusoLaVistaPreviaYLejosSaleElAviso()
+    {
+        PulsarEnBotonAccion accion = BotonA();
+        PulsarEnBotonGolpe golpe = Obras();
         Collider suelo = new GameObject("Isla", typeof(BoxCollider)) { layer = 8 }.collider;
         Isla.PonerEnBolsa(1, "Hoguera", 1);
         isla.equipo.PulsaEnArma1();
         accion.HaPulsadoEnBotonAccion();
         Physics.PlaceHit(new RaycastHit { collider = suelo, distance = 15, point = new Vector3(30, 0, 5) });
         Engine.Frame();
+        Assert.True(Jugabilidad.colliderPendienteO.activeSelf);
         golpe.HaPulsadoBotonGolpe();
         Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteObjetosIdiomas("No puede Construirlo", 0), Jugabilidad.textoCuadroInformativo.text);
         Assert.Equal("Hoguera", sincronizarEquipo.objetosEquipo[1].sprite.name);
@@ -149,6 +179,7 @@ public class RomperTests : Prueba
         Physics.PlaceHit(new RaycastHit { collider = suelo, distance = 5, point = new Vector3(8, 0, 5) });
         Physics.PlaceHit(new RaycastHit { collider = new GameObject("Arena", typeof(BoxCollider)) { tag = "Suelo Arena" }.collider, distance = 1 });
         Engine.Frame();
+        Assert.True(Jugabilidad.elementoConstruccion.activeSelf);
         golpe.HaPulsadoBotonGolpe();
         Assert.Equal(new Vector3(8, 0, 5), Engine.Objects().Single(o => o.GetComponent<BloqueConstruccionBase>() != null).transform.position);
         Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[1]);
@@ -156,35 +187,25 @@ public class RomperTests : Prueba
     }
 
     [Fact]
-    public void EnDemolicionLaCamaApuntadaVuelveALaBolsaYSaleDelMundoYConLaBolsaLlenaSaleElAvisoYLaPlantaDerribadaNoVuelve()
+    public void EnDemolicionLaCamaApuntadaVuelveALaBolsaYConLaBolsaLlenaSaleElAvisoYLaPlantaEsLaPrimeraDerribadaTrasCargarYLiberaSuBase()
     {
-        PulsarEnBotonGolpe golpe = BotonC();
-        BloqueConstruccionPlanta planta = isla.Prefab("Bloque de Construccion Planta de Madera", typeof(BloqueConstruccionPlanta), "Bloque de Construccion Planta de Madera").GetComponent<BloqueConstruccionPlanta>();
-        GameObject hueco = new GameObject("Hueco Pared", typeof(MeshFilter), typeof(MeshRenderer), typeof(BoxCollider));
-        hueco.renderer.sharedMaterial = new Material { name = "No Name" };
-        hueco.transform.SetParent(planta.transform, false);
-        planta.arrayElementosBloqueConstruccionPlanta = new[] { hueco };
-        planta.arrayMeshFilterBloqueConstruccionPlanta = new[] { hueco.GetComponent<MeshFilter>() };
-        planta.arrayNombreMaterialBloqueConstruccionPlanta = planta.arrayNombreMeshBloqueConstruccionPlanta = new[] { "No Name" };
-        isla.general.arrayObjetosInstanciasElementosConstruccion = isla.prefabs.ToArray();
-        CamaraPersonaje camara = isla.camara.AddComponent<CamaraPersonaje>();
-        camara.LayerDestruccion = 1 << 9;
-        isla.Rellenar(camara);
-        void Apuntar(Collider objetivo)
-        {
-            objetivo.gameObject.layer = 9;
-            Physics.ClearHits();
-            Physics.PlaceHit(new RaycastHit { collider = objetivo, distance = 4 });
-            Engine.Frame();
-        }
-        isla.Despertar();
-        Engine.Frames(50);
+        PulsarEnBotonAccion accion = BotonA();
+        PulsarEnBotonGolpe golpe = Obras();
+        BloqueConstruccionBase bloque = isla.Colocar<BloqueConstruccionBase>("Bloque de Construccion Base de Madera", new Vector3(6, 0, 0));
+        Isla.PonerEnBolsa(2, "Bloque de Construccion Planta de Madera", 1);
+        isla.equipo.PulsaEnArma2();
+        accion.HaPulsadoEnBotonAccion();
+        Apuntar(bloque.collider, 8);
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frame();
+        BloqueConstruccionPlanta suelo = Engine.Objects().Single(o => o.GetComponent<BloqueConstruccionPlanta>() != null).GetComponent<BloqueConstruccionPlanta>();
+
         Cama cama = isla.Colocar<Cama>("Cama de Hojas", new Vector3(3, 0, 0));
         Isla.PonerEnBolsa(1, "Herramienta de Destruccion", 0, 40);
         isla.equipo.PulsaEnArma1();
-        isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>().HaPulsadoEnBotonAccion();
+        accion.HaPulsadoEnBotonAccion();
         Assert.True(General.estaEnCamaraDestruccion);
-        Apuntar(cama.collider);
+        Apuntar(cama.collider, 9);
         for (int i = 2; i < 12; i++) Isla.PonerEnBolsa(i, "Piedra", 99);
         golpe.HaPulsadoBotonGolpe();
         Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Espacio", 0), Jugabilidad.textoCuadroInformativo.text);
@@ -198,30 +219,37 @@ public class RomperTests : Prueba
         Assert.Equal(40 - sincronizarEquipo.DameValorAQuitarArma("Herramienta de Destruccion"), sincronizarEquipo.vidaElementosEquipo[1]);
         Assert.Equal(1, PlayerPrefs.GetInt("haDestruidoElemento" + cama.name));
 
-        BloqueConstruccionBase bloque = isla.Colocar<BloqueConstruccionBase>("Bloque de Construccion Base de Madera", new Vector3(6, 0, 0));
-        bloque.tieneBloquePlanta = true;
-        Apuntar(bloque.collider);
+        Apuntar(bloque.collider, 9);
         golpe.HaPulsadoBotonGolpe();
         Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteObjetosIdiomas("No puede Destruirlo", 0), Jugabilidad.textoCuadroInformativo.text);
         Assert.True(bloque.gameObject.activeSelf);
-        bloque.tieneBloquePlanta = false;
-        Isla.PonerEnBolsa(6, "Vacio Bolsa", 0);
-        golpe.HaPulsadoBotonGolpe();
-        Engine.Frame();
-        Assert.False(bloque.gameObject.activeSelf);
-        Assert.Contains(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Bloque de Construccion Base de Madera");
-
-        BloqueConstruccionPlanta suelo = isla.Colocar<BloqueConstruccionPlanta>("Bloque de Construccion Planta de Madera", new Vector3(9, 0, 0));
+        for (int i = 6; i < 12; i++) Isla.PonerEnBolsa(i, "Vacio Bolsa", 0);
         isla.Guardar();
-        Isla.PonerEnBolsa(7, "Vacio Bolsa", 0);
-        Apuntar(suelo.collider);
+
+        // A new session: the loader rebuilds the base and its floor, and the floor is the first piece knocked down.
+        Engine.Reset();
+        General.estaCreandoElemento = false;
+        isla = new Isla();
+        accion = BotonA();
+        golpe = Obras();
+        Isla.PonerEnBolsa(1, "Herramienta de Destruccion", 0, 40);
+        isla.equipo.PulsaEnArma1();
+        accion.HaPulsadoEnBotonAccion();
+        Apuntar(GameObject.Find(suelo.name).collider, 9);
         golpe.HaPulsadoBotonGolpe();
         Engine.Frame();
+        Assert.Null(GameObject.Find(suelo.name));
         Assert.Contains(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Bloque de Construccion Planta de Madera");
+        Apuntar(GameObject.Find(bloque.name).collider, 9);
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frame();
+        Assert.Null(GameObject.Find(bloque.name));
+        Assert.Contains(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Bloque de Construccion Base de Madera");
+        isla.Guardar();
         General.estaCreandoElemento = false;
         isla.general.CargarElementoDelArrayDeIdentificadores();
         isla.general.CargarElementosDentroDeIdentificadores();
-        Assert.DoesNotContain(Engine.Objects(), o => o.name == suelo.name && o != suelo.gameObject);
+        Assert.Null(GameObject.Find(suelo.name));
     }
 
     [Fact]
