@@ -161,7 +161,7 @@ public class CraftTests : Prueba
         Jugabilidad.nivelConocimientoPersonaje = nivel;
         Isla.PonerEnBolsa(1, material, cantidad);
         T estacion = isla.Colocar<T>(nombre, new Vector3(2, 0, 0));
-        estacion.SendMessage("OnTriggerStay", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
+        estacion.SendMessage("OnTriggerStay", isla.ColliderElemento);
         accion.HaPulsadoEnBotonAccion();
         Engine.Frames(30);
         return estacion;
@@ -256,7 +256,7 @@ public class CraftTests : Prueba
         Isla.PonerEnBolsa(2, "Metal", 20);
         Isla.PonerEnBolsa(3, "Fibra", 20);
         AdvancedCraft banco = isla.Colocar<AdvancedCraft>("Banco de Trabajo", new Vector3(2, 0, 0));
-        banco.SendMessage("OnTriggerEnter", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
+        banco.SendMessage("OnTriggerEnter", isla.ColliderElemento);
         Assert.Equal(LibreriaTextos.DameTextoDelColliderEnElQueEntro("Banco de Trabajo", 0), Jugabilidad.textoCuadroInformativo.text);
         Assert.Equal("Boton Interactuar Sin Pulsar", Jugabilidad.botonA.image.sprite.name);
         accion.HaPulsadoEnBotonAccion();

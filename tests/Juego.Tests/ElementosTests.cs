@@ -7,7 +7,6 @@ public class ElementosTests : Prueba
 {
     readonly Isla isla;
     readonly PulsarEnBotonAccion accion;
-    Collider ColliderElemento { get { return isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>(); } }
 
     public ElementosTests()
     {
@@ -26,7 +25,7 @@ public class ElementosTests : Prueba
         Assert.Equal(Enumerable.Repeat("Vacio Bolsa", 12), almacen.arrayNombreTexturas);
         Assert.Equal(0, almacen.DameTamanoBaul("Caja"));
 
-        almacen.SendMessage("OnTriggerStay", ColliderElemento);
+        almacen.SendMessage("OnTriggerStay", isla.ColliderElemento);
         Assert.True(almacen.estaDentroBaul);
         accion.HaPulsadoEnBotonAccion();
         Engine.Frames(40);
@@ -61,7 +60,7 @@ public class ElementosTests : Prueba
         Engine.Frames(500);
         Assert.Equal(2, pozo.aguaRecolectada);
 
-        pozo.SendMessage("OnTriggerStay", ColliderElemento);
+        pozo.SendMessage("OnTriggerStay", isla.ColliderElemento);
         Engine.Frame();
         Assert.Equal(LibreriaTextos.DameTextoElementoRompible("Pozo", 0) + "  2 / 2", Jugabilidad.nombreVidaElemento.text);
         isla.menu.HaPulsadoEnBotonPausa();
@@ -93,7 +92,7 @@ public class ElementosTests : Prueba
         Engine.Frames(2);
         Cama cama = isla.Colocar<Cama>("Cama de Hojas", new Vector3(2, 0, 0));
         sincronizarEquipo.barraEnergiaPersonaje.value = 20f;
-        cama.SendMessage("OnTriggerStay", ColliderElemento);
+        cama.SendMessage("OnTriggerStay", isla.ColliderElemento);
         accion.HaPulsadoEnBotonAccion();
         Engine.Frame();
         Assert.Empty(Engine.Errors);

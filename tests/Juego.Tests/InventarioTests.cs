@@ -148,7 +148,7 @@ public class InventarioTests : Prueba
         ColliderAgua agua = new GameObject("Agua", typeof(BoxCollider)).AddComponent<ColliderAgua>();
         agua.nombreElemento = "Agua";
         agua.numeroElementosObtenidos = 1;
-        GameObject colliderElemento = isla.personaje.transform.Find("Collider Elemento").gameObject;
+        GameObject colliderElemento = isla.ColliderElemento.gameObject;
         GameObject cubo = new GameObject("Cubo de Madera(Clone)", typeof(BoxCollider)) { tag = "Arma" };
         agua.SendMessage("OnTriggerStay", colliderElemento.collider);
         Jugabilidad.animPersonaje.SetFloat("Golpeando", 1);
@@ -174,7 +174,7 @@ public class InventarioTests : Prueba
         ColliderAgua agua = new GameObject("Agua", typeof(BoxCollider)).AddComponent<ColliderAgua>();
         agua.nombreElemento = "Agua";
         agua.numeroElementosObtenidos = 1;
-        agua.SendMessage("OnTriggerStay", isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>());
+        agua.SendMessage("OnTriggerStay", isla.ColliderElemento);
         Jugabilidad.animPersonaje.SetFloat("Golpeando", 1);
         isla.jugabilidad.EventoRestablecerContGolpes();
         agua.SendMessage("OnTriggerStay", new GameObject("Cubo de Metal(Clone)", typeof(BoxCollider)).collider);
@@ -204,7 +204,7 @@ public class InventarioTests : Prueba
     {
         isla.Despertar();
         Engine.Frames(2);
-        Collider colliderElemento = isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>();
+        Collider colliderElemento = isla.ColliderElemento;
         Isla.PonerEnBolsa(1, "Madera", 90);
         RecogerElementos primero = Material(15);
         primero.SendMessage("OnTriggerEnter", colliderElemento);
@@ -230,7 +230,7 @@ public class InventarioTests : Prueba
     {
         isla.Despertar();
         Engine.Frames(2);
-        Collider colliderElemento = isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>();
+        Collider colliderElemento = isla.ColliderElemento;
         Isla.PonerEnBolsa(1, "Madera", 99);
         Isla.PonerEnBolsa(2, "Madera", 3);
         Material(5).SendMessage("OnTriggerEnter", colliderElemento);

@@ -48,6 +48,8 @@ public class Isla
 
     public readonly List<GameObject> objetos = new List<GameObject>();
     public GameObject personaje, camara;
+    /// <summary>The player's trigger that touches elements.</summary>
+    public Collider ColliderElemento { get { return personaje.transform.Find("Collider Elemento").GetComponent<Collider>(); } }
     public Jugabilidad jugabilidad;
     public General general;
     public sincronizarEquipo equipo;

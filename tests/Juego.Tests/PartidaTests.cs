@@ -124,14 +124,21 @@ public class PartidaTests : Prueba
         Assert.Equal(LibreriaTextos.DameTextosMenusTipoGraficos(0, 0), nuevo.texturaGraficos.text);
     }
 
-    [Fact]
-    public void ElPuntoDeGuardadoGuardaLaPartidaYBorrarPideAlServidorBorrarLimpiaYVaASesion()
+    /// <summary>The island awake with a save point.</summary>
+    static entrarEnColliderGuardar PuntoGuardar(Isla isla)
     {
-        Isla isla = new Isla();
         entrarEnColliderGuardar punto = isla.Objeto("Punto Guardar", null, typeof(BoxCollider), typeof(entrarEnColliderGuardar)).GetComponent<entrarEnColliderGuardar>();
         isla.Rellenar(punto);
         isla.Despertar();
         Engine.Frames(2);
+        return punto;
+    }
+
+    [Fact]
+    public void ElPuntoDeGuardadoGuardaLaPartidaYBorrarPideAlServidorBorrarLimpiaYVaASesion()
+    {
+        Isla isla = new Isla();
+        entrarEnColliderGuardar punto = PuntoGuardar(isla);
         Isla.PonerEnBolsa(1, "Madera", 9);
         punto.PulsaEnGuardarPartida();
         punto.HaPulsadoEnSi();
@@ -175,10 +182,7 @@ public class PartidaTests : Prueba
     public void UnGuardadoEnElPuntoTrasUnoDesdeLaPausaConservaElNivelYSuUmbralAlCargar()
     {
         Isla isla = new Isla();
-        entrarEnColliderGuardar punto = isla.Objeto("Punto Guardar", null, typeof(BoxCollider), typeof(entrarEnColliderGuardar)).GetComponent<entrarEnColliderGuardar>();
-        isla.Rellenar(punto);
-        isla.Despertar();
-        Engine.Frames(2);
+        entrarEnColliderGuardar punto = PuntoGuardar(isla);
         int nivel = Jugabilidad.nivelConocimientoPersonaje;
         isla.general.StartCoroutine(General.SubirExperienciaPersonaje(150));
         Engine.Frame();

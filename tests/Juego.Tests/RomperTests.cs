@@ -6,7 +6,6 @@ using Xunit;
 public class RomperTests : Prueba
 {
     Isla isla;
-    Collider ColliderElemento { get { return isla.personaje.transform.Find("Collider Elemento").GetComponent<Collider>(); } }
 
     public RomperTests() { isla = new Isla(); }
 
@@ -44,7 +43,7 @@ public class RomperTests : Prueba
         Engine.Frames(2);
         Isla.PonerEnBolsa(1, "Hacha de Metal", 0, 100);
         isla.equipo.PulsaEnArma1();
-        hijo.SendMessage("OnTriggerStay", ColliderElemento);
+        hijo.SendMessage("OnTriggerStay", isla.ColliderElemento);
         Assert.True(Jugabilidad.botonC.interactable);
         Engine.Frame();
         Assert.Equal("300 / 300", Jugabilidad.valorVidaElemento.text);
@@ -70,7 +69,7 @@ public class RomperTests : Prueba
         Isla.PonerEnBolsa(2, "Pico de Metal", 0, 100);
         isla.equipo.PulsaEnArma2();
         General.primeraVezCambiarArma = true;
-        hijo.SendMessage("OnTriggerStay", ColliderElemento);
+        hijo.SendMessage("OnTriggerStay", isla.ColliderElemento);
         Assert.False(Jugabilidad.botonC.interactable);
     }
 
