@@ -47,7 +47,7 @@ public class AdvancedCraft : MonoBehaviour
 
 	/// <summary>
 	/// Allows one save per bench for each save request. Update sets it to false after saving, and
-	/// opening the crafting menu sets it back to true.
+	/// sets it back to true once the save request ends or the crafting menu is opened.
 	/// </summary>
 	public bool primeraVezGuardar = true;
 
@@ -789,5 +789,9 @@ public class AdvancedCraft : MonoBehaviour
 			GuardarDatosAdvancedCraft(this.name, 2);
 			primeraVezGuardar = false;
 		}		
+		else if (menuPausa.guardarPartida == false)
+		{
+			primeraVezGuardar = true;
+		}
 	}
 }
