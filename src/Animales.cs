@@ -245,7 +245,7 @@ public class Animales : MonoBehaviour {
 	
 	void RotarAnimalObstaculo(){
 		
-		animal.transform.rotation = Quaternion.Lerp(animal.transform.rotation, Quaternion.LookRotation(new Vector3(animal.transform.rotation.y+90,0,0))  ,Time.deltaTime*suavidadLookAtAnimal);
+		animal.transform.rotation = Quaternion.Lerp(animal.transform.rotation, Quaternion.Euler(0, animal.transform.eulerAngles.y+90, 0)  ,Time.deltaTime*suavidadLookAtAnimal);
 	}
 
 	//******SONIDO SEGUN ANIMAL******
