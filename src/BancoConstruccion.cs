@@ -182,6 +182,7 @@ public class BancoConstruccion : MonoBehaviour {
 		SpriteState ssC2 = Jugabilidad.botonB.spriteState;
 		ssC2.disabledSprite =texturaC2;
 		Jugabilidad.botonB.spriteState = ssC2;
+		Jugabilidad.botonB.interactable=true;
  		//cambiamos el boton C a boton de colocar
  			Jugabilidad.botonC.image.sprite=General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
 		Sprite textura3=General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
