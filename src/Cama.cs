@@ -153,6 +153,8 @@ public class Cama : MonoBehaviour
 					Jugabilidad.botonB.spriteState = ss5;
 					
 					
+					Jugabilidad.botonB.interactable = true;
+					
 					Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
 					Sprite spriteAbotonColocarSinPulsar = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
 					SpriteState ss6  = Jugabilidad.botonC.spriteState;
