@@ -210,8 +210,8 @@ public class CamaraNueva : MonoBehaviour {
 				alturaLookAt = alturaLookAtNormal;
 			}
 			else {
-				// contCamara 0 changes distanciaCamPos and contCamara 1 changes
-				// distanciaCamaraActual. Both add to the probe distance.
+				// contCamara 0 and contCamara 1 both change distanciaCamPos, which adds to
+				// distanciaCamaraActual for the probe distance.
 				if (menuPausa.contCamara == 0) { //si la camara esta en el contCamaraPpal
 					if (Jugabilidad.animPersonaje.GetBool ("MovimientoEnAccion") == verdadero) { //si el personaje se esta moviendo rapido
 						distanciaCamPos = distanciaCamaraAccion;
@@ -224,11 +224,11 @@ public class CamaraNueva : MonoBehaviour {
 					}
 				} else if (menuPausa.contCamara == 1) { //si la camara esta alejada
 					if (Jugabilidad.animPersonaje.GetBool ("MovimientoEnAccion") == false) { //SI EL PERSONAJE NO SE ESTA MOVIENDO RAPIDO
-						distanciaCamaraActual = distanciaCamaraAlejada;
+						distanciaCamPos = distanciaCamaraAlejada;
 						alturaCamara = alturaCamaraAlejada;
 						alturaLookAt = alturaLookAtAlejada;
 					} else { //SI SE ESTA MOVIENDO RAPIDO
-						distanciaCamaraActual = distanciaCamaraAccion;
+						distanciaCamPos = distanciaCamaraAccion;
 						alturaCamara = alturaCamaraAccion;
 						alturaLookAt = alturaLookAtNormal;
 					}
