@@ -1406,9 +1406,9 @@ public class CamaraPersonaje : MonoBehaviour {
 						if (activarinclinarEnPrecipicio == true) {
 							// si se quiere activar la inclinacion de camara en Precipicio
 							
-							if (HitPendiente.distance <= 2) {
+							if (HitPendiente.distance > 2) {
 								
-						// Near a drop (probe distance at most 2, meaning ground at most about 1
+						// Near a drop (probe distance above 2, meaning ground more than about 1
 						// unit below foot level ahead), the pitch target is the player's pitch
 						// plus 50 degrees, so the camera tilts down to show the edge.
 						YAngle2 = Mathf.LerpAngle(YAngle2, YAngle + 50, Jugabilidad.animPersonaje.GetFloat("Direction") * velocidadRestablecerAnguloCamaraPrecipicio * Time.deltaTime);
@@ -1653,7 +1653,7 @@ public class CamaraPersonaje : MonoBehaviour {
 						if (activarinclinarEnPrecipicio == true) {
 							// si se quiere activar la inclinacion de camara en Precipicio
 							
-							if (HitPendiente.distance <= 2) {
+							if (HitPendiente.distance > 2) {
 							
 						YAngle2 = Mathf.LerpAngle(YAngle2, YAngle + 50, Jugabilidad.animPersonaje.GetFloat("Direction") * velocidadRestablecerAnguloCamaraPrecipicio * Time.deltaTime);
 						XAngle2 = Mathf.LerpAngle(XAngle2, XAngle, Jugabilidad.animPersonaje.GetFloat("Direction") * velocidadRestablecerAnguloCamaraPrecipicio * Time.deltaTime);
