@@ -137,6 +137,7 @@ public class ColliderAgua : MonoBehaviour {
 			Jugabilidad.fondoElementoRecogido.SetActive(true);
 			Jugabilidad.fondoElementoRecogido.GetComponent<Animation>().Play("Meter Elemento Recogido en Equipo");
 		}
+		numeroElementosObtenidos = cogidoElementoAux;
 	}
 	
 	void Start () {
