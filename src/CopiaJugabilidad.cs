@@ -745,7 +745,6 @@ using UnityScript.Lang;
         
         	lookAtWeight = Mathf.SmoothDamp (lookAtWeight, 1, ref xVelocity1, 0.3f);
             
-            animator.SetLookAtPosition (puntoMira.position);
     }
     else {
     
@@ -754,7 +753,7 @@ using UnityScript.Lang;
     
     
     
-    	animator.SetLookAtWeight (lookAtWeight, 0.3f, 0.4f, 0.6f);
+
     
 
     
@@ -781,11 +780,11 @@ using UnityScript.Lang;
     	animPersonaje.SetFloat ("VelocidadCaida", this.rigidbody.velocity.y);
 
         
-        // The force reuses the current x and z velocity as force components, so horizontal motion
-        // is also pushed along each step, not only pulled down by fuerzagravedad.
+        // The force only pulls down by fuerzagravedad; horizontal motion is left to the velocity
+        // set elsewhere.
         if (gravedad) {
             //Tiro hacia abajo a traves de la gravedad del rigidbody
-            this.rigidbody.AddForce (new Vector3 (this.rigidbody.velocity.x, -fuerzagravedad, this.rigidbody.velocity.z));            
+            this.rigidbody.AddForce (new Vector3 (0, -fuerzagravedad, 0));            
         }
 
         
@@ -1288,6 +1287,11 @@ public virtual IEnumerator  DisparoLanza (){
     
     
     
+	private void OnAnimatorIK (int layerIndex){
+		animator.SetLookAtWeight (lookAtWeight, 0.3f, 0.4f, 0.6f);
+		animator.SetLookAtPosition (puntoMira.position);
+	}
+
 	public virtual void OnAnimatorMove (){
 
 	    // The character turns toward the opposite of the camera-relative direction vector, because
@@ -1310,8 +1314,8 @@ public virtual IEnumerator  DisparoLanza (){
 		
         	if (!(EstaRecibiendoGolpe())) {
 
-        	    animator.SetFloat ("Velocidad", joystickVertical, agilidad, Time.deltaTime);
-	            animator.SetFloat ("Direccion", joystickHorizontal, agilidad, Time.deltaTime);        
+        	    animator.SetFloat ("Velocidad", joystickVertical / limiteDesplazamiento, agilidad, Time.deltaTime);
+	            animator.SetFloat ("Direccion", joystickHorizontal / limiteDesplazamiento, agilidad, Time.deltaTime);        
             	animator.SetFloat ("Direction", vectorDireccion.magnitude, agilidad, Time.deltaTime);                        
 
         	}
