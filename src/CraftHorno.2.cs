@@ -27,10 +27,10 @@ public partial class CraftHorno : UnityEngine.MonoBehaviour
 			// the next line fails.
 			GameObject objetoHorno   = GameObject.Find ( nombreHornoActual  );
 			scriptHorno  = (Horno) objetoHorno.GetComponent (typeof( Horno) );
-			// The furnace allows a start while its running count is less than or equal to the
-			// limit. The bench branch below uses a strict "less than", so the two menus are not
-			// symmetric. Keep this in mind before changing either comparison.
-			if (elemento.sprite.name == "Boton Craft" && scriptHorno.contNumeroElementosCraftenado<=numeroMaximoDeElementosDeCrafteo   ){
+			// The furnace allows a start while its running count is less than the limit. The
+			// bench branch below uses the same strict "less than", so the two menus match. Keep
+			// this in mind before changing either comparison.
+			if (elemento.sprite.name == "Boton Craft" && scriptHorno.contNumeroElementosCraftenado<numeroMaximoDeElementosDeCrafteo   ){
 				// An item name may occupy at most one of the three furnace slots. Taking later
 				// finds the slot by position, and a second entry with the same name would make the
 				// slots ambiguous.
@@ -99,9 +99,9 @@ public partial class CraftHorno : UnityEngine.MonoBehaviour
 					StartCoroutine(Jugabilidad.MostrarVentanaEmergente());
 				}
 			}
-			else if (elemento.sprite.name == "Boton Craft" && scriptHorno.contNumeroElementosCraftenado>numeroMaximoDeElementosDeCrafteo   ){
-				// Shown only when the furnace count is above the limit. A count equal to the limit
-				// still takes the start path above.
+			else if (elemento.sprite.name == "Boton Craft" && scriptHorno.contNumeroElementosCraftenado>=numeroMaximoDeElementosDeCrafteo   ){
+				// Shown when the furnace count has reached the limit. A count equal to the limit
+				// is refused here.
 				Jugabilidad.textoCuadroInformativo.text =LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas ("Limite Superado",SeleccionDeIdiomas.indiceIdioma); 
 				StartCoroutine(Jugabilidad.MostrarVentanaEmergente());
 			} else if (elemento.sprite.name == "Coger" && sincronizarEquipo.BolsaLlena()==false){
