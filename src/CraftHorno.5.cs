@@ -164,8 +164,8 @@ public partial class CraftHorno : MonoBehaviour
 						}
 					}
 					indiceSlot++;
-					// The scan stops at Length - 1, so the last inventory slot is never checked.
-					if (indiceSlot >= sincronizarEquipo.objetosEquipo.Length - 1)
+					// The scan stops after the last inventory slot has been checked.
+					if (indiceSlot >= sincronizarEquipo.objetosEquipo.Length)
 					{
 						finBusqueda = true;
 					}
@@ -244,8 +244,8 @@ public partial class CraftHorno : MonoBehaviour
 					}
 				}
 				indiceSlot++;
-				// As in the check, the last inventory slot is never visited.
-				if (indiceSlot >= sincronizarEquipo.objetosEquipo.Length - 1)
+				// As in the check, the scan stops after the last inventory slot.
+				if (indiceSlot >= sincronizarEquipo.objetosEquipo.Length)
 				{
 					terminado = true;
 				}
