@@ -63,11 +63,10 @@ public class ElementoContruccion : MonoBehaviour {
 							}
 						}
 						else {
-							// Any other held item uses a set that begins with the tag "Bloque de
-							// Construccion Base". It leaves out scaffolds and the wooden and stone
-							// base tags.
+							// Any other held item uses a set that begins with the wooden and stone
+							// base tags. It leaves out scaffolds.
 							if(!General.noPuedeChocar)
-								if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base") || (((UnityEngine.Component)(colisionador)).tag == "Suelo Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Pared") || (((UnityEngine.Component)(colisionador)).tag == "Horno") || (((UnityEngine.Component)(colisionador)).tag == "Almacen") || (((UnityEngine.Component)(colisionador)).tag == "BancoTrabajo") || (((UnityEngine.Component)(colisionador)).tag == "BancoConstruccion") || (((UnityEngine.Component)(colisionador)).tag == "Hoguera") || (((UnityEngine.Component)(colisionador)).tag == "ElementoRompible") || (((UnityEngine.Component)(colisionador)).tag == "Elemento Agua")) {
+								if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Madera") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Suelo Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Pared") || (((UnityEngine.Component)(colisionador)).tag == "Horno") || (((UnityEngine.Component)(colisionador)).tag == "Almacen") || (((UnityEngine.Component)(colisionador)).tag == "BancoTrabajo") || (((UnityEngine.Component)(colisionador)).tag == "BancoConstruccion") || (((UnityEngine.Component)(colisionador)).tag == "Hoguera") || (((UnityEngine.Component)(colisionador)).tag == "ElementoRompible") || (((UnityEngine.Component)(colisionador)).tag == "Elemento Agua")) {
 									Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialRojoEstatico;
 									General.chocaConOtroObjeto = true;
 								}
