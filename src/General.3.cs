@@ -176,7 +176,7 @@ public partial class General : MonoBehaviour {
 						// ends the scan.
 						salir = true;
 						esVacio = true;
-					}
+					} else salir = true;
 				} else cont++;
 				// The scan stops once it passes numeroMaximoArmas, and the item is then dropped.
 				// With a full inventory nothing is placed.
