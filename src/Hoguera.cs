@@ -169,7 +169,7 @@ public class Hoguera : MonoBehaviour
 			GuardarDatosElementos (name);
 			General.GuardarIdentificadores ();
 			primeraVezGuardar = false;
-		}        else if (menuPausa.guardarPartida == true && primeraVezGuardar == true && PlayerPrefs.GetInt ("HaGuardadoHoguera" + name) == 1)
+		}        else if (menuPausa.guardarPartida == true && PlayerPrefs.GetInt ("HaGuardadoHoguera" + name) == 1)
 		{
 
 			PlayerPrefs.SetFloat ("vidaActualHoguera" + name, vidaActualHoguera);
