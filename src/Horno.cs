@@ -579,8 +579,8 @@ public class Horno : MonoBehaviour {
 			}
 		}
 		
-		// Runs once per save request. primeraVezGuardar blocks repeats until the crafting menu is
-		// opened again.
+		// Runs once per save request. primeraVezGuardar blocks repeats until the save request
+		// ends.
 		bool inicio = true;
 
 		//Guardar horno
@@ -600,5 +600,7 @@ public class Horno : MonoBehaviour {
 			PlayerPrefs.SetInt("haDestruidoElemento" + name, haDestruidoElemento);
 			primeraVezGuardar = false;
 		}
+		else if(!menuPausa.guardarPartida)
+			primeraVezGuardar = true;
     }
 }
