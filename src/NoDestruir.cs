@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 /// <summary>
 /// Keeps this object alive when scenes change.
@@ -6,12 +7,20 @@ using UnityEngine;
 [System.Serializable]
 public class NoDestruir : MonoBehaviour
 {
+	private static Dictionary<string, NoDestruir> persistentes = new Dictionary<string, NoDestruir>();
 
 	// ------------------------------------------------------------------------------------------
 
 	void Awake()
 	{
-		// Each time a scene holding this object loads, another persistent copy is added.
+		// Only the first copy with this name persists; copies from later scene loads are removed.
+		NoDestruir existente;
+		if (persistentes.TryGetValue(gameObject.name, out existente) && existente != null && existente != this)
+		{
+			Destroy(gameObject);
+			return;
+		}
+		persistentes[gameObject.name] = this;
 		DontDestroyOnLoad(gameObject);
 	}
 
