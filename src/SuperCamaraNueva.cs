@@ -151,6 +151,10 @@ public class SuperCamaraNueva : UnityEngine.MonoBehaviour
 					}
 				}				
 			}
+			else
+			{
+				Jugabilidad.elementoConstruccion.SetActive(false);
+			}
 		}
 		
 		//GESTIONAR MOVIMIENTO CÁMARA
