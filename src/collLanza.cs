@@ -13,9 +13,8 @@ public class collLanza : MonoBehaviour
 	public void OnTriggerEnter(Collider collEnemigo)
 	{
 		if(collEnemigo.gameObject.tag == "Enemigo"){
-			// Looks the limb up by name, so the first object in the scene with that name is used,
-			// not necessarily the one hit.
-			estremidad = GameObject.Find(collEnemigo.name);
+			// Uses the limb that was hit.
+			estremidad = collEnemigo.gameObject;
 			rigidbody.isKinematic = true;
 			transform.parent = estremidad.transform;
 			// Removing this component stops the spin in Update and any further trigger handling.
