@@ -1729,6 +1729,22 @@ public class menuPausa : MonoBehaviour
 					// pause opens on it.
 					guardarPartida = true;
 					
+					if(General.estaEnCamaraConstruccionO  == true || General.estaEnCamaraConstruccionC  == true  || General.estaEnCamaraDestruccion == true )
+					{
+						Jugabilidad.punteroDC.gameObject.SetActive(true);
+					
+						Jugabilidad.equipoPersonaje.animation.Play("Desplegar Equipo");
+					}
+					else if(General.estaEnCamaraArco == true || General.estaEnCamaraPaloCaza == true || General.estaEnCamaraBallesta == true || General.estaEnCamaraCerbatana == true)
+					{
+						Jugabilidad.punteroDC.gameObject.SetActive(true);
+					}
+					
+					if(General.estaDentroAlgunColiiderElementoConstruccionO == ok && (General.estaDentroAlgunElementoRompible == false) && (General.estaDentroPozo == false))
+					{
+						Jugabilidad.fondoCuadroInformativo.SetActive(true);
+					}
+					
 					
 					// A Continuar click that is still pending is cleared here, so it cannot fire a
 					// second resume once the menu has closed.
