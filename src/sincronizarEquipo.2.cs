@@ -98,6 +98,7 @@ public partial class sincronizarEquipo : MonoBehaviour
 			// Collectables, construction pieces and consumibles are not held in the hand, so the
 			// held model is set to "Vacio Bolsa".
 			renderizarArma("Vacio Bolsa");
+			bool estabaEnCamaraConstruccion = General.estaEnCamaraConstruccionO || General.estaEnCamaraConstruccionC;
 			General.estaEnCamaraConstruccionO = false;
 			General.estaEnCamaraConstruccionC = false;
 			Jugabilidad.elementoConstruccion.SetActive(false);
@@ -118,10 +119,10 @@ public partial class sincronizarEquipo : MonoBehaviour
 			}
 			else if (General.DimeQueTipoElementoEres(objetosEquipo[armaSeleccionado].sprite.name) == "Recolectable")
 			{
-				// Reads the construction-camera flags before the next lines clear them, so the
-				// timer restarts only when actually leaving a construction camera. Reordering
-				// would make this never fire.
-				if (General.estaEnCamaraConstruccionO || General.estaEnCamaraConstruccionC)
+				// Uses the construction-camera flags as saved before they were cleared, so the
+				// timer restarts only when actually leaving a construction camera. Reading the
+				// cleared flags would make this never fire.
+				if (estabaEnCamaraConstruccion)
 				{
 					timer2 = 0;
 					activarCronometro = true;
@@ -138,9 +139,9 @@ public partial class sincronizarEquipo : MonoBehaviour
 			}
 			else if (General.DimeQueTipoElementoEres(objetosEquipo[armaSeleccionado].sprite.name) == "Consumible")
 			{
-				// Same order rule as the Recolectable branch: test the camera flags before
+				// Same rule as the Recolectable branch: test the camera flags as saved before
 				// clearing them.
-				if (General.estaEnCamaraConstruccionO || General.estaEnCamaraConstruccionC)
+				if (estabaEnCamaraConstruccion)
 				{
 					timer2 = 0;
 					activarCronometro = true;
