@@ -33,7 +33,7 @@ public partial class sincronizarEquipo : MonoBehaviour {
     public virtual void mostrarArmaEquipada(int indice)
     {
 
-        renderizarArma(objetosEquipo[indice].name);
+        renderizarArma(objetosEquipo[indice].sprite.name);
 
     }
 
