@@ -3,6 +3,8 @@ using UnityEngine.UI;
 
 public partial class sincronizarEquipo : MonoBehaviour
 {
+	private float desgasteAcumuladoAntorcha;
+
 	public virtual void Update()
 	{
 		// This runs once, on the first Update. The starting weapon and max health are set only
@@ -30,10 +32,15 @@ public partial class sincronizarEquipo : MonoBehaviour
 			}
 			else
 			{
-				// The int cast truncates toward zero, so any frame with deltaTime above 0 drops a
-				// whole point. For example, 100 - 0.016 = 99.984 becomes 99, so the torch loses
-				// one point per frame rather than one per second.
-				vidaElementosEquipo[armaSeleccionado] = (int)(vidaElementosEquipo[armaSeleccionado] - 1f * Time.deltaTime);
+				// Elapsed time is accumulated and whole points are removed from it, so the torch
+				// loses one point per second.
+				desgasteAcumuladoAntorcha += 1f * Time.deltaTime;
+				if (desgasteAcumuladoAntorcha >= 1f)
+				{
+					int puntosDesgaste = (int)desgasteAcumuladoAntorcha;
+					vidaElementosEquipo[armaSeleccionado] = vidaElementosEquipo[armaSeleccionado] - puntosDesgaste;
+					desgasteAcumuladoAntorcha -= puntosDesgaste;
+				}
 				int vidaArma = vidaElementosEquipo[armaSeleccionado];
 				barraDuracionArmaEstatica.fillAmount = DameVidaActualArmaSeleccionada(vidaMaximaArmaSeleccionada, valorBarraDuracionArma, vidaArma);
 				vidaMenuArmas[armaSeleccionado].fillAmount = DameVidaActualArmaSeleccionada(vidaMaximaArmaSeleccionada, valorBarraDuracionArma, vidaArma);

@@ -253,10 +253,12 @@ public class InventarioTests : Prueba
     {
         isla.Despertar();
         Engine.Frames(2);
-        Isla.PonerEnBolsa(1, "Antorcha Corta", 0, 3);
+        Isla.PonerEnBolsa(1, "Antorcha Corta", 0, 1);
         Isla.PonerEnBolsa(2, "Pico de Metal", 0, 50);
         isla.equipo.PulsaEnArma1();
-        Engine.Frames(10);
+        Engine.Frames(30);
+        Assert.Equal("Antorcha Corta", sincronizarEquipo.objetosEquipo[1].sprite.name);
+        Engine.Frames(25);
         isla.equipo.PulsaEnArma2();
         Engine.Frames(50);
         Assert.Equal("Vacio Bolsa", sincronizarEquipo.objetosEquipo[1].sprite.name);
