@@ -283,6 +283,7 @@ public class Deposito : MonoBehaviour
 					spriteStateRef = Jugabilidad.botonB.spriteState;
 					spriteStateRef.disabledSprite = disabledSprite;
 					Jugabilidad.botonB.spriteState = spriteStateRef;
+					Jugabilidad.botonB.interactable = true;
 					Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre ("Boton Colocar Sin Pulsar");											
 					highSprite = General.DameTexturaObjetoMenusSegunNombre ("Boton Colocar Sin Pulsar");
 					spriteStateRef = Jugabilidad.botonC.spriteState;

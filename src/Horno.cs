@@ -92,6 +92,7 @@ public class Horno : MonoBehaviour {
 						highlightedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar"),
 						pressedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Pulsado"),
 						disabledSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado")};	
+					Jugabilidad.botonB.interactable = true;
 						
 					Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
 					Jugabilidad.botonC.spriteState = new SpriteState{
