@@ -1318,7 +1318,7 @@ public class BancoConstruccion : MonoBehaviour {
 					GuardarDatosBancoConstruccion(this.name,2);
 					PlayerPrefs.SetInt ("haDestruidoElemento"+this.name,haDestruidoElemento);
 					primeraVezGuardar=false;
-					}
+					}else if (menuPausa.guardarPartida==false) primeraVezGuardar=true;
 					
   }
 }

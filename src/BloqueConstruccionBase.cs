@@ -64,7 +64,7 @@ public class BloqueConstruccionBase : MonoBehaviour {
     }
     public virtual void Update () {
         // A block without a saved flag gets a full save; an already saved one only refreshes the
-        // fields that can change. primeraVezGuardar limits this to one write per instance.
+        // fields that can change. primeraVezGuardar limits this to one write per request.
         if(menuPausa.guardarPartida && primeraVezGuardar && PlayerPrefs.GetInt("HaGuardadoBloqueConstruccionBase"+name) == 0){
             GuardarDatosElementos(name);
             General.GuardarIdentificadores();
@@ -79,6 +79,7 @@ public class BloqueConstruccionBase : MonoBehaviour {
             else
                 PlayerPrefs.SetString ("nombreElementoDebajo"+name, "Vacio");      
             primeraVezGuardar = false;
-        }
+        } else if (!menuPausa.guardarPartida)
+            primeraVezGuardar = true;
     }
 }

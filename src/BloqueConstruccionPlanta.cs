@@ -165,6 +165,7 @@ public class BloqueConstruccionPlanta : MonoBehaviour {
     PlayerPrefs.SetString ("arrayNombreMaterialBloqueConstruccionPlanta"+name+i, arrayNombreMaterialBloqueConstruccionPlanta[i]);    
    }
    primeraVezGuardar = false;
-  }
+  } else if (!menuPausa.guardarPartida)
+   primeraVezGuardar = true;
  }
 }

@@ -2955,7 +2955,7 @@ public class Craft : MonoBehaviour {
 		
 	
 	// The pause menu's save flag may stay set over many frames; primeraVezGuardar limits the write
-	// to once per opening of the craft menu.
+	// to once per save request.
 	if(menuPausa.guardarPartida == correcto && primeraVezGuardar){
 
 	GuardarDatosElementoCrafteando(0);
@@ -2963,6 +2963,7 @@ public class Craft : MonoBehaviour {
 	GuardarDatosElementoCrafteando(2);
 	primeraVezGuardar = false;
 	}
+	else if(menuPausa.guardarPartida == false) primeraVezGuardar = true;
 			
 		}//de update
 }

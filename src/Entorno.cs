@@ -107,6 +107,7 @@ if(menuPausa.guardarPartida  && primeraVezGuardar ){
 GuardaDatosDiaNoche();
 primeraVezGuardar = false;
 }
+else if(!menuPausa.guardarPartida )primeraVezGuardar = true;
 //------Sistema de la hora-------------
 if(cuentaHoras )Reloj(segundosTotalAnimacion);
 if(Input.GetKeyDown(KeyCode.N ))animDiaNoche.speed = 1;

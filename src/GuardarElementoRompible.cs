@@ -35,10 +35,13 @@ public class GuardarElementoRompible : MonoBehaviour
 	{
 		if (menuPausa.guardarPartida && primeraVezGuardar)
 		{
-			// Saves only on the first request; primeraVezGuardar is never reset here, so later
-			// saves skip this object.
+			// Saves once per request; primeraVezGuardar is set again once the request ends.
 			GuardarDatosElementos(name);
 			primeraVezGuardar = false;
+		}
+		else if (!menuPausa.guardarPartida)
+		{
+			primeraVezGuardar = true;
 		}
 	}
 

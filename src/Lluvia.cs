@@ -224,10 +224,11 @@ public class Lluvia : MonoBehaviour {
 			}
 		}
 		
-		// Saves only once per scene, on the first frame the pause menu asks for a save.
+		// Saves once per save request, on the first frame the pause menu asks for it.
 		if(menuPausa.guardarPartida && primeraVezGuardar) {
 			GuardarDatosLluvia();
 			primeraVezGuardar = false;
 		}
+		else if(!menuPausa.guardarPartida) primeraVezGuardar = true;
 	}
 }

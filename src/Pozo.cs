@@ -818,6 +818,10 @@ public class Pozo : MonoBehaviour
 			
 			primeraVezGuardar = false;
 		}
+		else if(menuPausa.guardarPartida == false)
+		{
+			primeraVezGuardar = true;
+		}
 	}
 	
 	

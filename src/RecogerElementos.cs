@@ -127,8 +127,8 @@ public class RecogerElementos : MonoBehaviour {
 
         
 
-        // primeraVezGuardar limits each item to one write per scene load even while guardarPartida
-        // stays true over many frames.
+        // primeraVezGuardar limits each item to one write per save request even while
+        // guardarPartida stays true over many frames.
         if(menuPausa.guardarPartida == true && primeraVezGuardar== true && PlayerPrefs.GetInt("MaterialGuardado"+name) == 0 )
         {
             GuardarDatosElementos(name);
@@ -141,6 +141,7 @@ public class RecogerElementos : MonoBehaviour {
             PlayerPrefs.SetInt("HaCogidoMaterial" + name, haRecogidoElemento);
             primeraVezGuardar = false;
         }
+        else if(menuPausa.guardarPartida == false) primeraVezGuardar = true;
         
 	}
 }
