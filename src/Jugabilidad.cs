@@ -970,16 +970,9 @@ public class Jugabilidad : MonoBehaviour
         //Si estoy en el estado de movimiento y Mira
         if (!EstaRecibiendoGolpe () && !personajeMuerto && animPersonaje.GetBool ("MovimientoEnAccion") == aab && animator.GetCurrentAnimatorStateInfo (0).nameHash == Animator.StringToHash ("Base Layer.Andar")  ||  !EstaRecibiendoGolpe () && !personajeMuerto && animPersonaje.GetBool ("Movimientos Especiales") == aab) {
             lookAtWeight = Mathf.SmoothDamp (lookAtWeight, 1, ref xVelocity1, 0.3f);
-            animator.SetLookAtPosition (puntoMira.position);
         } else {
             lookAtWeight = Mathf.SmoothDamp (lookAtWeight, 0, ref xVelocity1,0);
             // No hay look
-        }
-        // Valor del look
-        if (!EstaRecibiendoGolpe () && !personajeMuerto && animPersonaje.GetBool ("Movimientos Especiales") == aab) {
-            animator.SetLookAtWeight(lookAtWeight,1,1,1);
-        } else {
-            animator.SetLookAtWeight(lookAtWeight,0.3f,0.4f,0.6f);
         }
         // puntoMira's local X and Y are set per weapon mode so the look-at target matches each
         // weapon's aim. enAccion takes priority over any weapon bool; no weapon resets both to 0.
@@ -1755,6 +1748,17 @@ public class Jugabilidad : MonoBehaviour
         // Signed angle in degrees around the character's up axis, with 0 straight ahead and
         // positive to the right. Example: local (1,0,1) gives 45.
         return Mathf.Atan2(direccionLocal.x, direccionLocal.z) * Mathf.Rad2Deg;
+    }
+
+    public virtual void OnAnimatorIK(int layerIndex) {
+        bool aab = true;
+        // Valor del look
+        if (!EstaRecibiendoGolpe () && !personajeMuerto && animPersonaje.GetBool ("Movimientos Especiales") == aab) {
+            animator.SetLookAtWeight(lookAtWeight,1,1,1);
+        } else {
+            animator.SetLookAtWeight(lookAtWeight,0.3f,0.4f,0.6f);
+        }
+        animator.SetLookAtPosition (puntoMira.position);
     }
 
     public virtual void OnAnimatorMove() {
