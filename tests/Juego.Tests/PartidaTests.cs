@@ -17,6 +17,7 @@ public class PartidaTests : Prueba
         Engine.Frames(2);
         Hoguera hoguera = isla.Colocar<Hoguera>("Hoguera", new Vector3(2, 0, 0));
         hoguera.vidaActualHoguera = 50f;
+        hoguera.valorQuitar = 10;
         Deposito almacen = isla.Colocar<Deposito>("Almacen Pequeño", new Vector3(4, 0, 0));
         almacen.arrayNombreTexturas[3] = "Piedra";
         almacen.arrayContador[3] = 7;
@@ -34,6 +35,10 @@ public class PartidaTests : Prueba
         Assert.True(General.autoGuardadoEstatico.activeSelf);
         Engine.Frames(130);
         Assert.False(General.autoGuardadoEstatico.activeSelf);
+        float vida = hoguera.vidaActualHoguera;
+        hora = Entorno.horaReloj;
+        float sed = sincronizarEquipo.barraSedPersonaje.value;
+        isla.Guardar();
 
         Engine.Reset();
         General.estaCreandoElemento = false;
@@ -42,12 +47,12 @@ public class PartidaTests : Prueba
         Hoguera hogueraCargada = GameObject.Find(hoguera.name).GetComponent<Hoguera>();
         Deposito almacenCargado = GameObject.Find(almacen.name).GetComponent<Deposito>();
         Assert.Equal(new Vector3(2, 0, 0), hogueraCargada.transform.position);
-        Assert.InRange(hogueraCargada.vidaActualHoguera, 49f, 50f);
+        Assert.InRange(hogueraCargada.vidaActualHoguera, vida - 0.1f, vida);
         Assert.Equal("Piedra", almacenCargado.arrayNombreTexturas[3]);
         Assert.Equal(7, almacenCargado.arrayContador[3]);
         Assert.Equal("Madera", sincronizarEquipo.objetosEquipo[2].sprite.name);
         Assert.Equal(40, sincronizarEquipo.contadoresObjetosColectables[2]);
-        Assert.Equal(61f, sincronizarEquipo.barraSedPersonaje.value, 0);
+        Assert.Equal(sed, sincronizarEquipo.barraSedPersonaje.value, 0);
         Assert.InRange(Entorno.horaReloj, hora, hora + 0.2f);
     }
 
