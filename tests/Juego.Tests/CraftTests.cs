@@ -152,14 +152,14 @@ public class CraftTests : Prueba
         return estacion;
     }
 
-    /// <summary>Places the station beside the player, with the given level and material in the bag, and presses A inside it.</summary>
-    T Abrir<T>(string nombre, int nivel, string material, int cantidad) where T : Component
+    /// <summary>Places the station beside the player, with the given level and material in the bag's slot hueco, and presses A inside it.</summary>
+    T Abrir<T>(string nombre, int nivel, string material, int cantidad, int hueco = 1) where T : Component
     {
         PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
         isla.Despertar();
         Engine.Frames(2);
         Jugabilidad.nivelConocimientoPersonaje = nivel;
-        Isla.PonerEnBolsa(1, material, cantidad);
+        Isla.PonerEnBolsa(hueco, material, cantidad);
         T estacion = isla.Colocar<T>(nombre, new Vector3(2, 0, 0));
         estacion.SendMessage("OnTriggerStay", isla.ColliderElemento);
         accion.HaPulsadoEnBotonAccion();
@@ -171,7 +171,7 @@ public class CraftTests : Prueba
     public void EnElHornoTresClavosGastanSeisDeMetalTardanSuTiempoYSeRecogenTreinta()
     {
         CraftHorno estacion = Estacion();
-        Horno horno = Abrir<Horno>("Horno", 3, "Metal", 10);
+        Horno horno = Abrir<Horno>("Horno", 3, "Metal", 10, 11);
         Assert.Equal("Clavo", estacion.arrayNombreCraftHorno[1].text);
 
         estacion.ClickEnFlechaIzquierda(estacion.arrayFlechasIzquierdaHorno[1]);
@@ -183,7 +183,7 @@ public class CraftTests : Prueba
         Assert.Equal("6 Metal", estacion.arrayElementosNecesariosCraftHorno[1].text);
 
         estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[1]);
-        Assert.Equal(4, sincronizarEquipo.contadoresObjetosColectables[1]);
+        Assert.Equal(4, sincronizarEquipo.contadoresObjetosColectables[11]);
         Assert.Equal("Clavo", horno.nombreElementoCrafteando[0]);
         isla.Guardar();
         Assert.Equal("Clavo", PlayerPrefs.GetString("nombreElementoCrafteando" + horno.name + "0"));

@@ -159,6 +159,14 @@ public class InventarioTests : Prueba
         int hueco = System.Array.FindIndex(Bolsa(), n => n == "Agua");
         Assert.Equal(1, sincronizarEquipo.contadoresObjetosColectables[hueco]);
         Assert.Equal(20 - sincronizarEquipo.DameValorAQuitarArma("Cubo de Madera"), sincronizarEquipo.vidaElementosEquipo[1]);
+
+        for (int i = 2; i < 12; i++) if (i != hueco) Isla.PonerEnBolsa(i, "Piedra", 99);
+        for (int golpe = 0; golpe < 2; golpe++)
+        {
+            isla.jugabilidad.EventoRestablecerContGolpes();
+            agua.SendMessage("OnTriggerStay", cubo.collider);
+        }
+        Assert.Equal(3, sincronizarEquipo.contadoresObjetosColectables[hueco]);
     }
 
     [Fact]
