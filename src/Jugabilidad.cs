@@ -930,12 +930,11 @@ public class Jugabilidad : MonoBehaviour
         if (alturaSalto < alturaMaximaSalto) {
             alturaSalto = alturaSalto + fuerzaSalto;
             {
-                float b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = rigidbody.velocity;
+                Vector3 velocidad;
+                velocidad = rigidbody.velocity;
                 // Only Y is replaced, so horizontal speed is kept during the jump.
-                vcbiw_DoNotUse.y = (b = alturaSalto);
-                rigidbody.velocity = vcbiw_DoNotUse;
+                velocidad.y = alturaSalto;
+                rigidbody.velocity = velocidad;
             }
         } else {
             puedesSaltar = false;
@@ -949,11 +948,10 @@ public class Jugabilidad : MonoBehaviour
         if (alturaSalto < alturaMaximaSalto) {
             alturaSalto = alturaSalto + fuerzaSalto;
             {
-                int b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = rigidbody.velocity;
-                vcbiw_DoNotUse.y = (b = 9);
-                rigidbody.velocity = vcbiw_DoNotUse;
+                Vector3 velocidad;
+                velocidad = rigidbody.velocity;
+                velocidad.y = 9;
+                rigidbody.velocity = velocidad;
             }
         } else {
             puedesSaltar = false;
@@ -980,98 +978,86 @@ public class Jugabilidad : MonoBehaviour
             //Activamos el Look de la cámara para el brazo que está tirando con el arco o lanza
             //Posición punto mira
             {
-            int b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.y = (b = 10);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.y = 10;
+                puntoMira.transform.localPosition = posicionMira;
             }
             {
-            int b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.x = (b = 0);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.x = 0;
+                puntoMira.transform.localPosition = posicionMira;
             }
         }
         else if (animPersonaje.GetBool ("enArco") == aab) {
             {
-                float b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.y = (b = -0.78f);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.y = -0.78f;
+                puntoMira.transform.localPosition = posicionMira;
             }
             {
-                float b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.x = (b = 1.76f);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.x = 1.76f;
+                puntoMira.transform.localPosition = posicionMira;
             }
             
         } else if (animPersonaje.GetBool ("enBallesta") == aab) {
             {
-                float b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.y = (b = -0.78f);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.y = -0.78f;
+                puntoMira.transform.localPosition = posicionMira;
             }
             {
-                float b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.x = (b = 1.76f);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.x = 1.76f;
+                puntoMira.transform.localPosition = posicionMira;
             }
             
         } else if (animPersonaje.GetBool ("enPaloCaza") == aab) {
             {
-                float b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.y = (b = 1.65f);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.y = 1.65f;
+                puntoMira.transform.localPosition = posicionMira;
             }
             {
-                float b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.x = (b = 3.31f);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.x = 3.31f;
+                puntoMira.transform.localPosition = posicionMira;
             }
             
         } else if (animPersonaje.GetBool ("enCerbatana") == aab) {
             {
-                float b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.y = (b = -0.68f);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.y = -0.68f;
+                puntoMira.transform.localPosition = posicionMira;
             }
             {
-                float b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.x = (b = -0.6f);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.x = -0.6f;
+                puntoMira.transform.localPosition = posicionMira;
             }
         }
         else {
          {
-                int b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.y = (b = 0);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.y = 0;
+                puntoMira.transform.localPosition = posicionMira;
             }
             {
-                int b;
-                Vector3 vcbiw_DoNotUse;
-                vcbiw_DoNotUse = puntoMira.transform.localPosition;
-                vcbiw_DoNotUse.x = (b = 0);
-                puntoMira.transform.localPosition = vcbiw_DoNotUse;
+                Vector3 posicionMira;
+                posicionMira = puntoMira.transform.localPosition;
+                posicionMira.x = 0;
+                puntoMira.transform.localPosition = posicionMira;
             }
         }
         // VelocidadCaida gets the raw vertical velocity, negative when falling; the splash check
@@ -1823,51 +1809,45 @@ public class Jugabilidad : MonoBehaviour
                     // X and Z velocity are overwritten, not added to, each frame, so horizontal
                     // speed is always root motion times velocidadSuplementoAnimator. Example: 2 *
                     // 4.4 = 8.8. Y is left untouched so jumps and falls keep their vertical speed.
-                    float b;
-                    Vector3 vcbiw_DoNotUse;
-                    vcbiw_DoNotUse = cuerpoRigido.velocity;
-                    vcbiw_DoNotUse.x = (b = v.x * velocidadSuplementoAnimator);
-                    cuerpoRigido.velocity = vcbiw_DoNotUse;
+                    Vector3 velocidad;
+                    velocidad = cuerpoRigido.velocity;
+                    velocidad.x = v.x * velocidadSuplementoAnimator;
+                    cuerpoRigido.velocity = velocidad;
                 }
                 {
-                    float b;
-                    Vector3 vcbiw_DoNotUse;
-                    vcbiw_DoNotUse = cuerpoRigido.velocity;
-                    vcbiw_DoNotUse.z = (b = v.z * velocidadSuplementoAnimator);
-                    cuerpoRigido.velocity = vcbiw_DoNotUse;
+                    Vector3 velocidad;
+                    velocidad = cuerpoRigido.velocity;
+                    velocidad.z = v.z * velocidadSuplementoAnimator;
+                    cuerpoRigido.velocity = velocidad;
                 }
                 //Si estoy saltando o cayendo puedo moverme despacio en eje X y Z
                 if (animator.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.Salto") || animator.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.Caida Libre")) {
                     {
-                        float b;
-                        Vector3 vcbiw_DoNotUse;
-                        vcbiw_DoNotUse = cuerpoRigido.velocity;
-                        vcbiw_DoNotUse.x = (b = vectorDireccion.x * animator.GetFloat("Direction") * 300 * Time.deltaTime);
-                        cuerpoRigido.velocity = vcbiw_DoNotUse;
+                        Vector3 velocidad;
+                        velocidad = cuerpoRigido.velocity;
+                        velocidad.x = vectorDireccion.x * animator.GetFloat("Direction") * 300 * Time.deltaTime;
+                        cuerpoRigido.velocity = velocidad;
                     }
                     {
-                        float b;
-                        Vector3 vcbiw_DoNotUse;
-                        vcbiw_DoNotUse = cuerpoRigido.velocity;
-                        vcbiw_DoNotUse.z = (b = vectorDireccion.z * animator.GetFloat("Direction") * 300 * Time.deltaTime);
-                        cuerpoRigido.velocity = vcbiw_DoNotUse;
+                        Vector3 velocidad;
+                        velocidad = cuerpoRigido.velocity;
+                        velocidad.z = vectorDireccion.z * animator.GetFloat("Direction") * 300 * Time.deltaTime;
+                        cuerpoRigido.velocity = velocidad;
                     }
                 }
                 //Para impesdirme ir deslizándome durante el golpa de arma al volver a andar del last hit
                 if (animator.GetBool("Movimientos Especiales") == aab) {
                     {
-                        float b;
-                        Vector3 vcbiw_DoNotUse;
-                        vcbiw_DoNotUse = cuerpoRigido.velocity;
-                        vcbiw_DoNotUse.x = (b = vectorDireccion.x * animator.GetFloat("Direction") * 120 * Time.deltaTime);
-                        cuerpoRigido.velocity = vcbiw_DoNotUse;
+                        Vector3 velocidad;
+                        velocidad = cuerpoRigido.velocity;
+                        velocidad.x = vectorDireccion.x * animator.GetFloat("Direction") * 120 * Time.deltaTime;
+                        cuerpoRigido.velocity = velocidad;
                     }
                     {
-                        float b;
-                        Vector3 vcbiw_DoNotUse;
-                        vcbiw_DoNotUse = cuerpoRigido.velocity;
-                        vcbiw_DoNotUse.z = (b = vectorDireccion.z * animator.GetFloat("Direction") * 120 * Time.deltaTime);
-                        cuerpoRigido.velocity = vcbiw_DoNotUse;
+                        Vector3 velocidad;
+                        velocidad = cuerpoRigido.velocity;
+                        velocidad.z = vectorDireccion.z * animator.GetFloat("Direction") * 120 * Time.deltaTime;
+                        cuerpoRigido.velocity = velocidad;
                     }
                 }
                         
@@ -1878,22 +1858,20 @@ public class Jugabilidad : MonoBehaviour
                     if (estaNadando)
                     {   
                     {
-                        int b;
-                        Vector3 vcbiw_DoNotUse;
-                        vcbiw_DoNotUse = cuerpoRigido.velocity;
-                        vcbiw_DoNotUse.y = (b = 0);
-                        cuerpoRigido.velocity = vcbiw_DoNotUse;
+                        Vector3 velocidad;
+                        velocidad = cuerpoRigido.velocity;
+                        velocidad.y = 0;
+                        cuerpoRigido.velocity = velocidad;
                     }
                     float posicionhitAgua;
                     // hitAgua comes from the last successful water raycast in FixedUpdate. If that
                     // ray stopped hitting, the point from the last hit is still used.
                     posicionhitAgua = Mathf.Lerp(transform.position.y, hitAgua.point.y - alturaSupAgua, 10 * Time.deltaTime);
                     {
-                        float b;
-                        Vector3 vcbiw_DoNotUse;
-                        vcbiw_DoNotUse = cuerpoRigido.position;
-                        vcbiw_DoNotUse.y = (b = posicionhitAgua);
-                        cuerpoRigido.position = vcbiw_DoNotUse;
+                        Vector3 posicion;
+                        posicion = cuerpoRigido.position;
+                        posicion.y = posicionhitAgua;
+                        cuerpoRigido.position = posicion;
                     }
                     gravedad = false;
                      
@@ -1936,11 +1914,10 @@ public class Jugabilidad : MonoBehaviour
                         // restore values must match the capsule's normal size.
                         capsuleColliderPersonaje.radius = 0F;
                         {
-                            float b;
-                            Vector3 vcbiw_DoNotUse;
-                            vcbiw_DoNotUse = capsuleColliderPersonaje.center;
-                            vcbiw_DoNotUse.z = (b = -0.2f);
-                            capsuleColliderPersonaje.center = vcbiw_DoNotUse;
+                            Vector3 centro;
+                            centro = capsuleColliderPersonaje.center;
+                            centro.z = -0.2f;
+                            capsuleColliderPersonaje.center = centro;
                         }
                         puedoRotarPersonaje = false;
                         // The jump flag is cleared on the first hanging frame so the same press is
@@ -1994,11 +1971,10 @@ public class Jugabilidad : MonoBehaviour
         puedeColgarse = true;
         capsuleColliderPersonaje.radius = 0.25f;
         {
-            int b;
-            Vector3 vcbiw_DoNotUse;
-            vcbiw_DoNotUse = capsuleColliderPersonaje.center;
-            vcbiw_DoNotUse.z = (b = 0);
-            capsuleColliderPersonaje.center = vcbiw_DoNotUse;
+            Vector3 centro;
+            centro = capsuleColliderPersonaje.center;
+            centro.z = 0;
+            capsuleColliderPersonaje.center = centro;
         }
     }
     //CUANDO ACABAS DE NADAR PONES TU VARIABLE NADANDO DEL SCRIPT A FALSE PARA QUE NO IMITE EL COMPORTAMIENTO DE NADAR Y COMPRUEBA LA VARIABLE PUEDENADAR = FALSE
@@ -2014,11 +1990,10 @@ public class Jugabilidad : MonoBehaviour
         puedeColgarse = true;
         capsuleColliderPersonaje.radius = 0.25f;
         {
-            int b;
-            Vector3 vcbiw_DoNotUse;
-            vcbiw_DoNotUse = capsuleColliderPersonaje.center;
-            vcbiw_DoNotUse.z = (b = 0);
-            capsuleColliderPersonaje.center = vcbiw_DoNotUse;
+            Vector3 centro;
+            centro = capsuleColliderPersonaje.center;
+            centro.z = 0;
+            capsuleColliderPersonaje.center = centro;
         }
     }
     //Función para disparar cuando tenemos elementos de caza en el equipado
