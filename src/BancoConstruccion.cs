@@ -143,8 +143,6 @@ public class BancoConstruccion : MonoBehaviour {
 	}	
 	
   public virtual void OnTriggerExit(Collider collplayer){
-  // bool.Parse("true") always yields true; comparing with it equals testing the flag itself.
-  bool sS9 = bool.Parse("true");
 	// Leaving restores the buttons for the equipped item only when no special camera is active,
 	// matching the entry condition.
 	if (collplayer.gameObject.name=="Collider Elemento"&& General.estaEnCamaraConstruccionO==false && General.estaEnCamaraConstruccionC==false&& General.estaEnCamaraDestruccion==false && General.estaEnCamaraArco==false&& General.estaEnCamaraPaloCaza==false&& General.estaEnCamaraBallesta==false&& General.estaEnCamaraCerbatana==false){
@@ -199,7 +197,7 @@ public class BancoConstruccion : MonoBehaviour {
 		Jugabilidad.botonC.spriteState = ssC3;
 		Jugabilidad.botonC.interactable=false;
 		}else 
-		 	 if (General.DimeSiEsElementoCazaADistancia(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)==sS9){
+		 	 if (General.DimeSiEsElementoCazaADistancia(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)==true){
 			Jugabilidad.botonA.image.sprite=General.DameTexturaObjetoMenusSegunNombre("Boton Apuntar Sin Pulsar");
 		Sprite textura10=General.DameTexturaObjetoMenusSegunNombre("Boton Apuntar Sin Pulsar");
 		SpriteState ss10 = Jugabilidad.botonA.spriteState;
@@ -308,7 +306,7 @@ public class BancoConstruccion : MonoBehaviour {
 		ssCP.disabledSprite =texturaCP;
 		Jugabilidad.botonA.spriteState = ssCP;
 		// Only elements that can rotate show rotate on B; all others keep jump.
-		if (General.DimeSiEresElementoConBotonRotacion(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)==sS9){
+		if (General.DimeSiEresElementoConBotonRotacion(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)==true){
 		 	 Jugabilidad.botonB.image.sprite=General.DameTexturaObjetoMenusSegunNombre("Boton Rotar Sin Pulsar");
 		Sprite textura6=General.DameTexturaObjetoMenusSegunNombre("Boton Rotar Sin Pulsar");
 		SpriteState ss6 = Jugabilidad.botonB.spriteState;
@@ -504,8 +502,7 @@ public class BancoConstruccion : MonoBehaviour {
 	
 	// Use this for initialization
   public virtual void Start(){
-  bool sS9 = bool.Parse("true");
-		if (General.estaCreandoElemento==sS9){
+		if (General.estaCreandoElemento==true){
 		
 		// Only objects spawned while an element is being created get the id appended; loaded or
 		// scene-placed benches keep their name, which is the key for every saved value.
@@ -902,8 +899,6 @@ public class BancoConstruccion : MonoBehaviour {
 		}
 	// Update is called once per frame
   public virtual void Update(){
-	//booleano logico para no andar escribiendo true/false
-	bool sS9 = bool.Parse("true");
 		//funcion para indicar si el jugador ha entrado o no en el banco de construccion
 		if (estaDentroColliderBanco){
 			// These shared flags are set every frame while in range, so other elements see the
@@ -912,7 +907,7 @@ public class BancoConstruccion : MonoBehaviour {
 			General.estaDentroAlgunColiiderElementoConstruccionO=true;
 			// Input is ignored while paused; the press flag is cleared afterwards so one press
 			// opens the menu only once.
-			if (PulsarEnBotonAccion.haPulsadoEnBotonAccion==sS9&&menuPausa.enPausa==false){
+			if (PulsarEnBotonAccion.haPulsadoEnBotonAccion==true&&menuPausa.enPausa==false){
 				// The bench name tells the shared crafting menu which bench's data to load and
 				// show.
 				CraftHorno.nombreHornoActual=this.name;
@@ -948,7 +943,7 @@ public class BancoConstruccion : MonoBehaviour {
 			}
 		//empezamos la gestion temporal del craft del banco de construccion de construccion
 		//funcion de crafteo para el primer elmento
-		if (estaCrafteandoElementoConstruccion[0]==sS9){
+		if (estaCrafteandoElementoConstruccion[0]==true){
 				// The saved time is copied from the stopwatch before it is advanced below, so it
 				// lags one frame behind; this copy is what the save routine writes.
 				tiempoElementoCrafteandoConstruccion[0]=tiempoTranscurridoA0;
@@ -1023,7 +1018,7 @@ public class BancoConstruccion : MonoBehaviour {
 			}
 		}
 		//funcion de crafteo para el primer elmento
-		if (estaCrafteandoElementoParedes[0]==sS9){
+		if (estaCrafteandoElementoParedes[0]==true){
 				tiempoElementoCrafteandoParedes[0]=tiempoTranscurridoB0;
 					if (CraftHorno.pestanaSeleccionadaCraft==pestanaDelElementoCrafteandoseParedes[0]){
 					CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandoseParedes[0]].fillAmount=CraftHorno.DameTiempoInterpolado(General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteandoParedes[0],numeroElementoAFabricarParedes[0]),1,(int)tiempoElementoCrafteandoParedes[0]);
@@ -1079,7 +1074,7 @@ public class BancoConstruccion : MonoBehaviour {
 			}
 		}
 		//funcion de crafteo para el primer elmento
-		if (estaCrafteandoElementoColumnas[0]==sS9){
+		if (estaCrafteandoElementoColumnas[0]==true){
 				tiempoElementoCrafteandoColumnas[0]=tiempoTranscurridoC0;
 					if (CraftHorno.pestanaSeleccionadaCraft==pestanaDelElementoCrafteandoseColumnas[0]){
 					CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandoseColumnas[0]].fillAmount=CraftHorno.DameTiempoInterpolado(General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteandoColumnas[0],numeroElementoAFabricarColumnas[0]),1,(int)tiempoElementoCrafteandoColumnas[0]);
@@ -1135,7 +1130,7 @@ public class BancoConstruccion : MonoBehaviour {
 			}
 		}
 		//funcion de crafteo para el primer elmento
-		if (estaCrafteandoElementoSuelos[0]==sS9){
+		if (estaCrafteandoElementoSuelos[0]==true){
 				tiempoElementoCrafteandoSuelos[0]=tiempoTranscurridoD0;
 					if (CraftHorno.pestanaSeleccionadaCraft==pestanaDelElementoCrafteandoseSuelos[0]){
 					CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandoseSuelos[0]].fillAmount=CraftHorno.DameTiempoInterpolado(General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteandoSuelos[0],numeroElementoAFabricarSuelos[0]),1,(int)tiempoElementoCrafteandoSuelos[0]);
@@ -1191,7 +1186,7 @@ public class BancoConstruccion : MonoBehaviour {
 			}
 		}
 		//funcion de crafteo para el primer elmento
-		if (estaCrafteandoElementoTejados[0]==sS9){
+		if (estaCrafteandoElementoTejados[0]==true){
 				tiempoElementoCrafteandoTejados[0]=tiempoTranscurridoE0;
 					if (CraftHorno.pestanaSeleccionadaCraft==pestanaDelElementoCrafteandoseTejados[0]){
 					CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandoseTejados[0]].fillAmount=CraftHorno.DameTiempoInterpolado(General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteandoTejados[0],numeroElementoAFabricarTejados[0]),1,(int)tiempoElementoCrafteandoTejados[0]);
@@ -1247,7 +1242,7 @@ public class BancoConstruccion : MonoBehaviour {
 			}
 		}
 		//funcion de crafteo para el primer elmento
-		if (estaCrafteandoElementoOtrosElementos[0]==sS9){
+		if (estaCrafteandoElementoOtrosElementos[0]==true){
 				tiempoElementoCrafteandoOtrosElementos[0]=tiempoTranscurridoF0;
 					if (CraftHorno.pestanaSeleccionadaCraft==pestanaDelElementoCrafteandoseOtrosElementos[0]){
 					CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandoseOtrosElementos[0]].fillAmount=CraftHorno.DameTiempoInterpolado(General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteandoOtrosElementos[0],numeroElementoAFabricarOtrosElementos[0]),1,(int)tiempoElementoCrafteandoOtrosElementos[0]);
@@ -1303,7 +1298,7 @@ public class BancoConstruccion : MonoBehaviour {
 			}
 		}
 		//el boton hipotetico de guardar en los luegos, solo se guarda una vez!!
-		if (menuPausa.guardarPartida==sS9&&primeraVezGuardar==sS9&&PlayerPrefs.GetInt("HaGuardadoBancoConstruccion"+this.name)==0){
+		if (menuPausa.guardarPartida==true&&primeraVezGuardar==true&&PlayerPrefs.GetInt("HaGuardadoBancoConstruccion"+this.name)==0){
 					// Each call writes all six categories for one slot index, so three calls cover
 					// every slot.
 					GuardarDatosBancoConstruccion(this.name,0);
@@ -1312,7 +1307,7 @@ public class BancoConstruccion : MonoBehaviour {
 					GuardarDatosElementos(this.name);
 					General.GuardarIdentificadores();
 					primeraVezGuardar=false;
-					}else if (menuPausa.guardarPartida==sS9&&primeraVezGuardar==sS9&&PlayerPrefs.GetInt("HaGuardadoBancoConstruccion"+this.name)==1){
+					}else if (menuPausa.guardarPartida==true&&primeraVezGuardar==true&&PlayerPrefs.GetInt("HaGuardadoBancoConstruccion"+this.name)==1){
 					GuardarDatosBancoConstruccion(this.name,0);
 					GuardarDatosBancoConstruccion(this.name,1);
 					GuardarDatosBancoConstruccion(this.name,2);
