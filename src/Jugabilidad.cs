@@ -902,21 +902,21 @@ public class Jugabilidad : MonoBehaviour
     }
     
     public virtual bool PuedeMoverse() {
-        bool aab;
-        aab = default(bool);
+        bool resultado;
+        resultado = default(bool);
         //Si esta en el estatus de giro de 180 grados no puede moverse
         if (animator.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Locomotion.Giro 180 Izquierda Andar") || animator.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Locomotion.Giro 180 Izquierda Andar")) {
-            aab = false;
+            resultado = false;
         } else if (animator.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Locomotion.Giro 180 Izquierda Andar Sin Armas") || animator.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Locomotion.Giro 180 Izquierda Andar Sin Armas")) {
-            aab = false;
+            resultado = false;
         } else if (animator.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Locomotion.Giro 180 Izquierda Correr") || animator.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Locomotion.Giro 180 Izquierda Correr")) {
-            aab = false;
+            resultado = false;
         } else if (animator.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Locomotion.Giro 180 Izquierda Correr Sin Armas") || animator.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Locomotion.Giro 180 Izquierda Correr Sin Armas")) {
-            aab = false;
+            resultado = false;
         } else {
-            aab = true;
+            resultado = true;
         }
-        return aab;
+        return resultado;
     }
     //NUEVA FUNCIÓN PARA EL SALTO
     public virtual void Salto() {
@@ -964,9 +964,8 @@ public class Jugabilidad : MonoBehaviour
         // Look-at weight rises toward 1 over about 0.3 s while walking in the action state, or
         // while in special moves, provided the character is neither hit nor dead. Otherwise it
         // drops to 0 with a damping time of 0, which is effectively at once.
-        bool aab = true;
         //Si estoy en el estado de movimiento y Mira
-        if (!EstaRecibiendoGolpe () && !personajeMuerto && animPersonaje.GetBool ("MovimientoEnAccion") == aab && animator.GetCurrentAnimatorStateInfo (0).nameHash == Animator.StringToHash ("Base Layer.Andar")  ||  !EstaRecibiendoGolpe () && !personajeMuerto && animPersonaje.GetBool ("Movimientos Especiales") == aab) {
+        if (!EstaRecibiendoGolpe () && !personajeMuerto && animPersonaje.GetBool ("MovimientoEnAccion") == true && animator.GetCurrentAnimatorStateInfo (0).nameHash == Animator.StringToHash ("Base Layer.Andar")  ||  !EstaRecibiendoGolpe () && !personajeMuerto && animPersonaje.GetBool ("Movimientos Especiales") == true) {
             lookAtWeight = Mathf.SmoothDamp (lookAtWeight, 1, ref xVelocity1, 0.3f);
         } else {
             lookAtWeight = Mathf.SmoothDamp (lookAtWeight, 0, ref xVelocity1,0);
@@ -990,7 +989,7 @@ public class Jugabilidad : MonoBehaviour
                 puntoMira.transform.localPosition = posicionMira;
             }
         }
-        else if (animPersonaje.GetBool ("enArco") == aab) {
+        else if (animPersonaje.GetBool ("enArco") == true) {
             {
                 Vector3 posicionMira;
                 posicionMira = puntoMira.transform.localPosition;
@@ -1004,7 +1003,7 @@ public class Jugabilidad : MonoBehaviour
                 puntoMira.transform.localPosition = posicionMira;
             }
             
-        } else if (animPersonaje.GetBool ("enBallesta") == aab) {
+        } else if (animPersonaje.GetBool ("enBallesta") == true) {
             {
                 Vector3 posicionMira;
                 posicionMira = puntoMira.transform.localPosition;
@@ -1018,7 +1017,7 @@ public class Jugabilidad : MonoBehaviour
                 puntoMira.transform.localPosition = posicionMira;
             }
             
-        } else if (animPersonaje.GetBool ("enPaloCaza") == aab) {
+        } else if (animPersonaje.GetBool ("enPaloCaza") == true) {
             {
                 Vector3 posicionMira;
                 posicionMira = puntoMira.transform.localPosition;
@@ -1032,7 +1031,7 @@ public class Jugabilidad : MonoBehaviour
                 puntoMira.transform.localPosition = posicionMira;
             }
             
-        } else if (animPersonaje.GetBool ("enCerbatana") == aab) {
+        } else if (animPersonaje.GetBool ("enCerbatana") == true) {
             {
                 Vector3 posicionMira;
                 posicionMira = puntoMira.transform.localPosition;
@@ -1079,7 +1078,7 @@ public class Jugabilidad : MonoBehaviour
         }
         // Jumping requires the on-screen button or the "Jump" axis together with puedesSaltar. It
         // cancels swimming and re-arms the water splash so landing back in water splashes again.
-        if (PulsaEnBotonSaltar.pulsadoBotonSalto && puedesSaltar == aab || Input.GetButton ("Jump") && puedesSaltar == aab) {//Es nuevo sistema de saltos 
+        if (PulsaEnBotonSaltar.pulsadoBotonSalto && puedesSaltar == true || Input.GetButton ("Jump") && puedesSaltar == true) {//Es nuevo sistema de saltos 
                 puedeNadar = false;
                 estaNadando = false;
                 primeraVezSplashAgua = true;
@@ -1093,7 +1092,7 @@ public class Jugabilidad : MonoBehaviour
             }
         }// *****************************
             //Mientras estó tocando el suelo el salto será falso
-            if (animator.GetBool("Toca Suelo") == aab && !PulsaEnBotonSaltar.pulsadoBotonSalto) {
+            if (animator.GetBool("Toca Suelo") == true && !PulsaEnBotonSaltar.pulsadoBotonSalto) {
                 puedesSaltar = true;
       
                 //Si nuestro elemento equipado es un Arma y no estamos en la cámara del Arco, ni estamos dentro de ningún elemento podemos activar de manera normal los botones B y D
@@ -1178,7 +1177,7 @@ public class Jugabilidad : MonoBehaviour
                     // mode. The four branches below are identical apart from the animator bool and
                     // camera flag they clear. Only the bow branch also re-parents the string and
                     // shows arcoEquipado.
-                    if (General.estaEnCamaraArco == aab) {
+                    if (General.estaEnCamaraArco == true) {
                             botonA.interactable = false;
                             //Coloco la cuerda en el nuevo sitio
                             //Ponemos la posición que debe tener la cuerda en su posición idle
@@ -1229,7 +1228,7 @@ public class Jugabilidad : MonoBehaviour
                             arcoEquipado.SetActive(true);
                             General.estaEnCamaraArco = false;
                         }
-                    else if (General.estaEnCamaraBallesta == aab) {
+                    else if (General.estaEnCamaraBallesta == true) {
                             botonA.interactable = false;
                             // Apuntar
                             botonA.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Apuntar Sin Pulsar");
@@ -1271,7 +1270,7 @@ public class Jugabilidad : MonoBehaviour
                             animPersonaje.SetBool("Movimientos Especiales", false);
                             General.estaEnCamaraBallesta = false;
                         }
-                    else if (General.estaEnCamaraCerbatana == aab) {
+                    else if (General.estaEnCamaraCerbatana == true) {
                             botonA.interactable = false;
                             // Apuntar
                             botonA.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Apuntar Sin Pulsar");
@@ -1313,7 +1312,7 @@ public class Jugabilidad : MonoBehaviour
                             animPersonaje.SetBool("Movimientos Especiales", false);
                             General.estaEnCamaraCerbatana = false;
                         }
-                        else if (General.estaEnCamaraPaloCaza == aab) {
+                        else if (General.estaEnCamaraPaloCaza == true) {
                             botonA.interactable = false;
                             // Apuntar
                             botonA.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Apuntar Sin Pulsar");
@@ -1391,11 +1390,11 @@ public class Jugabilidad : MonoBehaviour
                         animPersonaje.SetBool("estaNadando", estaNadando);
                 }
             //Si el finar del joystick está a true
-            if (moverPersonaje == aab) {
+            if (moverPersonaje == true) {
                 //Ajustamos la velocidad de corrida del personaje dependiendo de la agilidad (SPRINT)
                 if (!sincronizarEquipo.restringirCorrer) {
                     limiteDesplazamiento = 1;
-                } else if (sincronizarEquipo.restringirCorrer == aab) {
+                } else if (sincronizarEquipo.restringirCorrer == true) {
                     limiteDesplazamiento = 1.3f;
                 }
                 //Si el personaje puede moverse y el script de tipo de agarre de objetos no está activo, podemos movernos
@@ -1587,7 +1586,7 @@ public class Jugabilidad : MonoBehaviour
                 if (Application.loadedLevelName == "Tuneles") ocultarPersonaje.active = false;
             }
             //Si el personaje ha muerto lo hacemos reaparecer
-            if (personajeMuerto == aab && primeraVezRespawn) {
+            if (personajeMuerto == true && primeraVezRespawn) {
                 primeraVezRespawn = false;
                 StartCoroutine(Respawn(5));
             }
@@ -1628,10 +1627,9 @@ public class Jugabilidad : MonoBehaviour
 
     //Mantiene al personaje quieto un segundo
     public virtual IEnumerator NoTeMuevas() {
-        bool aab = true;
         // Holds idle for 1 s only if idlePerpetuen is already on. Otherwise it ends at once
         // without waiting.
-        if (animator.GetBool("idlePerpetuen") == aab) {
+        if (animator.GetBool("idlePerpetuen") == true) {
             yield return new WaitForSeconds(1);
             animator.SetBool("idlePerpetuen", false);
         }
@@ -1639,19 +1637,19 @@ public class Jugabilidad : MonoBehaviour
 
     //Comprueba si el personaje está preparando un golpe con el arma seleccionada
     public virtual bool EstaEnEstadoEnGolpe() {
-        bool aab;
-        aab = default(bool);
+        bool resultado;
+        resultado = default(bool);
         // estadoArmaSeleccionada is appended directly to the state path. Its values start with a
         // space (for example " Una Mano"), so the result is a name like "Preparar Golpe Derecho
         // Una Mano". The checks read animator layer 1.
         if (animator.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.Preparar Golpe Derecho" + estadoArmaSeleccionada)) {
-            aab = true;
+            resultado = true;
         } else if (animator.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.Preparar Golpe Superior Derecho" + estadoArmaSeleccionada)) {
-            aab = true;
+            resultado = true;
         } else if (animator.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.Preparar Golpe Superior" + estadoArmaSeleccionada)) {
-            aab = true;
+            resultado = true;
         }
-        return aab;
+        return resultado;
     }
 
     public virtual void ActivarEncajarGolpe() {
@@ -1682,32 +1680,32 @@ public class Jugabilidad : MonoBehaviour
 
     //Comprueba si el personaje está recibiendo un golpe
     static public bool EstaRecibiendoGolpe() {
-        bool aab;
-        aab = default(bool);
+        bool resultado;
+        resultado = default(bool);
         // Static because other scripts call it. It reads the static animPersonaje, which is set in
         // Start, so calls made before Start fail.
         if (animPersonaje.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Locomotion.Recibir Golpe Izquierdo")) {
-            aab = true;
+            resultado = true;
         } else if (animPersonaje.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Locomotion.Recibir Golpe Derecho")) {
-            aab = true;
+            resultado = true;
         }
-        return aab;
+        return resultado;
     }
 
     //Comprueba si el personaje está realizando un golpe con el arma seleccionada
     static public bool EstaRealizandoGolpe() {
-        bool aab;
-        aab = default(bool);
+        bool resultado;
+        resultado = default(bool);
         // Same naming scheme as EstaEnEstadoEnGolpe, using the attack states on layer 1 instead of
         // the preparation states.
         if (animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.Golpe Derecho" + estadoArmaSeleccionada)) {
-            aab = true;
+            resultado = true;
         } else if (animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.Golpe Superior Derecho" + estadoArmaSeleccionada)) {
-            aab = true;
+            resultado = true;
         } else if (animPersonaje.GetCurrentAnimatorStateInfo(1).nameHash == Animator.StringToHash("Locomotion2.Golpe Superior" + estadoArmaSeleccionada)) {
-            aab = true;
+            resultado = true;
         }
-        return aab;
+        return resultado;
     }
 
     //Gira el objeto suavemente hacia la dirección indicada
@@ -1737,9 +1735,8 @@ public class Jugabilidad : MonoBehaviour
     }
 
     public virtual void OnAnimatorIK(int layerIndex) {
-        bool aab = true;
         // Valor del look
-        if (!EstaRecibiendoGolpe () && !personajeMuerto && animPersonaje.GetBool ("Movimientos Especiales") == aab) {
+        if (!EstaRecibiendoGolpe () && !personajeMuerto && animPersonaje.GetBool ("Movimientos Especiales") == true) {
             animator.SetLookAtWeight(lookAtWeight,1,1,1);
         } else {
             animator.SetLookAtWeight(lookAtWeight,0.3f,0.4f,0.6f);
@@ -1748,7 +1745,6 @@ public class Jugabilidad : MonoBehaviour
     }
 
     public virtual void OnAnimatorMove() {
-        bool aab = true;
         //Giramos el personaje hacia la dirección del joystick
         if (joystickHorizontal != 0 || joystickVertical != 0) {
             if (puedoRotarPersonaje && !animPersonaje.GetBool("Movimientos Especiales")) RotarPersonaje(-vectorDireccion, gameObject);
@@ -1767,7 +1763,7 @@ public class Jugabilidad : MonoBehaviour
                 animator.SetFloat("Direction", vectorDireccion.magnitude, agilidad, Time.deltaTime);
                 puedeChocarse = true;
             }  else {
-                if (puedeChocarse && puedeColgarse == aab && !estaChocandoPiedraArena) {
+                if (puedeChocarse && puedeColgarse == true && !estaChocandoPiedraArena) {
                     animator.CrossFade("Dikemba Chocarse", 0.1f, 0);
                     puedeChocarse = false;
                 }
@@ -1836,7 +1832,7 @@ public class Jugabilidad : MonoBehaviour
                     }
                 }
                 //Para impesdirme ir deslizándome durante el golpa de arma al volver a andar del last hit
-                if (animator.GetBool("Movimientos Especiales") == aab) {
+                if (animator.GetBool("Movimientos Especiales") == true) {
                     {
                         Vector3 velocidad;
                         velocidad = cuerpoRigido.velocity;
@@ -1882,16 +1878,16 @@ public class Jugabilidad : MonoBehaviour
                        }
 
                 //SALTOS
-                if (animator.GetFloat("Direction") < 0.8f && animator.GetBool("Toca Suelo") == aab && PulsaEnBotonSaltar.pulsadoBotonSalto && puedesSaltar == aab) { // saltar idle
+                if (animator.GetFloat("Direction") < 0.8f && animator.GetBool("Toca Suelo") == true && PulsaEnBotonSaltar.pulsadoBotonSalto && puedesSaltar == true) { // saltar idle
                     animator.CrossFade("Salto", 0, 0, 0.5f);
                 }
-                if (animator.GetFloat("Direction") > 0.8f && animator.GetBool("Toca Suelo") == aab && PulsaEnBotonSaltar.pulsadoBotonSalto && puedesSaltar == aab) { // saltar corriendo
+                if (animator.GetFloat("Direction") > 0.8f && animator.GetBool("Toca Suelo") == true && PulsaEnBotonSaltar.pulsadoBotonSalto && puedesSaltar == true) { // saltar corriendo
                     animator.CrossFade("Salto Corriendo", 0.1f, 0);
                 }
                 //Establecemos por defecto la rotación del personaje para que el cuerpo del personaje gire solo hacia donde apunta el personaje
                 cuerpoRigido.rotation = cuerpoRigido.rotation * animator.deltaRotation;
                 //Mejora!! Mejora en el movimiento del personaje al mover los RayCasts al pecho del personaje
-                if (Physics.Raycast(transform.position + transform.TransformDirection(new Vector3(0, 1.5f, 0.5f)), transform.TransformDirection(new Vector3(0, 0.5f, 0)), out hitColgarse, 0.5f, LayerPlataforma) && puedeColgarse == aab && hitColgarse.collider.gameObject.name == "Plataforma") { // colgar abajo
+                if (Physics.Raycast(transform.position + transform.TransformDirection(new Vector3(0, 1.5f, 0.5f)), transform.TransformDirection(new Vector3(0, 0.5f, 0)), out hitColgarse, 0.5f, LayerPlataforma) && puedeColgarse == true && hitColgarse.collider.gameObject.name == "Plataforma") { // colgar abajo
                     plataforma = hitColgarse.collider.gameObject;
                     // The local position relative to the platform is stored once, at grab time.
                     // Its X sign later decides which side of the ledge the character is pulled to.
