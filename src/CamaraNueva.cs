@@ -273,7 +273,7 @@ public class CamaraNueva : MonoBehaviour {
 			dy=0f;
 			// Dragging up lowers the pitch. The pitch is clamped so the orbit never passes over or
 			// under the character.
-			dy = ClampAngle (((Component)CamPos).transform.eulerAngles.x - y, limiteMinimoCamara, limiteMaximoCamara); //ponemos el minimo y el maxio del cambio de giro
+			dy = ClampAngle (CamPos.transform.eulerAngles.x - y, limiteMinimoCamara, limiteMaximoCamara); //ponemos el minimo y el maxio del cambio de giro
 
 			// This limits how steeply the follow camera can look down (-0.8) or up (0.5). It runs
 			// after normalizing, so the vector is no longer unit length.
@@ -285,11 +285,11 @@ public class CamaraNueva : MonoBehaviour {
 						// Manual orbit adds the horizontal drag straight to the yaw and uses the
 						// clamped pitch, then sets the camera at distanciaCamPos behind the
 						// target.
-						distanceRotation = Quaternion.Euler (dy, (((Component)CamPos).transform.eulerAngles.y + x), 0);//es como la camara gira alrededor del personaje
+						distanceRotation = Quaternion.Euler (dy, (CamPos.transform.eulerAngles.y + x), 0);//es como la camara gira alrededor del personaje
 						lookAt = distanceRotation * new Vector3 (0f, 0f, -distanciaCamPos) + offsetPersonaje;
 	
-						((Component)CamPos).transform.rotation = distanceRotation;
-						((Component)CamPos).transform.position = lookAt;
+						CamPos.transform.rotation = distanceRotation;
+						CamPos.transform.position = lookAt;
 	
 					} else {
 						// Without manual rotation the camera trails the target along lookDir at

@@ -15,7 +15,7 @@ public class Drop : MonoBehaviour {
 		bool a = default(bool);
 		imagen = (UnityEngine.UI.Image)(this.GetComponent(typeof(UnityEngine.UI.Image)));
 		imagenInt = imagen.sprite;
-		if (((UnityEngine.Object)(imagen.sprite)).name == "Vacio Bolsa") {
+		if (imagen.sprite.name == "Vacio Bolsa") {
 			a = true;
 		}
 		else {

@@ -16,7 +16,7 @@ public class ElementoContruccion : MonoBehaviour {
 		// water. The check is skipped while General.noPuedeChocar is set.
 		if(General.DimeSiEsBloqueConstruccionMadera(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == s)
 		{if(!General.noPuedeChocar)
-			if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Andamio") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Madera") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Suelo Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Pared") || (((UnityEngine.Component)(colisionador)).tag == "Horno") || (((UnityEngine.Component)(colisionador)).tag == "Almacen") || (((UnityEngine.Component)(colisionador)).tag == "BancoTrabajo") || (((UnityEngine.Component)(colisionador)).tag == "BancoConstruccion") || (((UnityEngine.Component)(colisionador)).tag == "Hoguera") || (((UnityEngine.Component)(colisionador)).tag == "ElementoRompible") || (((UnityEngine.Component)(colisionador)).tag == "Elemento Agua")) {
+			if((colisionador.gameObject.tag == "Bloque de Construccion Andamio") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Madera") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Piedra") || (colisionador.tag == "Suelo Piedra") || (colisionador.tag == "Pared") || (colisionador.tag == "Horno") || (colisionador.tag == "Almacen") || (colisionador.tag == "BancoTrabajo") || (colisionador.tag == "BancoConstruccion") || (colisionador.tag == "Hoguera") || (colisionador.tag == "ElementoRompible") || (colisionador.tag == "Elemento Agua")) {
 				Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialRojoEstatico;
 				General.chocaConOtroObjeto = true;
 			}
@@ -26,7 +26,7 @@ public class ElementoContruccion : MonoBehaviour {
 			// wooden blocks.
 			if(General.DimeSiEsBloqueConstruccionPiedra(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == s)
 			{if(!General.noPuedeChocar)
-				if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Andamio") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Madera") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Suelo Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Pared") || (((UnityEngine.Component)(colisionador)).tag == "Horno") || (((UnityEngine.Component)(colisionador)).tag == "Almacen") || (((UnityEngine.Component)(colisionador)).tag == "BancoTrabajo") || (((UnityEngine.Component)(colisionador)).tag == "BancoConstruccion") || (((UnityEngine.Component)(colisionador)).tag == "Hoguera") || (((UnityEngine.Component)(colisionador)).tag == "ElementoRompible") || (((UnityEngine.Component)(colisionador)).tag == "Elemento Agua")) {
+				if((colisionador.gameObject.tag == "Bloque de Construccion Andamio") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Madera") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Piedra") || (colisionador.tag == "Suelo Piedra") || (colisionador.tag == "Pared") || (colisionador.tag == "Horno") || (colisionador.tag == "Almacen") || (colisionador.tag == "BancoTrabajo") || (colisionador.tag == "BancoConstruccion") || (colisionador.tag == "Hoguera") || (colisionador.tag == "ElementoRompible") || (colisionador.tag == "Elemento Agua")) {
 					Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialRojoEstatico;
 					General.chocaConOtroObjeto = true;
 				}
@@ -36,7 +36,7 @@ public class ElementoContruccion : MonoBehaviour {
 				// helper. It still uses the full obstacle set.
 				if(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Bloque de Construccion Andamio")
 				{if(!General.noPuedeChocar)
-					if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Andamio") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Madera") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Suelo Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Pared") || (((UnityEngine.Component)(colisionador)).tag == "Horno") || (((UnityEngine.Component)(colisionador)).tag == "Almacen") || (((UnityEngine.Component)(colisionador)).tag == "BancoTrabajo") || (((UnityEngine.Component)(colisionador)).tag == "BancoConstruccion") || (((UnityEngine.Component)(colisionador)).tag == "Hoguera") || (((UnityEngine.Component)(colisionador)).tag == "ElementoRompible") || (((UnityEngine.Component)(colisionador)).tag == "Elemento Agua")) {
+					if((colisionador.gameObject.tag == "Bloque de Construccion Andamio") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Madera") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Piedra") || (colisionador.tag == "Suelo Piedra") || (colisionador.tag == "Pared") || (colisionador.tag == "Horno") || (colisionador.tag == "Almacen") || (colisionador.tag == "BancoTrabajo") || (colisionador.tag == "BancoConstruccion") || (colisionador.tag == "Hoguera") || (colisionador.tag == "ElementoRompible") || (colisionador.tag == "Elemento Agua")) {
 						Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialRojoEstatico;
 						General.chocaConOtroObjeto = true;
 					}
@@ -47,7 +47,7 @@ public class ElementoContruccion : MonoBehaviour {
 					// General.noPuedeChocar. It tints with the floor's own red material.
 					if(General.DimeSiEsBloqueConstruccionPlantaMadera(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == s)
 					{if(!General.noPuedeChocarPlanta)
-						if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Planta de Madera")) {
+						if((colisionador.gameObject.tag == "Bloque de Construccion Planta de Madera")) {
 							Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialRojoPlantaEstatico;
 							General.chocaConOtroObjeto = true;
 						}
@@ -57,7 +57,7 @@ public class ElementoContruccion : MonoBehaviour {
 						// the same floor guard.
 						if(General.DimeSiEsBloqueConstruccionPlantaPiedra(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == s)
 						{if(!General.noPuedeChocarPlanta)
-							if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Planta de Piedra")) {
+							if((colisionador.gameObject.tag == "Bloque de Construccion Planta de Piedra")) {
 								Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialRojoPlantaEstatico;
 								General.chocaConOtroObjeto = true;
 							}
@@ -66,7 +66,7 @@ public class ElementoContruccion : MonoBehaviour {
 							// Any other held item uses a set that begins with the wooden and stone
 							// base tags. It leaves out scaffolds.
 							if(!General.noPuedeChocar)
-								if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Madera") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Suelo Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Pared") || (((UnityEngine.Component)(colisionador)).tag == "Horno") || (((UnityEngine.Component)(colisionador)).tag == "Almacen") || (((UnityEngine.Component)(colisionador)).tag == "BancoTrabajo") || (((UnityEngine.Component)(colisionador)).tag == "BancoConstruccion") || (((UnityEngine.Component)(colisionador)).tag == "Hoguera") || (((UnityEngine.Component)(colisionador)).tag == "ElementoRompible") || (((UnityEngine.Component)(colisionador)).tag == "Elemento Agua")) {
+								if((colisionador.gameObject.tag == "Bloque de Construccion Base de Madera") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Piedra") || (colisionador.tag == "Suelo Piedra") || (colisionador.tag == "Pared") || (colisionador.tag == "Horno") || (colisionador.tag == "Almacen") || (colisionador.tag == "BancoTrabajo") || (colisionador.tag == "BancoConstruccion") || (colisionador.tag == "Hoguera") || (colisionador.tag == "ElementoRompible") || (colisionador.tag == "Elemento Agua")) {
 									Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialRojoEstatico;
 									General.chocaConOtroObjeto = true;
 								}
@@ -86,21 +86,21 @@ public class ElementoContruccion : MonoBehaviour {
 		// The order of held-item checks matches OnTriggerStay, so the same item resolves to the
 		// same obstacle set on enter and exit.
 		if(General.DimeSiEsBloqueConstruccionMadera(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == s)
-		{if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Andamio") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Madera") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Suelo Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Pared") || (((UnityEngine.Component)(colisionador)).tag == "Horno") || (((UnityEngine.Component)(colisionador)).tag == "Almacen") || (((UnityEngine.Component)(colisionador)).tag == "BancoTrabajo") || (((UnityEngine.Component)(colisionador)).tag == "BancoConstruccion") || (((UnityEngine.Component)(colisionador)).tag == "Hoguera") || (((UnityEngine.Component)(colisionador)).tag == "ElementoRompible") || (((UnityEngine.Component)(colisionador)).tag == "Elemento Agua")) {
+		{if((colisionador.gameObject.tag == "Bloque de Construccion Andamio") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Madera") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Piedra") || (colisionador.tag == "Suelo Piedra") || (colisionador.tag == "Pared") || (colisionador.tag == "Horno") || (colisionador.tag == "Almacen") || (colisionador.tag == "BancoTrabajo") || (colisionador.tag == "BancoConstruccion") || (colisionador.tag == "Hoguera") || (colisionador.tag == "ElementoRompible") || (colisionador.tag == "Elemento Agua")) {
 				Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialVerdeEstatico;
 				General.chocaConOtroObjeto = false;
 			}
 		}
 		else {
 			if(General.DimeSiEsBloqueConstruccionPiedra(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == s)
-			{if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Andamio") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Madera") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Suelo Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Pared") || (((UnityEngine.Component)(colisionador)).tag == "Horno") || (((UnityEngine.Component)(colisionador)).tag == "Almacen") || (((UnityEngine.Component)(colisionador)).tag == "BancoTrabajo") || (((UnityEngine.Component)(colisionador)).tag == "BancoConstruccion") || (((UnityEngine.Component)(colisionador)).tag == "Hoguera") || (((UnityEngine.Component)(colisionador)).tag == "ElementoRompible") || (((UnityEngine.Component)(colisionador)).tag == "Elemento Agua")) {
+			{if((colisionador.gameObject.tag == "Bloque de Construccion Andamio") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Madera") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Piedra") || (colisionador.tag == "Suelo Piedra") || (colisionador.tag == "Pared") || (colisionador.tag == "Horno") || (colisionador.tag == "Almacen") || (colisionador.tag == "BancoTrabajo") || (colisionador.tag == "BancoConstruccion") || (colisionador.tag == "Hoguera") || (colisionador.tag == "ElementoRompible") || (colisionador.tag == "Elemento Agua")) {
 					Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialVerdeEstatico;
 					General.chocaConOtroObjeto = false;
 				}
 			}
 			else {
 				if(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Bloque de Construccion Andamio")
-				{if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Andamio") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Madera") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Suelo Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Pared") || (((UnityEngine.Component)(colisionador)).tag == "Horno") || (((UnityEngine.Component)(colisionador)).tag == "Almacen") || (((UnityEngine.Component)(colisionador)).tag == "BancoTrabajo") || (((UnityEngine.Component)(colisionador)).tag == "BancoConstruccion") || (((UnityEngine.Component)(colisionador)).tag == "Hoguera") || (((UnityEngine.Component)(colisionador)).tag == "ElementoRompible") || (((UnityEngine.Component)(colisionador)).tag == "Elemento Agua")) {
+				{if((colisionador.gameObject.tag == "Bloque de Construccion Andamio") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Madera") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Piedra") || (colisionador.tag == "Suelo Piedra") || (colisionador.tag == "Pared") || (colisionador.tag == "Horno") || (colisionador.tag == "Almacen") || (colisionador.tag == "BancoTrabajo") || (colisionador.tag == "BancoConstruccion") || (colisionador.tag == "Hoguera") || (colisionador.tag == "ElementoRompible") || (colisionador.tag == "Elemento Agua")) {
 						Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialVerdeEstatico;
 						General.chocaConOtroObjeto = false;
 					}
@@ -108,7 +108,7 @@ public class ElementoContruccion : MonoBehaviour {
 				else {
 					// This fallback set checks the wooden and stone base tags, not "Bloque de
 					// Construccion Base".
-					if((((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Madera") || (((UnityEngine.Component)(colisionador)).gameObject.tag == "Bloque de Construccion Base de Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Suelo Piedra") || (((UnityEngine.Component)(colisionador)).tag == "Pared") || (((UnityEngine.Component)(colisionador)).tag == "Horno") || (((UnityEngine.Component)(colisionador)).tag == "Almacen") || (((UnityEngine.Component)(colisionador)).tag == "BancoTrabajo") || (((UnityEngine.Component)(colisionador)).tag == "BancoConstruccion") || (((UnityEngine.Component)(colisionador)).tag == "Hoguera") || (((UnityEngine.Component)(colisionador)).tag == "ElementoRompible") || (((UnityEngine.Component)(colisionador)).tag == "Elemento Agua")) {
+					if((colisionador.gameObject.tag == "Bloque de Construccion Base de Madera") || (colisionador.gameObject.tag == "Bloque de Construccion Base de Piedra") || (colisionador.tag == "Suelo Piedra") || (colisionador.tag == "Pared") || (colisionador.tag == "Horno") || (colisionador.tag == "Almacen") || (colisionador.tag == "BancoTrabajo") || (colisionador.tag == "BancoConstruccion") || (colisionador.tag == "Hoguera") || (colisionador.tag == "ElementoRompible") || (colisionador.tag == "Elemento Agua")) {
 						Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialVerdeEstatico;
 						General.chocaConOtroObjeto = false;
 					}

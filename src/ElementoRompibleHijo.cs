@@ -85,9 +85,9 @@ public class ElementoRompibleHijo : MonoBehaviour {
 	/// destroys the children at once.
 	/// </summary>
 	public virtual void DestruirHijosElementosRompibles2() {
-		UnityEngine.Object.Destroy(((UnityEngine.Renderer)(elementoRompiblePadre.renderer)));
-		UnityEngine.Object.Destroy(((UnityEngine.Collider)(elementoRompiblePadre.collider)));
-		UnityEngine.Object.Destroy(((UnityEngine.Animation)(elementoRompiblePadre.animation)));
+		UnityEngine.Object.Destroy(elementoRompiblePadre.renderer);
+		UnityEngine.Object.Destroy(elementoRompiblePadre.collider);
+		UnityEngine.Object.Destroy(elementoRompiblePadre.animation);
 		for(int a = 0 ; a < ((arrayHijos) as System.Array).Length ; a++)
 		UnityEngine.Object.Destroy(arrayHijos[a]);
 	}
@@ -114,9 +114,9 @@ public class ElementoRompibleHijo : MonoBehaviour {
 		yield return new UnityEngine.WaitForSeconds(s);
 		GameObject objeto = (GameObject)(UnityEngine.Object.Instantiate(General.DamePrefabMaterilesSegunNombre(nombreElementoRompible), (transformInstaciaMaterial.position + (UnityEngine.Vector3.up * 1)), UnityEngine.Quaternion.identity));
 		if(!accionNegativa)
-		((UnityEngine.Rigidbody)(objeto.rigidbody)).AddForce(new UnityEngine.Vector3((UnityEngine.Random.Range(0f, 1f) * fuerza), 0.5f, UnityEngine.Random.Range(0f, 1f)) * fuerza, UnityEngine.ForceMode.Impulse);
+		objeto.rigidbody.AddForce(new UnityEngine.Vector3((UnityEngine.Random.Range(0f, 1f) * fuerza), 0.5f, UnityEngine.Random.Range(0f, 1f)) * fuerza, UnityEngine.ForceMode.Impulse);
 		else
-		((UnityEngine.Rigidbody)(objeto.rigidbody)).AddForce(new UnityEngine.Vector3((-UnityEngine.Random.Range(0f, 1f) * fuerza), 0.5f, -UnityEngine.Random.Range(0f, 1f)) * fuerza, UnityEngine.ForceMode.Impulse);
+		objeto.rigidbody.AddForce(new UnityEngine.Vector3((-UnityEngine.Random.Range(0f, 1f) * fuerza), 0.5f, -UnityEngine.Random.Range(0f, 1f)) * fuerza, UnityEngine.ForceMode.Impulse);
 		RecogerElementos script = (RecogerElementos)(objeto.GetComponent(typeof(RecogerElementos)));
 		script.numeroElementosObtenidos = numeroElementoARecoger;
 	}
@@ -135,26 +135,26 @@ public class ElementoRompibleHijo : MonoBehaviour {
 		bool t = true;
 		// Sets whether the hit button can be used for this element and the held item, once per
 		// weapon change. General.primeraVezCambiarArma is reset on trigger exit.
-		if((((UnityEngine.Object)(((UnityEngine.Component)(colisionador)).gameObject)).name == "Collider Elemento") && !Jugabilidad.animPersonaje.GetBool ("Movimientos Especiales") && General.primeraVezCambiarArma)
+		if((colisionador.gameObject.name == "Collider Elemento") && !Jugabilidad.animPersonaje.GetBool ("Movimientos Especiales") && General.primeraVezCambiarArma)
 		{if(!General.DiSiEsArmaCorrecta(tagElementoRompible, sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)) Jugabilidad.botonC.interactable = false;
 			else Jugabilidad.botonC.interactable = true;
 			General.primeraVezCambiarArma = false;
 		}
-		if((Jugabilidad.animPersonaje.GetFloat ("Golpeando") == 1) && (((UnityEngine.Component)(colisionador)).tag == "Arma") && estaDentroElementoRompible == t)
+		if((Jugabilidad.animPersonaje.GetFloat ("Golpeando") == 1) && (colisionador.tag == "Arma") && estaDentroElementoRompible == t)
 		{if(Jugabilidad.contGolpe == 0)
 			{int a = default(int);
 				// Every item except "Arma Principal" loses durability with each hit.
-				if(((UnityEngine.Object)(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite)).name != "Arma Principal")
-				{a = sincronizarEquipo.DameValorAQuitarArma(((UnityEngine.Object)(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite)).name);
+				if(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name != "Arma Principal")
+				{a = sincronizarEquipo.DameValorAQuitarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 					sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] = sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] - a;
 				}
-				UnityEngine.Object.Instantiate(General.DameParticulaSegunNombre(nombreSinNada), sincronizarEquipo.DamePuntoSangreArma(((UnityEngine.Object)(colisionador)).name.Replace("(Clone)", string.Empty)), rotacionParticula);
+				UnityEngine.Object.Instantiate(General.DameParticulaSegunNombre(nombreSinNada), sincronizarEquipo.DamePuntoSangreArma(colisionador.name.Replace("(Clone)", string.Empty)), rotacionParticula);
 				Jugabilidad.sonidoGolpeElemento.audio.clip = General.DameSonidoElementoSegunNombreSonidoElemento(nombreSinNada);
 				Jugabilidad.sonidoGolpeElemento.audio.Play();
 				if(General.DimeDeQueTipoElementoRompibleEs(tagElementoRompible) == "Arbol") elementoRompiblePadre.animation.Play("Golpear Arbol");
 				// Damage depends on the weapon collider's name with "(Clone)" removed, so
 				// instantiated weapons match their prefab name.
-				int s = General.DimeCuantoQuitaSegunArma(((UnityEngine.Object)(colisionador)).name.Replace("(Clone)", string.Empty));
+				int s = General.DimeCuantoQuitaSegunArma(colisionador.name.Replace("(Clone)", string.Empty));
 				padreElementoRompibleScriptGuardar.vidaActualElemento = padreElementoRompibleScriptGuardar.vidaActualElemento - s;
 				Jugabilidad.vidaElemento.value = padreElementoRompibleScriptGuardar.vidaActualElemento;
 				Jugabilidad.contGolpe = 1;
@@ -165,7 +165,7 @@ public class ElementoRompibleHijo : MonoBehaviour {
 			// during special moves, while another element is already active, or when a ranged
 			// hunting item is held.
 			if(!General.estaDentroAlgunElemento && !Jugabilidad.animPersonaje.GetBool ("Movimientos Especiales") && !General.DimeSiEsElementoCazaADistancia(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name))
-			{if((((UnityEngine.Object)(((UnityEngine.Component)(colisionador)).gameObject)).name == "Collider Elemento"))
+			{if((colisionador.gameObject.name == "Collider Elemento"))
 				{if(!General.DiSiEsArmaCorrecta(tagElementoRompible, sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)) Jugabilidad.botonC.interactable = false;
 					else Jugabilidad.botonC.interactable = true;
 					General.primeraVezCambiarArma = false;
@@ -197,7 +197,7 @@ public class ElementoRompibleHijo : MonoBehaviour {
 	}
 	public virtual void OnTriggerExit(Collider colisionador) {
 		General.primeraVezCambiarArma = true;
-		if((((UnityEngine.Object)(((UnityEngine.Component)(colisionador)).gameObject)).name == "Collider Elemento") && !Jugabilidad.animPersonaje.GetBool ("Movimientos Especiales") && !General.DimeSiEsElementoCazaADistancia(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name))
+		if((colisionador.gameObject.name == "Collider Elemento") && !Jugabilidad.animPersonaje.GetBool ("Movimientos Especiales") && !General.DimeSiEsElementoCazaADistancia(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name))
 		{if((General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "Arma") && !General.DimeSiEsElementoCazaADistancia(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)) Jugabilidad.botonC.interactable = true;
 			else {
 				if(General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "Arma")
@@ -253,7 +253,7 @@ public class ElementoRompibleHijo : MonoBehaviour {
 				General.estaDentroAlgunElemento = false;
 				General.estaDentroAlgunElementoRompible = false;
 				padreElementoRompibleScriptGuardar.elementoRompibleDestruido = 1;
-				UnityEngine.Object.Destroy(((UnityEngine.Collider)(collider)));
+				UnityEngine.Object.Destroy(collider);
 				Jugabilidad.tocandoPared = false;
 				((UnityEngine.Behaviour)(((UnityEngine.Animator)(GetComponent(typeof(UnityEngine.Animator)))))).enabled = true;
 				if(primeraVezExperiencia)

@@ -87,7 +87,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 					sincronizarEquipo.vidaElementosEquipo[num] = atributosArmas.DameAtributosArma(nombre, "Duracion");
 					// The held-item display is rebuilt only when the slot that received the weapon
 					// is the selected one. Otherwise only the slot icon changes.
-					if (((UnityEngine.Object)sincronizarEquipo.slotEquipo[num].sprite).name == "Slot Seleccionado" && General.DimeQueTipoElementoEres(nombre) == "Arma" && nombre != "Arma Principal" && nombre != "Vacio Bolsa")
+					if (sincronizarEquipo.slotEquipo[num].sprite.name == "Slot Seleccionado" && General.DimeQueTipoElementoEres(nombre) == "Arma" && nombre != "Arma Principal" && nombre != "Vacio Bolsa")
 					{
 						// Leaving both build camera modes and hiding the preview piece keeps the
 						// next press from placing something with the weapon now in hand.
@@ -175,11 +175,11 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 					// reads this value to choose between building a fresh chest and reloading
 					// saved contents. Other items get whatever nombreCompletoAlmacen held last.
 					sincronizarEquipo.nombreAlmacen[num] = nombreCompletoAlmacen;
-					if (((UnityEngine.Object)sincronizarEquipo.slotEquipo[num].sprite).name == "Slot Seleccionado")
+					if (sincronizarEquipo.slotEquipo[num].sprite.name == "Slot Seleccionado")
 					{
 						// && binds tighter than ||, so the name exclusions apply only to the
 						// "Consumible" test. A "Recolectable" passes on its type alone.
-						if (General.DimeQueTipoElementoEres(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name) == "Recolectable" || General.DimeQueTipoElementoEres(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name) == "Consumible" && ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name != "Arma Principal" && ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name != "Vacio Bolsa")
+						if (General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[num].sprite.name) == "Recolectable" || General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[num].sprite.name) == "Consumible" && sincronizarEquipo.objetosEquipo[num].sprite.name != "Arma Principal" && sincronizarEquipo.objetosEquipo[num].sprite.name != "Vacio Bolsa")
 						{
 							// Stackable materials are not drawn in the hand, so the empty model is
 							// rendered. The count is shown instead of a durability bar.
@@ -192,7 +192,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							General.chocaConOtroObjeto = false;
 							General.estaEnPendiente = false;
 							sincronizarEquipo.barraDuracionArmaEstatica.gameObject.SetActive(false);
-							sincronizarEquipo.imagenElementoSeleccionadoEstatico.sprite = General.DameTexturaObjetoSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name);
+							sincronizarEquipo.imagenElementoSeleccionadoEstatico.sprite = General.DameTexturaObjetoSegunNombre(sincronizarEquipo.objetosEquipo[num].sprite.name);
 							sincronizarEquipo.numeroElementosEstatico.gameObject.SetActive(true);
 							// string.Empty plus the int turns the stack count into label text.
 							sincronizarEquipo.numeroElementosEstatico.text = RuntimeServices.op_Addition(string.Empty, sincronizarEquipo.contadoresObjetosColectables[num]);
@@ -252,11 +252,11 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 								((Selectable)Jugabilidad.botonC).interactable = false;
 							}
 						}
-						else if (General.DimeQueTipoElementoEres(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name) == "ConstruccionO")
+						else if (General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[num].sprite.name) == "ConstruccionO")
 						{
 							sincronizarEquipo.renderizarArma("Vacio Bolsa");
 							sincronizarEquipo.barraDuracionArmaEstatica.gameObject.SetActive(false);
-							sincronizarEquipo.imagenElementoSeleccionadoEstatico.sprite = General.DameTexturaObjetoSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[num].sprite).name);
+							sincronizarEquipo.imagenElementoSeleccionadoEstatico.sprite = General.DameTexturaObjetoSegunNombre(sincronizarEquipo.objetosEquipo[num].sprite.name);
 							sincronizarEquipo.numeroElementosEstatico.gameObject.SetActive(false);
 							if (!General.estaDentroAlgunColiiderElementoConstruccionO)
 							{
@@ -385,22 +385,22 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 				// Construirlo" popup instead.
 				if (!General.estaEnPendiente && !General.chocaConOtroObjeto && !General.estafueraDistancia && !General.chocaConPersonaje && !General.estaEnAire)
 				{
-					if (General.DimeQueTipoElementoEres(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == "ConstruccionO")
+					if (General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "ConstruccionO")
 					{
 						// Chests get special handling, because a chest taken down keeps its
 						// contents under its stored name.
-						if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Almacen Pequeño" || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Almacen Grande")
+						if (sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Almacen Pequeño" || sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Almacen Grande")
 						{
 							// "Vacio" marks a chest with no saved contents. Only a fresh chest
 							// grants experience. A re-placed chest gives none, so dismantling and
 							// placing again earns nothing.
 							if (sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado] == "Vacio")
 							{
-								StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
+								StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)));
 								// The new building is placed at the preview piece's position and
 								// rotation, so the preview must still be set up at this point; it
 								// is hidden afterwards.
-								UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
+								UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
 								Jugabilidad.punteroDC.gameObject.SetActive(false);
 								// estaCreandoElemento is true for a fresh chest and false for a
 								// restored one. Other scripts read it, presumably to treat the new
@@ -409,7 +409,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 								// Buildings do not stack. The slot is emptied right after placing,
 								// and the model in hand is re-rendered from the new sprite name.
 								sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
-								sincronizarEquipo.renderizarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+								sincronizarEquipo.renderizarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 								Jugabilidad.elementoConstruccion.SetActive(false);
 								((Selectable)Jugabilidad.botonA).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 								Sprite sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
@@ -473,14 +473,14 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 								General.estaCreandoElemento = false;
 								// The instance is kept in almacen so CargarDatosAlmacen can rename
 								// it and fill its arrays once it has started.
-								almacen = (GameObject)UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
+								almacen = (GameObject)UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
 								Jugabilidad.punteroDC.gameObject.SetActive(false);
 								// The coroutine reads the selected slot's nombreAlmacen after its
 								// wait. Clearing the slot sprite on the next lines does not clear
 								// that name.
 								StartCoroutine(CargarDatosAlmacen());
 								sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
-								sincronizarEquipo.renderizarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+								sincronizarEquipo.renderizarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 								Jugabilidad.elementoConstruccion.SetActive(false);
 								((Selectable)Jugabilidad.botonA).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 								Sprite sprite10 = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
@@ -543,13 +543,13 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							// stored chest name "Vacio". Placement itself always happens.
 							if (sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado] == "Vacio")
 							{
-								StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
+								StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)));
 							}
-							UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
+							UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
 							Jugabilidad.punteroDC.gameObject.SetActive(false);
 							General.estaCreandoElemento = true;
 							sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
-							sincronizarEquipo.renderizarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+							sincronizarEquipo.renderizarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 							Jugabilidad.elementoConstruccion.SetActive(false);
 							((Selectable)Jugabilidad.botonA).image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 							Sprite sprite19 = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
@@ -623,10 +623,10 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 			{
 				if (!General.estaEnPendiente && !General.chocaConOtroObjeto && !General.estafueraDistancia && !General.chocaConPersonaje && !General.estaEnAire)
 				{
-					if (General.DimeQueTipoElementoEres(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == "ConstruccionC")
+					if (General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "ConstruccionC")
 					{
 						// The sound is skipped only when the slot is the empty marker.
-						if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name != "Vacio Bolsa")
+						if (sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name != "Vacio Bolsa")
 						{
 							Jugabilidad.sonidoBoton.audio.clip = General.DameSonidoBotonesSegunNombreSonidoBotones("Construir");
 							Jugabilidad.sonidoBoton.audio.Play();
@@ -634,24 +634,24 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 						// Split: whole blocks (bases, floors, scaffold) are instantiated, while
 						// any other ConstruccionC piece is fitted into a slot of an existing floor
 						// block.
-						if (General.DimeSiNoEsElementoConstruccionBasePlanta(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag)
+						if (General.DimeSiNoEsElementoConstruccionBasePlanta(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == flag)
 						{
-							StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
-							elementoPlanta = (GameObject)UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
+							StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)));
+							elementoPlanta = (GameObject)UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
 							// Keeps a reference to the component of the right block kind, so the
 							// code below can link the new block to whatever it stands on.
-							if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Base de Madera" || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Base de Piedra" || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Andamio")
+							if (sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Bloque de Construccion Base de Madera" || sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Bloque de Construccion Base de Piedra" || sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Bloque de Construccion Andamio")
 							{
 								scriptBloqueConstruccionBase = (BloqueConstruccionBase)elementoPlanta.gameObject.GetComponent(typeof(BloqueConstruccionBase));
 							}
-							else if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Planta de Madera" || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Planta de Piedra")
+							else if (sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Bloque de Construccion Planta de Madera" || sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Bloque de Construccion Planta de Piedra")
 							{
 								scriptBloqueConstruccionPlanta = (BloqueConstruccionPlanta)elementoPlanta.gameObject.GetComponent(typeof(BloqueConstruccionPlanta));
 							}
 							// A floor or scaffold stacked on a block records its support, and the
 							// support is marked as carrying something. That mark is what later
 							// blocks destroying a block that has something above it.
-							if (General.DimeSiEsBloqueConstruccionPlantaMadera(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || General.DimeSiEsBloqueConstruccionPlantaPiedra(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Andamio")
+							if (General.DimeSiEsBloqueConstruccionPlantaMadera(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == flag || General.DimeSiEsBloqueConstruccionPlantaPiedra(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == flag || sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Bloque de Construccion Andamio")
 							{
 								// HitSuelo is the ground raycast from CamaraPersonaje. Its
 								// collider tag tells whether the support is a base block or a
@@ -676,7 +676,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 									scriptBloqueConstruccionPlanta.tieneBloquePlanta = flag;
 								}
 							}
-							else if (General.DimeSiEsBloqueConstruccionMadera(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || General.DimeSiEsBloqueConstruccionPiedra(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == flag || ((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Bloque de Construccion Andamio")
+							else if (General.DimeSiEsBloqueConstruccionMadera(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == flag || General.DimeSiEsBloqueConstruccionPiedra(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == flag || sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Bloque de Construccion Andamio")
 							{
 								if (CamaraPersonaje.HitSuelo.collider.tag == "Bloque de Construccion Base de Madera" || CamaraPersonaje.HitSuelo.collider.tag == "Bloque de Construccion Base de Piedra")
 								{
@@ -707,7 +707,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							{
 								sincronizarEquipo.numeroObjetosColectables[sincronizarEquipo.armaSeleccionado].gameObject.SetActive(false);
 								sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
-								sincronizarEquipo.renderizarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+								sincronizarEquipo.renderizarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 								Jugabilidad.elementoConstruccion.SetActive(false);
 								Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialVerdeEstatico;
 								General.chocaConOtroObjeto = false;
@@ -720,7 +720,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							// parent carries the floor block's BloqueConstruccionPlanta.
 							GameObject gameObject4 = CamaraPersonaje.HitElementoConstruccion.transform.parent.gameObject;
 							scriptBloqueConstruccionPlanta = (BloqueConstruccionPlanta)gameObject4.gameObject.GetComponent(typeof(BloqueConstruccionPlanta));
-							StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name)));
+							StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name)));
 							// The socket index is the single character at position 6 of the hit
 							// collider's name, so only indices 0 to 9 can be addressed and every
 							// socket name needs a digit there.
@@ -728,13 +728,13 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							// The material is assigned first so the name read back below comes
 							// from the renderer's instance.
 							scriptBloqueConstruccionPlanta.arrayElementosBloqueConstruccionPlanta[posicionElementoConstruccion].renderer.material = materialPruebaTexturas;
-							scriptBloqueConstruccionPlanta.arrayMeshFilterBloqueConstruccionPlanta[posicionElementoConstruccion].mesh = General.DameMeshElementosConstruccion(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
-							nombreMaterial = ((UnityEngine.Object)scriptBloqueConstruccionPlanta.arrayElementosBloqueConstruccionPlanta[posicionElementoConstruccion].renderer.material).name;
+							scriptBloqueConstruccionPlanta.arrayMeshFilterBloqueConstruccionPlanta[posicionElementoConstruccion].mesh = General.DameMeshElementosConstruccion(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
+							nombreMaterial = scriptBloqueConstruccionPlanta.arrayElementosBloqueConstruccionPlanta[posicionElementoConstruccion].renderer.material.name;
 							// Reading renderer.material makes an instance whose name ends in "
 							// (Instance)". The suffix is stripped so the stored name matches the
 							// asset name used for saving.
 							nombreMaterial = nombreMaterial.Replace(" (Instance)", string.Empty);
-							nombreMesh = ((UnityEngine.Object)scriptBloqueConstruccionPlanta.arrayMeshFilterBloqueConstruccionPlanta[posicionElementoConstruccion].mesh).name;
+							nombreMesh = scriptBloqueConstruccionPlanta.arrayMeshFilterBloqueConstruccionPlanta[posicionElementoConstruccion].mesh.name;
 							// Mesh instances likewise get " Instance" appended, and it is removed
 							// before the name is used for lookups and saving.
 							nombreMesh = nombreMesh.Replace(" Instance", string.Empty);
@@ -783,7 +783,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							{
 								sincronizarEquipo.numeroObjetosColectables[sincronizarEquipo.armaSeleccionado].gameObject.SetActive(false);
 								sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
-								sincronizarEquipo.renderizarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+								sincronizarEquipo.renderizarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 								Jugabilidad.elementoConstruccion.SetActive(false);
 								Jugabilidad.elementoConstruccion.renderer.material = Jugabilidad.materialVerdeEstatico;
 								General.chocaConOtroObjeto = false;
@@ -869,7 +869,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							CogerElemento(nombreElemento);
 							// The durability cost depends on the held item. It is subtracted from
 							// that slot's life with no lower bound applied here.
-							valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+							valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 							sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] = sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] - valorAQuitar;
 						}
 						else
@@ -935,7 +935,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 										scriptBloqueConstruccionPlanta.tieneBloquePlanta = false;
 									}
 									CogerElementoDestruido(nombreElemento);
-									valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+									valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 									sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] = sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] - valorAQuitar;
 								}
 								else
@@ -973,7 +973,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 									scriptBloqueConstruccionBase.tieneBloquePlanta = false;
 								}
 								CogerElementoDestruido(nombreElemento);
-								valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+								valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 								sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] = sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] - valorAQuitar;
 							}
 							else if (scriptBloqueConstruccionBase.tieneBloquePlanta == flag)
@@ -989,7 +989,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 			{
 				// Ranged weapons fire only from the "Movimientos Especiales" state. Each matching
 				// weapon sets its own trigger and returns, so a press fires at most once.
-				if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Arco")
+				if (sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Arco")
 				{
 					if (Jugabilidad.animPersonaje.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.Movimientos Especiales"))
 					{
@@ -997,7 +997,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 						return;
 					}
 				}
-				if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Ballesta")
+				if (sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Ballesta")
 				{
 					if (Jugabilidad.animPersonaje.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.Movimientos Especiales"))
 					{
@@ -1005,7 +1005,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 						return;
 					}
 				}
-				if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Cerbatana")
+				if (sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Cerbatana")
 				{
 					if (Jugabilidad.animPersonaje.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.Movimientos Especiales"))
 					{
@@ -1013,7 +1013,7 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 						return;
 					}
 				}
-				if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name == "Palo de Caza")
+				if (sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Palo de Caza")
 				{
 					if (Jugabilidad.animPersonaje.GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash("Base Layer.Movimientos Especiales"))
 					{

@@ -121,11 +121,11 @@ public class SuperCamaraNueva : UnityEngine.MonoBehaviour
 		{
 			// With the lean effect, the side and height offset follows the camera's own axes;
 			// otherwise the height follows the character's up axis.
-			offsetPersonaje = ((UnityEngine.Component)this).transform.right * this.desplazamiento + ((UnityEngine.Component)this).transform.up * this.altura;
+			offsetPersonaje = this.transform.right * this.desplazamiento + this.transform.up * this.altura;
 		}
 		else
 		{
-			offsetPersonaje = ((UnityEngine.Component)this).transform.right * this.desplazamiento + this.personaje.up * this.altura;
+			offsetPersonaje = this.transform.right * this.desplazamiento + this.personaje.up * this.altura;
 		}
 		
 		//calcula distancia suelo con el personaje
@@ -133,13 +133,13 @@ public class SuperCamaraNueva : UnityEngine.MonoBehaviour
 		{
 			// In build mode, a ray cast forward and slightly to the side places the build preview
 			// on the ground, facing the camera, but only within 10 units.
-			if (UnityEngine.Physics.Raycast(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(2, 0, 100)), out this.HitSuelo, 100, (int) this.LayerSuelo))
+			if (UnityEngine.Physics.Raycast(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(2, 0, 100)), out this.HitSuelo, 100, (int) this.LayerSuelo))
 			{
 				if (!(this.HitSuelo.distance >= 10))
 				{
 					Jugabilidad.elementoConstruccion.SetActive(true);
 					Jugabilidad.elementoConstruccion.transform.position = this.HitSuelo.point;
-					Jugabilidad.elementoConstruccion.transform.rotation = UnityEngine.Quaternion.LookRotation(new UnityEngine.Vector3(((UnityEngine.Component)this).transform.position.x - Jugabilidad.elementoConstruccion.transform.position.x, 0, ((UnityEngine.Component)this).transform.position.z - Jugabilidad.elementoConstruccion.transform.position.z));
+					Jugabilidad.elementoConstruccion.transform.rotation = UnityEngine.Quaternion.LookRotation(new UnityEngine.Vector3(this.transform.position.x - Jugabilidad.elementoConstruccion.transform.position.x, 0, this.transform.position.z - Jugabilidad.elementoConstruccion.transform.position.z));
 				}
 				else
 				{
@@ -161,8 +161,8 @@ public class SuperCamaraNueva : UnityEngine.MonoBehaviour
 		float anguloInicialX = this.personaje.eulerAngles.x;
 		float anguloInicialY = this.personaje.eulerAngles.y;
 		
-		float anguloFinalX = ((UnityEngine.Component)this).transform.eulerAngles.x;
-		float anguloFinalY = ((UnityEngine.Component)this).transform.eulerAngles.y;
+		float anguloFinalX = this.transform.eulerAngles.x;
+		float anguloFinalY = this.transform.eulerAngles.y;
 		
 		UnityEngine.Quaternion rotacion = default(UnityEngine.Quaternion);
 		
@@ -185,7 +185,7 @@ public class SuperCamaraNueva : UnityEngine.MonoBehaviour
 			
 			rotacion = UnityEngine.Quaternion.Euler(anguloFinalX, anguloFinalY, 0f);
 			
-			((UnityEngine.Component)this).transform.position = this.personaje.position + offsetPersonaje - (rotacion * UnityEngine.Vector3.forward * this.distance);
+			this.transform.position = this.personaje.position + offsetPersonaje - (rotacion * UnityEngine.Vector3.forward * this.distance);
 			
 		}
 		else
@@ -201,33 +201,33 @@ public class SuperCamaraNueva : UnityEngine.MonoBehaviour
 			}
 			
 			rotacion = UnityEngine.Quaternion.Euler(anguloFinalX, anguloFinalY, 0f);
-			((UnityEngine.Component)this).transform.position = this.personaje.position + offsetPersonaje - (rotacion * UnityEngine.Vector3.forward * this.distance);
+			this.transform.position = this.personaje.position + offsetPersonaje - (rotacion * UnityEngine.Vector3.forward * this.distance);
 		}
 				
 		UnityEngine.Quaternion rotacion2 = default(UnityEngine.Quaternion);
 		// Always looks at the pivot point (character position plus offset), whatever position was
 		// chosen above.
-		rotacion2 = UnityEngine.Quaternion.LookRotation((this.personaje.position + offsetPersonaje) - ((UnityEngine.Component)this).transform.position);
-		((UnityEngine.Component)this).transform.rotation = rotacion2;
+		rotacion2 = UnityEngine.Quaternion.LookRotation((this.personaje.position + offsetPersonaje) - this.transform.position);
+		this.transform.rotation = rotacion2;
 		
 		//CHOQUE CON LA PARED
-		this.RayoPersonaje = UnityEngine.Physics.Raycast(this.personaje.position + offsetPersonaje, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(0, 0, -this.distance)), out this.HitPared, this.distance, (int) LayerPared);
+		this.RayoPersonaje = UnityEngine.Physics.Raycast(this.personaje.position + offsetPersonaje, this.transform.TransformDirection(new UnityEngine.Vector3(0, 0, -this.distance)), out this.HitPared, this.distance, (int) LayerPared);
 		
 		// These side rays are cast but their results are not read below; only the ray from the
 		// pivot decides the wall pull-in.
-		bool LayerStop1 = UnityEngine.Physics.Raycast(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(0, this.distanciaChoquePared, 0)), out this.HitParedSuplemento, this.distanciaChoquePared, LayerPared);
-		bool LayerStop2 = UnityEngine.Physics.Raycast(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(0, -this.distanciaChoquePared, 0)), out this.HitParedSuplemento, this.distanciaChoquePared, LayerPared);
-		bool LayerStop3 = UnityEngine.Physics.Raycast(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(0, 0, -1)), out this.HitParedSuplemento, this.distanciaChoquePared, LayerPared);
-		bool LayerStop4 = UnityEngine.Physics.Raycast(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(this.distanciaChoquePared, 0, 0)), out this.HitParedSuplemento, this.distanciaChoquePared, LayerPared);
-		bool LayerStop5 = UnityEngine.Physics.Raycast(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(-this.distanciaChoquePared, 0, 0)), out this.HitParedSuplemento, this.distanciaChoquePared, LayerPared);
+		bool LayerStop1 = UnityEngine.Physics.Raycast(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(0, this.distanciaChoquePared, 0)), out this.HitParedSuplemento, this.distanciaChoquePared, LayerPared);
+		bool LayerStop2 = UnityEngine.Physics.Raycast(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(0, -this.distanciaChoquePared, 0)), out this.HitParedSuplemento, this.distanciaChoquePared, LayerPared);
+		bool LayerStop3 = UnityEngine.Physics.Raycast(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(0, 0, -1)), out this.HitParedSuplemento, this.distanciaChoquePared, LayerPared);
+		bool LayerStop4 = UnityEngine.Physics.Raycast(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(this.distanciaChoquePared, 0, 0)), out this.HitParedSuplemento, this.distanciaChoquePared, LayerPared);
+		bool LayerStop5 = UnityEngine.Physics.Raycast(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(-this.distanciaChoquePared, 0, 0)), out this.HitParedSuplemento, this.distanciaChoquePared, LayerPared);
 		
-		UnityEngine.Debug.DrawRay(this.personaje.position + offsetPersonaje, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(0, 0, -6)), UnityEngine.Color.blue);
+		UnityEngine.Debug.DrawRay(this.personaje.position + offsetPersonaje, this.transform.TransformDirection(new UnityEngine.Vector3(0, 0, -6)), UnityEngine.Color.blue);
 		
-		UnityEngine.Debug.DrawRay(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(0, this.distanciaChoquePared, 0)), UnityEngine.Color.yellow);
-		UnityEngine.Debug.DrawRay(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(0, -this.distanciaChoquePared, 0)), UnityEngine.Color.yellow);
-		UnityEngine.Debug.DrawRay(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(0, 0, -this.distanciaChoquePared)), UnityEngine.Color.yellow);
-		UnityEngine.Debug.DrawRay(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(this.distanciaChoquePared, 0, 0)), UnityEngine.Color.yellow);
-		UnityEngine.Debug.DrawRay(((UnityEngine.Component)this).transform.position, ((UnityEngine.Component)this).transform.TransformDirection(new UnityEngine.Vector3(-this.distanciaChoquePared, 0, 0)), UnityEngine.Color.yellow);
+		UnityEngine.Debug.DrawRay(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(0, this.distanciaChoquePared, 0)), UnityEngine.Color.yellow);
+		UnityEngine.Debug.DrawRay(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(0, -this.distanciaChoquePared, 0)), UnityEngine.Color.yellow);
+		UnityEngine.Debug.DrawRay(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(0, 0, -this.distanciaChoquePared)), UnityEngine.Color.yellow);
+		UnityEngine.Debug.DrawRay(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(this.distanciaChoquePared, 0, 0)), UnityEngine.Color.yellow);
+		UnityEngine.Debug.DrawRay(this.transform.position, this.transform.TransformDirection(new UnityEngine.Vector3(-this.distanciaChoquePared, 0, 0)), UnityEngine.Color.yellow);
 		
 		// RayoPersonaje holds a boxed bool, so it is converted back through the Boo runtime.
 		if (Boo.Lang.Runtime.RuntimeServices.ToBool(this.RayoPersonaje))
@@ -249,7 +249,7 @@ public class SuperCamaraNueva : UnityEngine.MonoBehaviour
 			
 			float distanciaDesdeChoque = distanciaEntreCameraTranform - this.margenPared;
 				
-			((UnityEngine.Component)this).transform.position = this.personaje.position + offsetPersonaje - (rotacion * UnityEngine.Vector3.forward * distanciaDesdeChoque);
+			this.transform.position = this.personaje.position + offsetPersonaje - (rotacion * UnityEngine.Vector3.forward * distanciaDesdeChoque);
 				
 		}
 		

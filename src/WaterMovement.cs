@@ -24,19 +24,19 @@ public class WaterMovement : UnityEngine.MonoBehaviour
 		//MOVIM - IDA Y VUELTA
 		float moveX = UnityEngine.Mathf.PingPong(UnityEngine.Time.time * speedX, this.distanciaX) * 0.15f;
 		float moveY = UnityEngine.Mathf.PingPong(UnityEngine.Time.time * speedY, this.distanciaY) * 0.15f;
-		((UnityEngine.Component)this).gameObject.renderer.material.mainTextureOffset = new UnityEngine.Vector2(moveX, moveY);
-		((UnityEngine.Component)this).gameObject.renderer.material.mainTextureScale = new UnityEngine.Vector2(this.waveScale, this.waveScale);
+		this.gameObject.renderer.material.mainTextureOffset = new UnityEngine.Vector2(moveX, moveY);
+		this.gameObject.renderer.material.mainTextureScale = new UnityEngine.Vector2(this.waveScale, this.waveScale);
 	}
 	
 	public virtual void movimientoConstante()
 	{
 		//MOVIMIENTO CONSTANTE
-		float moveX = ((UnityEngine.Component)this).gameObject.renderer.material.mainTextureOffset.x + this.speedX * UnityEngine.Time.deltaTime;
-		UnityEngine.Vector2 offset = ((UnityEngine.Component)this).gameObject.renderer.material.mainTextureOffset;
+		float moveX = this.gameObject.renderer.material.mainTextureOffset.x + this.speedX * UnityEngine.Time.deltaTime;
+		UnityEngine.Vector2 offset = this.gameObject.renderer.material.mainTextureOffset;
 		offset.x = moveX;
 		
-		((UnityEngine.Component)this).gameObject.renderer.material.mainTextureOffset = offset;
-		((UnityEngine.Component)this).gameObject.renderer.material.mainTextureScale = new UnityEngine.Vector2(this.waveScale, this.waveScale);	
+		this.gameObject.renderer.material.mainTextureOffset = offset;
+		this.gameObject.renderer.material.mainTextureScale = new UnityEngine.Vector2(this.waveScale, this.waveScale);	
 	}
 	
 	/// <summary>
@@ -44,7 +44,7 @@ public class WaterMovement : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{	
-		((UnityEngine.Component)this).gameObject.renderer.material.mainTextureOffset = new UnityEngine.Vector2(((UnityEngine.Component)this).gameObject.renderer.material.mainTextureOffset.x + this.speedX * UnityEngine.Time.deltaTime, ((UnityEngine.Component)this).gameObject.renderer.material.mainTextureOffset.y);
+		this.gameObject.renderer.material.mainTextureOffset = new UnityEngine.Vector2(this.gameObject.renderer.material.mainTextureOffset.x + this.speedX * UnityEngine.Time.deltaTime, this.gameObject.renderer.material.mainTextureOffset.y);
 	}
 	
 	public virtual void Main()

@@ -57,7 +57,7 @@ public class Zombies : UnityEngine.MonoBehaviour
 		
 		// Takes a hit either from a weapon during the "DarGolpe" swing or from a spawned arrow.
 		// Dead zombies take no hits.
-		if (Jugabilidad.animPersonaje.GetFloat("DarGolpe") == 1 && ((UnityEngine.Component)colisionador).gameObject.tag == "Arma" && !this.muerteZombie || ((UnityEngine.Object)colisionador).name.Replace("(Clone)", string.Empty) == "Flecha Arco" && !this.muerteZombie)
+		if (Jugabilidad.animPersonaje.GetFloat("DarGolpe") == 1 && colisionador.gameObject.tag == "Arma" && !this.muerteZombie || colisionador.name.Replace("(Clone)", string.Empty) == "Flecha Arco" && !this.muerteZombie)
 		{
 			
 			// contGolpe stops one swing from damaging more than once; it is reset when a trigger
@@ -65,12 +65,12 @@ public class Zombies : UnityEngine.MonoBehaviour
 			if (Jugabilidad.contGolpe == 0)
 			{
 				// The ranged branch does not set contGolpe, so each arrow can hit.
-				if (General.DimeSiEsElementoCazaADistancia(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name) == verdadero)
+				if (General.DimeSiEsElementoCazaADistancia(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == verdadero)
 				{
 					this.sonidoVocalZombie.audio.clip = General.DameSonidoZombiesSegunNombreSonidoZombies("Recibe Golpe Zombie");
 					this.sonidoVocalZombie.audio.Play();
 					
-					int cantidadQuitaVidaZombie = General.DimeCuantoQuitaSegunArma(((UnityEngine.Object)colisionador).name.Replace("(Clone)", string.Empty));
+					int cantidadQuitaVidaZombie = General.DimeCuantoQuitaSegunArma(colisionador.name.Replace("(Clone)", string.Empty));
 					this.vidaActualZombie -= cantidadQuitaVidaZombie;
 					
 					Jugabilidad.sonidoGolpeAnimal.audio.clip = General.DameSonidoSegunNombreSonido("Golpear Animal");
@@ -82,23 +82,23 @@ public class Zombies : UnityEngine.MonoBehaviour
 					this.rotacionParticula.eulerAngles = Jugabilidad.personaje.transform.eulerAngles + (UnityEngine.Vector3.up * 90);
 					// Needs a child called "Punto Flecha Arco" on the colliding object for the
 					// blood position.
-					UnityEngine.Transform posicSangre = (UnityEngine.Transform)(((UnityEngine.Component)((UnityEngine.Component)colisionador).gameObject.transform.Find("Punto Flecha Arco")).GetComponent(typeof(UnityEngine.Transform)));
+					UnityEngine.Transform posicSangre = (UnityEngine.Transform)(((UnityEngine.Component)colisionador.gameObject.transform.Find("Punto Flecha Arco")).GetComponent(typeof(UnityEngine.Transform)));
 					UnityEngine.Object.Instantiate(General.DameParticulaSegunNombre("Sangre"), posicSangre.position, this.rotacionParticula);
 				}
 				else
 				{
 					// Melee hits wear down the equipped item's durability, except for the default
 					// weapon.
-					if (((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name != "Arma Principal")
+					if (sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name != "Arma Principal")
 					{
-						int valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(((UnityEngine.Object)sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite).name);
+						int valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 						sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] = sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] - valorAQuitar;
 					}
 					
 					this.sonidoVocalZombie.audio.clip = General.DameSonidoZombiesSegunNombreSonidoZombies("Recibe Golpe Zombie");
 					this.sonidoVocalZombie.audio.Play();
 					
-					int cantidadQuitaVidaZombie = General.DimeCuantoQuitaSegunArma(((UnityEngine.Object)colisionador).name.Replace("(Clone)", string.Empty));
+					int cantidadQuitaVidaZombie = General.DimeCuantoQuitaSegunArma(colisionador.name.Replace("(Clone)", string.Empty));
 					this.vidaActualZombie -= cantidadQuitaVidaZombie;
 					
 					Jugabilidad.sonidoGolpeAnimal.audio.clip = General.DameSonidoSegunNombreSonido("Golpear Animal");
@@ -108,7 +108,7 @@ public class Zombies : UnityEngine.MonoBehaviour
 					Jugabilidad.sonidoGolpeAnimal.audio.Play();
 					
 					this.rotacionParticula.eulerAngles = Jugabilidad.personaje.transform.eulerAngles + (UnityEngine.Vector3.up * 90);
-					UnityEngine.Object.Instantiate(General.DameParticulaSegunNombre("Sangre"), sincronizarEquipo.DamePuntoSangreArma(((UnityEngine.Object)colisionador).name.Replace("(Clone)", string.Empty)), this.rotacionParticula);
+					UnityEngine.Object.Instantiate(General.DameParticulaSegunNombre("Sangre"), sincronizarEquipo.DamePuntoSangreArma(colisionador.name.Replace("(Clone)", string.Empty)), this.rotacionParticula);
 				
 					Jugabilidad.contGolpe = 1;
 				}
@@ -131,8 +131,8 @@ public class Zombies : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		Zombies.zombie = ((UnityEngine.Component)this).gameObject;
-		Zombies.animZombie = ((UnityEngine.Animator)(((UnityEngine.Component)this).gameObject.GetComponent(typeof(UnityEngine.Animator))));
+		Zombies.zombie = this.gameObject;
+		Zombies.animZombie = ((UnityEngine.Animator)(this.gameObject.GetComponent(typeof(UnityEngine.Animator))));
 		Zombies.distanciaZombieJugador = 0;
 		
 		this.primeraVezMuerte = true;
@@ -201,7 +201,7 @@ public class Zombies : UnityEngine.MonoBehaviour
 				
 				if (this.subirExperiencia)
 				{
-					((UnityEngine.MonoBehaviour)this).StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(((UnityEngine.Object)this).name.Replace("(Clone)", string.Empty))));
+					this.StartCoroutine(General.SubirExperienciaPersonaje(General.DameExperienciaPersonajeSegunElemento(this.name.Replace("(Clone)", string.Empty))));
 				}
 				Zombies.animZombie.CrossFade("Zombie Muerte", 0.1f, 0);
 				this.muerteZombie = true;
@@ -211,7 +211,7 @@ public class Zombies : UnityEngine.MonoBehaviour
 				this.primeraVezMuerte = false;
 			}
 			
-			UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject, 5);			
+			UnityEngine.Object.Destroy(this.gameObject, 5);			
 			
 		}
 		
@@ -239,7 +239,7 @@ public class Zombies : UnityEngine.MonoBehaviour
 		// experience given.
 		if (Entorno.noche)
 		{
-			if (((UnityEngine.Component)this).transform.position.y >= fallThreshold)
+			if (this.transform.position.y >= fallThreshold)
 			{
 				if (distanciaZombieJugador <= this.distanciaMorirZombie)
 				{	

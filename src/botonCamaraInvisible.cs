@@ -23,12 +23,12 @@ public class botonCamaraInvisible : UnityEngine.MonoBehaviour
 		for (int total = ((System.Array)toques).Length; i < total; i++)
 		{
 			// Only a touch that begins on the button arms it; a touch moving onto it does not.
-			if (toques[i].phase == UnityEngine.TouchPhase.Began && ((UnityEngine.GUIElement)this.botonRotarCamara).HitTest((UnityEngine.Vector3) toques[i].position))
+			if (toques[i].phase == UnityEngine.TouchPhase.Began && this.botonRotarCamara.HitTest((UnityEngine.Vector3) toques[i].position))
 			{
 				this.tocaBotonRotarCamara = true;
 			}
 			
-			if (toques[i].phase == UnityEngine.TouchPhase.Moved && this.tocaBotonRotarCamara == verdadero && ((UnityEngine.GUIElement)this.botonRotarCamara).HitTest((UnityEngine.Vector3) toques[i].position))
+			if (toques[i].phase == UnityEngine.TouchPhase.Moved && this.tocaBotonRotarCamara == verdadero && this.botonRotarCamara.HitTest((UnityEngine.Vector3) toques[i].position))
 			{
 				this.tocaBotonRotarCamara = true;
 			}
