@@ -1287,7 +1287,7 @@ public virtual IEnumerator  DisparoLanza (){
     
     
     
-	private void OnAnimatorIK (int layerIndex){
+	public virtual void OnAnimatorIK (int layerIndex){
 		animator.SetLookAtWeight (lookAtWeight, 0.3f, 0.4f, 0.6f);
 		animator.SetLookAtPosition (puntoMira.position);
 	}
