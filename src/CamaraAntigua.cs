@@ -223,11 +223,9 @@ public class CamaraAntigua : MonoBehaviour
             // Stored every frame so the next mouse delta is the movement over one frame only.
             lastpos = Input.mousePosition;            
 
-            // On stairs this writes distanciaCamara, while the placement below reads
-            // distanciaCamaraActual, so the latter keeps its last value.
             if (Jugabilidad.estaEnEscaleras)
             {
-                distanciaCamara = distanciaCamaraEnEscalera;
+                distanciaCamaraActual = distanciaCamaraEnEscalera;
                 alturaCamara = alturaCamaraNormal;
                 alturaLookAt = alturaLookAtNormal;
 

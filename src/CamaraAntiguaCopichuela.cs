@@ -301,6 +301,7 @@ public class CamaraAntiguaCopichuela : MonoBehaviour
 	        // The build item goes where the camera's forward ray meets the ground within 10 units.
 	        if(General.estaEnCamaraConstruccionO && Physics.Raycast(transform.position, transform.forward, out HitSuelo, 10, LayerSuelo))
 	        {
+		        Jugabilidad.elementoConstruccion.SetActive(true);
 		        Jugabilidad.elementoConstruccion.transform.position = HitSuelo.point;
 		        // The height difference is set to zero, so the item turns only around its vertical
 		        // axis to face the camera.
@@ -308,6 +309,8 @@ public class CamaraAntiguaCopichuela : MonoBehaviour
 		        																						  0,
 		        																						  transform.position.z - Jugabilidad.elementoConstruccion.transform.position.z));
 	        }
+	        else if(General.estaEnCamaraConstruccionO)
+		        Jugabilidad.elementoConstruccion.SetActive(false);
 
 	        var inputMain = personaje.eulerAngles.x;
 	        var inputMainY = personaje.eulerAngles.y;         
@@ -394,7 +397,7 @@ public class CamaraAntiguaCopichuela : MonoBehaviour
 			if(tocaPared)
 				distanciaCamPos = golpeConMuro.distance - distanciaRectificadoMuro;	        
 
-	        else if(!Physics.Raycast(offsetPersonaje, transform.forward, out golpeConMuro, 6, ignoreCapa))
+	        else if(!Physics.Raycast(offsetPersonaje, -transform.forward, out golpeConMuro, 6, ignoreCapa))
 				distanciaCamPos = 6;			
 		}
 

@@ -205,7 +205,7 @@ public class CamaraNueva : MonoBehaviour {
 			lastpos = Input.mousePosition;
 
 			if (Jugabilidad.estaEnEscaleras) { //si estamos en escaleras, establecemos posiciones de camaras para escaleras
-				distanciaCamara = distanciaCamaraEnEscalera;
+				distanciaCamPos = distanciaCamaraEnEscalera;
 				alturaCamara = alturaCamaraNormal;
 				alturaLookAt = alturaLookAtNormal;
 			}
@@ -255,8 +255,11 @@ public class CamaraNueva : MonoBehaviour {
 			// In build mode the piece is dropped where the camera's forward ray hits the ground
 			// within 10 units. It is turned only around the vertical, toward the camera.
 			if(General.estaEnCamaraConstruccionO && Physics.Raycast(transform.position, transform.forward, out HitSuelo, 10f, LayerSuelo)) {
+				Jugabilidad.elementoConstruccion.SetActive(true);
 				Jugabilidad.elementoConstruccion.transform.position = HitSuelo.point;
 				Jugabilidad.elementoConstruccion.transform.rotation = Quaternion.LookRotation(new Vector3(transform.position.x - Jugabilidad.elementoConstruccion.transform.position.x, 0, transform.position.z - Jugabilidad.elementoConstruccion.transform.position.z));
+			} else if (General.estaEnCamaraConstruccionO) {
+				Jugabilidad.elementoConstruccion.SetActive(false);
 			}
 
 			Debug.DrawLine(offsetPersonaje, CamPos.position, Color.green);//dibujamos las posiciones de la camara
@@ -324,9 +327,9 @@ public class CamaraNueva : MonoBehaviour {
 			CamPos.rotation = rotacionCamPos;
 
 			if (tocaPared) { //entra aqui cuando la camara está cerca de un obstaculo y le corrige la posicion
-				// The camera goes to the hit distance minus distanciaRectificadoMuro2 along the
-				// probe direction. With the default of -0.1 a hit at 2.0 gives 2.1.
-				posicionCamara = offsetPersonaje - posicionPuntoRayo.forward * (golpeConMuro.distance - distanciaRectificadoMuro2);
+				// The camera goes to the hit distance plus distanciaRectificadoMuro2 along the
+				// probe direction. With the default of -0.1 a hit at 2.0 gives 1.9, in front of the wall.
+				posicionCamara = offsetPersonaje - posicionPuntoRayo.forward * (golpeConMuro.distance + distanciaRectificadoMuro2);
 				desplazamientoCamaraActual = desplazamientoCamaraNormal ;
 			} else {
 					if (Jugabilidad.animPersonaje.GetBool ("MovimientoEnAccion") == true) {

@@ -82,29 +82,30 @@ namespace UnityEngine
         public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 
         /// <summary>The host places a hit; a cast whose layer mask holds the collider's layer and whose reach
-        /// gets to the hit's distance finds it.</summary>
+        /// gets to the hit's distance finds it, unless the hit has a point that lies behind the cast's direction.</summary>
         public static void PlaceHit(RaycastHit hit) { impactos.Add(hit); }
         public static void ClearHits() { impactos.Clear(); }
 
-        static bool Buscar(float alcance, int mascara, out RaycastHit hit)
+        static bool Buscar(Vector3 origen, Vector3 direccion, float alcance, int mascara, out RaycastHit hit)
         {
             foreach (RaycastHit h in impactos)
-                if (h.collider && h.collider.gameObject.activeInHierarchy && (mascara & (1 << h.collider.gameObject.layer)) != 0 && h.distance <= alcance)
+                if (h.collider && h.collider.gameObject.activeInHierarchy && (mascara & (1 << h.collider.gameObject.layer)) != 0 && h.distance <= alcance
+                    && (h.point == Vector3.zero || Vector3.Dot(h.point - origen, direccion) > 0))
                 { hit = h; return true; }
             hit = default(RaycastHit);
             return false;
         }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = -1)
         {
-            return Buscar(maxDistance, layerMask, out hitInfo);
+            return Buscar(origin, direction, maxDistance, layerMask, out hitInfo);
         }
         public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = Mathf.Infinity, int layerMask = -1)
         {
-            return Buscar(maxDistance, layerMask, out RaycastHit h);
+            return Buscar(origin, direction, maxDistance, layerMask, out RaycastHit h);
         }
         public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo, int layerMask = -1)
         {
-            return Buscar(Vector3.Distance(start, end), layerMask, out hitInfo);
+            return Buscar(start, end - start, Vector3.Distance(start, end), layerMask, out hitInfo);
         }
     }
 

@@ -154,7 +154,7 @@ public class OtrasCamarasTests : Prueba
     /// <summary>The player and the objects the older cameras look up; the camera itself behind the player.</summary>
     T Camara<T>() where T : MonoBehaviour
     {
-        jugador = new GameObject("Dikemba", typeof(Animator)) { tag = "Player" };
+        jugador = new GameObject("Dikemba", typeof(Animator), typeof(CapsuleCollider)) { tag = "Player" };
         Jugabilidad.animPersonaje = jugador.GetComponent<Animator>();
         foreach (string nombre in new[] { "CamPos", "Spine1", "Punto Mira", "Posicion Punto Rayo", "ReferenciaAndar" })
             new GameObject(nombre).transform.SetParent(jugador.transform, false);
@@ -182,12 +182,33 @@ public class OtrasCamarasTests : Prueba
         SigueAlJugador(camara, 4f);
         Transform camPos = GameObject.Find("CamPos").transform;
         Assert.True(Vector3.Distance(camPos.position + camPos.right * camara.desplazamientoCamaraNormal, camara.transform.position) < 0.01f);
+
+        // A wall 0.5 from the player on the probe's line: the camera stops 0.1 in front of it.
+        camara.ignoreCapa = 1 << 10;
+        Physics.PlaceHit(new RaycastHit { collider = new GameObject("Muro", typeof(BoxCollider)) { layer = 10 }.collider, distance = 0.5f });
+        Engine.Frames(100);
+        Assert.Equal(0.4f, Vector3.Distance(jugador.transform.position + new Vector3(0, camara.alturaCamara, 0), camara.transform.position), 2);
+
+        camara.distanciaCamaraEnEscalera = 0.3f;
+        Escaleras();
+        Assert.Equal(0.3f, camara.distanciaCamPos);
+    }
+
+    /// <summary>The player walks onto a stair trigger.</summary>
+    void Escaleras()
+    {
+        new GameObject("Escaleras", typeof(BoxCollider)).AddComponent<collEscaleras>().SendMessage("OnTriggerEnter", jugador.collider);
+        Engine.Frame();
     }
 
     [Fact]
-    public void CamaraAntiguaSigueAlJugador()
+    public void CamaraAntiguaSigueAlJugadorYEnLasEscalerasSeAcercaASuDistancia()
     {
-        SigueAlJugador(Camara<CamaraAntigua>(), 4f);
+        CamaraAntigua camara = Camara<CamaraAntigua>();
+        SigueAlJugador(camara, 4f);
+        camara.distanciaCamaraEnEscalera = 0.3f;
+        Escaleras();
+        Assert.Equal(0.3f, camara.distanciaCamaraActual);
     }
 
     [Fact]
@@ -200,6 +221,40 @@ public class OtrasCamarasTests : Prueba
         Vector3 enfoque = jugador.transform.position + new Vector3(0, camara.alturaCamara, 0);
         Assert.Equal(camara.distanciaCamPos, Vector3.Distance(camara.transform.position, enfoque), 2);
         Assert.True(Vector3.Angle(camara.transform.forward, enfoque - camara.transform.position) < 1f);
+
+        // A wall 3 behind the player pulls the camera in to 3 - 1.2, and the camera stays there.
+        camara.ignoreCapa = 1 << 10;
+        Vector3 detras = enfoque + (camara.transform.position - enfoque).normalized * 3f;
+        Physics.PlaceHit(new RaycastHit { collider = new GameObject("Muro", typeof(BoxCollider)) { layer = 10 }.collider, distance = 3f, point = detras });
+        for (int i = 0; i < 4; i++)
+        {
+            Engine.Frame();
+            Assert.Equal(1.8f, camara.distanciaCamPos, 3);
+        }
+    }
+
+    [Theory]
+    [InlineData(typeof(CamaraNueva))]
+    [InlineData(typeof(CamaraAntiguaCopichuela))]
+    public void EnModoOLaVistaPreviaSeOcultaSinSueloAlAlcanceYVuelveConEl(System.Type tipo)
+    {
+        Isla isla = new Isla();
+        foreach (string nombre in new[] { "CamPos", "Spine1", "Posicion Punto Rayo", "ReferenciaAndar" })
+            isla.Objeto(nombre, isla.personaje.transform);
+        tipo.GetField("LayerSuelo").SetValue(isla.camara.AddComponent(tipo), (LayerMask)(1 << 8));
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        isla.Despertar();
+        Engine.Frames(50);
+        Isla.PonerEnBolsa(1, "Hoguera", 1);
+        isla.equipo.PulsaEnArma1();
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frame();
+        Assert.True(General.estaEnCamaraConstruccionO);
+        Assert.False(Jugabilidad.elementoConstruccion.activeSelf);
+
+        Physics.PlaceHit(new RaycastHit { collider = new GameObject("Isla", typeof(BoxCollider)) { layer = 8 }.collider, distance = 5 });
+        Engine.Frame();
+        Assert.True(Jugabilidad.elementoConstruccion.activeSelf);
     }
 
     [Fact]
