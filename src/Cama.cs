@@ -836,7 +836,7 @@ public class Cama : MonoBehaviour
 		
 		sincronizarEquipo.numeroAumentarQuitarHambre = 10;
 		sincronizarEquipo.numeroHambre.gameObject.SetActive(true);
-		sincronizarEquipo.numeroHambre.text = "-" +  sincronizarEquipo.numeroAumentarQuitarEnergia;
+		sincronizarEquipo.numeroHambre.text = "-" +  sincronizarEquipo.numeroAumentarQuitarHambre;
 		
 		sincronizarEquipo.numeroAumentarQuitarSed = 10;
 		sincronizarEquipo.numeroSed.gameObject.SetActive(true);
@@ -965,7 +965,7 @@ public class Cama : MonoBehaviour
 			// regeneration ends.
 			General.puedeQuitarEnergia = false;
 			sincronizarEquipo.restringirCorrer = false;
-			if(energiaQueSube < totalEnergiaASubir && energiaQueSube < hambreMaximaPersonaje)
+			if(energiaQueSube < totalEnergiaASubir && energiaQueSube < energiaMaximaPersonaje)
 			{
 				// Rate is 10% of vidaPersonaje per second. For example, with vidaPersonaje 100
 				// energy rises by 10 per second, so a gain of 70 takes about 7 seconds.

@@ -22,7 +22,7 @@ public class ColliderAnimal : MonoBehaviour {
 	}
 	
 	void Start () {
-	
+		primeraVezObstaculo = true;
 	}
 	
 	void Update () {

@@ -409,6 +409,8 @@ public class GrupoAnimales : MonoBehaviour
 			{
 				scriptAnimales.haEscuchadoAlPersonaje = false;
 				scriptAnimales.animalAsustado = false;
+				scriptAnimales.haGolpeadoConFlecha = false;
+				scriptColliderAnimal.haChocadoConElementoObstaculo = false;
 				primeraVezEntraEnDistancia = true;
 				puedeCorrer = false;
 			}

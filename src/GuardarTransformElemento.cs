@@ -43,10 +43,9 @@ public class GuardarTransformElemento : MonoBehaviour
 		PlayerPrefs.SetFloat ("positionx" + indentificador, transform.position.x);
 		PlayerPrefs.SetFloat ("positiony" + indentificador, transform.position.y);
 		PlayerPrefs.SetFloat ("positionz" + indentificador, transform.position.z);
-		// Only x, y and z of the quaternion are stored; w is not saved.
-		PlayerPrefs.SetFloat ("rotationx" + indentificador, transform.rotation.x);
-		PlayerPrefs.SetFloat ("rotationy" + indentificador, transform.rotation.y);
-		PlayerPrefs.SetFloat ("rotationz" + indentificador, transform.rotation.z);
+		PlayerPrefs.SetFloat ("rotationx" + indentificador, transform.eulerAngles.x);
+		PlayerPrefs.SetFloat ("rotationy" + indentificador, transform.eulerAngles.y);
+		PlayerPrefs.SetFloat ("rotationz" + indentificador, transform.eulerAngles.z);
 		General.contadorIndentificadores++;
 	}
 
@@ -58,9 +57,9 @@ public class GuardarTransformElemento : MonoBehaviour
 		PlayerPrefs.SetFloat ("positionx" + indentificador, transform.position.x);
 		PlayerPrefs.SetFloat ("positiony" + indentificador, transform.position.y);
 		PlayerPrefs.SetFloat ("positionz" + indentificador, transform.position.z);
-		PlayerPrefs.SetFloat ("rotationx" + indentificador, transform.rotation.x);
-		PlayerPrefs.SetFloat ("rotationy" + indentificador, transform.rotation.y);
-		PlayerPrefs.SetFloat ("rotationz" + indentificador, transform.rotation.z);	
+		PlayerPrefs.SetFloat ("rotationx" + indentificador, transform.eulerAngles.x);
+		PlayerPrefs.SetFloat ("rotationy" + indentificador, transform.eulerAngles.y);
+		PlayerPrefs.SetFloat ("rotationz" + indentificador, transform.eulerAngles.z);	
 	}
 
 

@@ -733,6 +733,7 @@ public class Pozo : MonoBehaviour
 				
 				print ("que ajejjhabjhe");
 				
+				Jugabilidad.OcultarCuadroInformativo();
 				
 				// When the bag still has free slots, the whole amount is taken in one go, provided
 				// General.DimeSiSePuedeCogerONo allows it for this item and amount.
@@ -784,10 +785,6 @@ public class Pozo : MonoBehaviour
 					
 					
 				}
-				
-				// This runs after either outcome of a press, including right after the "no space"
-				// notice is started.
-				Jugabilidad.OcultarCuadroInformativo();
 				
 				
 			}

@@ -77,6 +77,23 @@ public class CriaturasTests : Prueba
     }
 
     [Fact]
+    public void ElPrimerTroncoDesviaAlJabaliYTrasCalmarseHuyeDerechoDelJugador()
+    {
+        GrupoAnimales grupo = Grupo("Jabali", "Chuleta de Cerdo");
+        isla.Despertar();
+        Engine.Frames(2);
+        grupo.animal.SendMessage("OnTriggerEnter", new GameObject("Tronco", typeof(BoxCollider)).collider);
+        Assert.True(grupo.scriptColliderAnimal.haChocadoConElementoObstaculo);
+        Engine.Frames(10);
+        isla.personaje.transform.position = new Vector3(-20, 0, 0);
+        Engine.Frames(150);
+        isla.personaje.transform.position = grupo.animal.transform.position + new Vector3(-3, 0, 0);
+        Engine.Frames(3);
+        Vector3 huida = grupo.animal.transform.position - isla.personaje.transform.position;
+        Assert.True(Vector3.Angle(grupo.animal.transform.forward, new Vector3(huida.x, 0, huida.z)) < 1f);
+    }
+
+    [Fact]
     public void ElMordiscoDelJabaliQuitaSaludUnaVezPorAtaqueYNuncaAlJugadorDormido()
     {
         GrupoAnimales grupo = Grupo("Jabali", "Chuleta de Cerdo");

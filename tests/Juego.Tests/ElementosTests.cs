@@ -70,6 +70,13 @@ public class ElementosTests : Prueba
         Assert.Equal(2, pozo.aguaRecolectada);
         isla.menu.HaPulsadoEnBotonCotinuar();
         Engine.Frame();
+        Sprite[] bolsa = sincronizarEquipo.objetosEquipo.Select(o => o.sprite).ToArray();
+        for (int i = 0; i < 12; i++) Isla.PonerEnBolsa(i, "Madera", 99);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frame();
+        Assert.True(Jugabilidad.fondoCuadroInformativo.activeSelf);
+        Assert.Equal(2, pozo.aguaRecolectada);
+        for (int i = 0; i < 12; i++) { sincronizarEquipo.objetosEquipo[i].sprite = bolsa[i]; sincronizarEquipo.contadoresObjetosColectables[i] = 0; }
         Isla.PonerEnBolsa(1, "Agua", 98);
         accion.HaPulsadoEnBotonAccion();
         Engine.Frame();
@@ -88,10 +95,11 @@ public class ElementosTests : Prueba
     [Fact]
     public void AlDormirLaNocheAvanzaElRelojYLaLluviaSubeLaEnergiaYBajanHambreYSed()
     {
+        isla.objetos.First(o => o.name == "Barra Energia Personaje").GetComponent<UnityEngine.UI.Slider>().maxValue = 200f;
         isla.Despertar();
         Engine.Frames(2);
         Cama cama = isla.Colocar<Cama>("Cama de Hojas", new Vector3(2, 0, 0));
-        sincronizarEquipo.barraEnergiaPersonaje.value = 20f;
+        sincronizarEquipo.barraEnergiaPersonaje.value = 90f;
         cama.SendMessage("OnTriggerStay", isla.ColliderElemento);
         accion.HaPulsadoEnBotonAccion();
         Engine.Frame();
@@ -104,7 +112,7 @@ public class ElementosTests : Prueba
         Assert.InRange(Lluvia.tiempoLluvia - lluvia, 10f * cama.cuantoHaDormido, 10f * cama.cuantoHaDormido + 8f);
         Engine.Frames(3000);
         Assert.Equal(cama.totalEnergiaASubir, sincronizarEquipo.barraEnergiaPersonaje.value, 0);
-        Assert.True(cama.totalEnergiaASubir > 20f);
+        Assert.True(cama.totalEnergiaASubir > 100f);
         Assert.True(sincronizarEquipo.barraHambrePersonaje.value < 100f - 10f * cama.cuantoHaDormido + 1f);
         Assert.True(sincronizarEquipo.barraSedPersonaje.value < 100f - 10f * cama.cuantoHaDormido + 1f);
         Assert.Equal(0f, cama.DamePocentageSubirEnergiaPersonajeSegunCama("Cama Rara"));
@@ -147,5 +155,21 @@ public class ElementosTests : Prueba
         isla.general.CargarElementosDentroDeIdentificadores();
         GameObject cargada = Engine.Objects().Single(o => o.name == hoguera.name && o != hoguera.gameObject);
         Assert.Equal(90f, cargada.transform.eulerAngles.y, 2);
+    }
+
+    [Fact]
+    public void UnaPiezaColocadaGuardaSuGiroEnGradosYLaTeclaGLoGuardaDeNuevo()
+    {
+        isla.Despertar();
+        Engine.Frames(2);
+        GameObject modelo = Engine.Prefab("Columna", typeof(GuardarTransformElemento));
+        General.estaCreandoElemento = true;
+        GameObject pieza = (GameObject)Object.Instantiate(modelo, Vector3.zero, Quaternion.Euler(0, 90, 0));
+        Engine.Frame();
+        Assert.Equal(90f, PlayerPrefs.GetFloat("rotationy" + pieza.name), 2);
+        pieza.transform.rotation = Quaternion.Euler(0, 180, 0);
+        Input.PressKey(KeyCode.G);
+        Engine.Frame();
+        Assert.Equal(180f, PlayerPrefs.GetFloat("rotationy" + pieza.name), 2);
     }
 }
