@@ -25,6 +25,7 @@ public class CargarEscenariodeLucha : MonoBehaviour {
 		if (collplayer.gameObject.tag == "Player") {
 			Jugabilidad.enAlgunCollider = false;
 			dentroPuerta = false;
+			haPulsadoEnBotonAccion = false;
 		}
 	}
 	 
@@ -49,9 +50,8 @@ public class CargarEscenariodeLucha : MonoBehaviour {
 				// A press must begin on the action button; the scene loads only when that touch
 				// also ends on the button and the game is not paused.
 				if (evento.phase == TouchPhase.Began && botonAccion.HitTest(evento.position)) haPulsadoEnBotonAccion = true;
-				// The began-flag is never reset, so later touches that end on the button keep
-				// starting the transition coroutine while inside the door.
-				if (evento.phase == TouchPhase.Ended && botonAccion.HitTest(evento.position)) if (haPulsadoEnBotonAccion == true && !menuPausa.enPausa) StartCoroutine(SiguienteEscena());
+				// Starting the transition uses the began-flag up.
+				if (evento.phase == TouchPhase.Ended && botonAccion.HitTest(evento.position)) if (haPulsadoEnBotonAccion == true && !menuPausa.enPausa) { haPulsadoEnBotonAccion = false; StartCoroutine(SiguienteEscena()); }
 			}
 		}
 	}

@@ -472,6 +472,7 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
                         UnityEngine.UI.SpriteState spriteState15 = Jugabilidad.botonB.spriteState;
                         spriteState15.disabledSprite = sprite15;
                         Jugabilidad.botonB.spriteState = spriteState15;
+                        Jugabilidad.botonB.interactable = true;
                         Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
                         Sprite sprite16 = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
                         UnityEngine.UI.SpriteState spriteState16 = Jugabilidad.botonC.spriteState;
@@ -678,6 +679,7 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
                     UnityEngine.UI.SpriteState spriteState51 = Jugabilidad.botonB.spriteState;
                     spriteState51.disabledSprite = sprite51;
                     Jugabilidad.botonB.spriteState = spriteState51;
+                    Jugabilidad.botonB.interactable = true;
                     Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
                     Sprite sprite52 = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
                     UnityEngine.UI.SpriteState spriteState52 = Jugabilidad.botonC.spriteState;

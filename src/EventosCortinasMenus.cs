@@ -23,7 +23,7 @@ menuPausa.pz.SetActive(false);
 Jugabilidad.flechaEquipo.SetActive(true);
 menuPausa.botonPausa.image.enabled = true;
 }
-else if(!menuPausa.enPausa && (General.estaEnCamaraConstruccionO || General.estaEnCamaraConstruccionC || !General.estaEnCamaraDestruccion)  ){
+else if(!menuPausa.enPausa && (General.estaEnCamaraConstruccionO || General.estaEnCamaraConstruccionC || General.estaEnCamaraDestruccion)  ){
 menuPausa.pz.SetActive(false);
 menuPausa.botonPausa.image.enabled = true;
 }}

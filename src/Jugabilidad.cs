@@ -1120,14 +1120,12 @@ public class Jugabilidad : MonoBehaviour
                     }
                 } else {
                     bool esConstruccion = General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "ConstruccionO" || General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "ConstruccionC";
-                    // Construction items enable A, C and D only while a construction camera is
-                    // active. Outside one, the buttons keep their previous state.
-                    if (esConstruccion && !General.estaDentroAlgunElemento) {
-                        if (General.estaEnCamaraConstruccionO || General.estaEnCamaraConstruccionC) {
+                    // Construction items enable A, C and D while a construction camera is
+                    // active. Outside one, they take the other items' buttons below.
+                    if (esConstruccion && !General.estaDentroAlgunElemento && (General.estaEnCamaraConstruccionO || General.estaEnCamaraConstruccionC)) {
                             botonA.interactable = true;
                             botonC.interactable = true;
                             botonD.interactable = true;
-                        }
                     }
                     else if (!General.estaDentroAlgunElemento && sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Vacio Bolsa" || !General.estaDentroAlgunElemento && General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) != "Arma") 
                     {
@@ -1148,7 +1146,7 @@ public class Jugabilidad : MonoBehaviour
 
                     // The splash plays once per entry. It needs a fall speed below -5
                     // (VelocidadCaida holds rigidbody velocity.y) and primeraVezSplashAgua, which
-                    // a jump sets back to true. Example: falling at -7 triggers it, while wading
+                    // a jump or leaving the water sets back to true. Example: falling at -7 triggers it, while wading
                     // in at -1 does not.
                     if (animPersonaje.GetFloat("VelocidadCaida") < -5 && primeraVezSplashAgua) {
                 // Activa el sonido de splash en el agua
@@ -1388,6 +1386,7 @@ public class Jugabilidad : MonoBehaviour
                         estaNadando = false;
                         // Animación nadar falso
                         animPersonaje.SetBool("estaNadando", estaNadando);
+                        primeraVezSplashAgua = true;
                 }
             //Si el finar del joystick está a true
             if (moverPersonaje == true) {

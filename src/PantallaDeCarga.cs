@@ -85,8 +85,8 @@ public class PantallaDeCarga : MonoBehaviour
 		}
 		else
 		{
-			// Continues from the tip saved last time. That value is previous + 1, so it can equal
-			// Length, for example 5 with 5 tips, which would be out of range.
+			// Continues from the tip saved last time: the one after the previous, or 0 after
+			// the last.
 			numeroConsejo = PlayerPrefs.GetInt("numeroConsejo");
 			imagenConsejo.sprite = arrayImagenesConsejo[numeroConsejo];
 			textoConsejo.text = LibreriaTextos.DameTextosConsejos(numeroConsejo, SeleccionDeIdiomas.indiceIdioma);
@@ -105,16 +105,9 @@ public class PantallaDeCarga : MonoBehaviour
 				{
 					// .......................................
 
-					if(numeroConsejo >= arrayImagenesConsejo.Length - 1)
-					{
-						// Wraps before the next index is saved, so the tip after the last one
-						// starts a new cycle.
-						numeroConsejo = 0;
-					}
-
 					// Saves the next tip so the following load shows a new one. With 4 tips and
-					// the current tip at 1, it saves 2.
-					PlayerPrefs.SetInt("numeroConsejo", numeroConsejo + 1);
+					// the current tip at 1, it saves 2; after the last tip it saves 0.
+					PlayerPrefs.SetInt("numeroConsejo", (numeroConsejo + 1) % arrayImagenesConsejo.Length);
 					PlayerPrefs.SetInt("HaGuardadoConsejo", 1);
 
 					// .......................................

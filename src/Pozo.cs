@@ -133,6 +133,7 @@ public class Pozo : MonoBehaviour
 					SpriteState stB = Jugabilidad.botonB.spriteState;
 					stB.disabledSprite = boton_ignoradoB;
 					Jugabilidad.botonB.spriteState = stB;
+					Jugabilidad.botonB.interactable = true;
 					
 					
 					Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");

@@ -163,6 +163,7 @@ public class PulsarEnBotonAccion : MonoBehaviour {
 			} else if (sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Vacio Bolsa" && Jugabilidad.botonA.image.sprite.name == "Boton Salir Sin Pulsar") {
 				General.estaEnCamaraConstruccionO = false;
 		    	General.estaEnCamaraConstruccionC = false;
+		    	Jugabilidad.punteroDC.gameObject.SetActive(false);
 				Jugabilidad.botonA.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
 	    		Jugabilidad.botonA.spriteState = ConSpriteResaltado(Jugabilidad.botonA.spriteState, General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar"));
 	    		Jugabilidad.botonA.spriteState = ConSpritePulsado(Jugabilidad.botonA.spriteState, General.DameTexturaObjetoMenusSegunNombre("Boton Camara Pulsado"));

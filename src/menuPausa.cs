@@ -598,6 +598,7 @@ public class menuPausa : MonoBehaviour
 		CamaraPersonaje.LimitFps = PlayerPrefs.GetInt("fps");
 		
 		sliderSensibilidad.value = PlayerPrefs.GetFloat("sensibilidadCamara");
+		CamaraPersonaje.fuerzaDesplazamientoCamaraAccion = sliderSensibilidad.value;
 		
 		
 		contFps = PlayerPrefs.GetInt("contFps");

@@ -117,6 +117,7 @@ public partial class sincronizarEquipo : MonoBehaviour {
 					estadoBoton=Jugabilidad.botonB.spriteState;
 					estadoBoton.disabledSprite=tempOut;
 					Jugabilidad.botonB.spriteState = estadoBoton;//estado - Desactivado
+					Jugabilidad.botonB.interactable=true;
 				
 
 					Jugabilidad.botonC.GetComponent<Image>().sprite=General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
@@ -136,9 +137,10 @@ public partial class sincronizarEquipo : MonoBehaviour {
 					Jugabilidad.botonC.interactable=false;
 				}
 				else if(General.DimeSiEsElementoCazaADistancia(objetosEquipo[armaSeleccionado].sprite.name)==comprovacion){//Ver si es de caza a distancia o no
-					// No aiming camera is active, so only the buttons need setting. The flags and
-					// animator already match a normal stance.
+					// No aiming camera is active: the destruction camera is left, as on leaving aiming.
 					if(General.estaEnCamaraArco==false && General.estaEnCamaraPaloCaza==false && General.estaEnCamaraBallesta==false && General.estaEnCamaraCerbatana==false){
+						General.estaEnCamaraDestruccion=false;
+						Jugabilidad.punteroDC.gameObject.SetActive(false);
 
 						Jugabilidad.botonA.GetComponent<Image>().sprite=General.DameTexturaObjetoMenusSegunNombre("Boton Apuntar Sin Pulsar");
 						SpriteState estadoBoton;
@@ -370,6 +372,7 @@ public partial class sincronizarEquipo : MonoBehaviour {
 					estadoBoton=Jugabilidad.botonB.spriteState;
 					estadoBoton.disabledSprite=tempOut;
 					Jugabilidad.botonB.spriteState = estadoBoton;//estado - Desactivado
+					Jugabilidad.botonB.interactable=true;
 					
 					
 					Jugabilidad.botonC.GetComponent<Image>().sprite=General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
@@ -391,6 +394,8 @@ public partial class sincronizarEquipo : MonoBehaviour {
 				}
 				else if(General.DimeSiEsElementoCazaADistancia(objetosEquipo[armaSeleccionado].sprite.name)==comprovacion){
 					if(General.estaEnCamaraArco==false&& General.estaEnCamaraPaloCaza==false&& General.estaEnCamaraBallesta==false && General.estaEnCamaraCerbatana==false){
+						General.estaEnCamaraDestruccion=false;
+						Jugabilidad.punteroDC.gameObject.SetActive(false);
 						
 						Jugabilidad.botonA.GetComponent<Image>().sprite=General.DameTexturaObjetoMenusSegunNombre("Boton Apuntar Sin Pulsar");
 						SpriteState estadoBoton;
@@ -658,6 +663,7 @@ public partial class sincronizarEquipo : MonoBehaviour {
 					estadoBoton=Jugabilidad.botonB.spriteState;
 					estadoBoton.disabledSprite=tempOut;
 					Jugabilidad.botonB.spriteState = estadoBoton;//estado - Desactivado
+					Jugabilidad.botonB.interactable=true;
 					
 					Jugabilidad.botonC.GetComponent<Image>().sprite=General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
 					tempOut=General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
@@ -966,6 +972,7 @@ public partial class sincronizarEquipo : MonoBehaviour {
 				estadoBoton=Jugabilidad.botonB.spriteState;
 				estadoBoton.disabledSprite=tempOut;
 				Jugabilidad.botonB.spriteState = estadoBoton;//estado - Desactivado
+				Jugabilidad.botonB.interactable=true;
 				
 				Jugabilidad.botonC.GetComponent<Image>().sprite=General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
 				tempOut=General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");

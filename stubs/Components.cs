@@ -16,7 +16,7 @@ namespace UnityEngine
     }
     public class Material : Object
     {
-        public Shader shader;
+        public Shader shader = new Shader();   // a material always has a shader
         public Color color = Color.white;
         public Vector2 mainTextureOffset, mainTextureScale = new Vector2(1, 1);
         public Material() { }

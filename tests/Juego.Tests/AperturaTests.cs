@@ -89,12 +89,14 @@ public class AperturaTests : Prueba
     }
 
     [Fact]
-    public void LaPantallaDeCargaSigueConElConsejoGuardadoYDaLaVuelta()
+    public void LaPantallaDeCargaSigueConElConsejoGuardadoDaLaVueltaYCerrandoEnElUltimoLaSiguienteEmpiezaPorElPrimero()
     {
         PlayerPrefs.SetInt("indiceIdioma", 1);
         PlayerPrefs.SetInt("HaGuardadoConsejo", 1);
         PlayerPrefs.SetInt("numeroConsejo", 4);
+        Application.LoadLevel("Isla 1");
         PantallaDeCarga pantalla = Escenas.PantallaDeCarga().GetComponent<PantallaDeCarga>();
+        pantalla.tiempoEsperaPantallaCarga = 27f;
         pantalla.gameObject.SetActive(true);
         Engine.Frame();
 
@@ -104,6 +106,14 @@ public class AperturaTests : Prueba
         Engine.Frames(250);
         Assert.Equal("Consejo 1", pantalla.imagenConsejo.sprite.name);
         Assert.Equal(LibreriaTextos.DameTextosConsejos(0, 1), pantalla.textoConsejo.text);
+        Engine.Frames(1100);
+        Assert.Equal("Consejo 5", pantalla.imagenConsejo.sprite.name);
+        Assert.False(PantallaDeCarga.puedeCambiaConsejo);
+
+        PantallaDeCarga siguiente = Escenas.PantallaDeCarga().GetComponent<PantallaDeCarga>();
+        siguiente.gameObject.SetActive(true);
+        Engine.Frame();
+        Assert.Equal("Consejo 1", siguiente.imagenConsejo.sprite.name);
     }
 
     [Fact]

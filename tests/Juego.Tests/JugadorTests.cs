@@ -110,23 +110,61 @@ public class JugadorTests : Prueba
     }
 
     [Fact]
-    public void ConAguaDebajoNadaYDesactivaCYDYAlSalirDejaDeNadar()
+    public void ConAguaDebajoNadaYDesactivaCYDYAlSalirDejaDeNadarYCadaEntradaSalpica()
     {
         isla.jugabilidad.LayerAgua = 1 << 4;
+        GameObject pies = isla.Objeto("Pies", isla.personaje.transform, typeof(SphereCollider), typeof(CollSuelo));
         isla.Despertar();
         Engine.Frame();
+        pies.SendMessage("OnTriggerStay", new GameObject("Arena", typeof(BoxCollider)) { tag = "Suelo Arena" }.collider);
+        Isla.PonerEnBolsa(1, "Hoguera", 1);
+        isla.equipo.PulsaEnArma1();
         GameObject agua = new GameObject("Agua", typeof(BoxCollider)) { layer = 4 };
-        Physics.PlaceHit(new RaycastHit { collider = agua.collider, distance = 0.5f });
-        Engine.Frames(3);
-        Assert.True(Jugabilidad.estaNadando);
-        Assert.True(isla.personaje.GetComponent<Animator>().GetBool("estaNadando"));
-        Assert.False(Jugabilidad.botonC.interactable);
-        Assert.False(Jugabilidad.botonD.interactable);
+        for (int entrada = 1; entrada <= 2; entrada++)
+        {
+            isla.personaje.rigidbody.velocity = new Vector3(0, -7, 0);
+            Physics.PlaceHit(new RaycastHit { collider = agua.collider, distance = 0.5f });
+            Engine.Frames(3);
+            Assert.True(Jugabilidad.estaNadando);
+            Assert.True(isla.personaje.GetComponent<Animator>().GetBool("estaNadando"));
+            Assert.False(Jugabilidad.botonC.interactable);
+            Assert.False(Jugabilidad.botonD.interactable);
+            Assert.Equal(entrada, Engine.Objects().Count(o => o.name == "particulaSplashAgua(Clone)"));
 
+            Physics.ClearHits();
+            Engine.Frames(3);
+            Assert.False(Jugabilidad.estaNadando);
+            Assert.True(Jugabilidad.botonD.interactable);
+        }
+    }
 
-        Physics.ClearHits();
-        Engine.Frames(3);
-        Assert.False(Jugabilidad.estaNadando);
+    [Fact]
+    public void TrasApuntarConElArcoElegirLaHerramientaOUnaHogueraDevuelveElSaltoYElPozoTambienAlSalir()
+    {
+        isla.equipo.armas = isla.equipo.armas.Append(Engine.Prefab("Flecha")).ToArray();
+        PulsarEnBotonAccion accion = Boton("Boton A").AddComponent<PulsarEnBotonAccion>();
+        isla.Despertar();
+        Engine.Frames(50);
+        Isla.PonerEnBolsa(1, "Arco", 0, 50);
+        Isla.PonerEnBolsa(2, "Herramienta de Destruccion", 0, 40);
+        Isla.PonerEnBolsa(3, "Hoguera", 1);
+        foreach (System.Action elegir in new System.Action[] { isla.equipo.PulsaEnArma2, isla.equipo.PulsaEnArma3 })
+        {
+            isla.equipo.PulsaEnArma1();
+            accion.HaPulsadoEnBotonAccion();
+            Engine.Frame();
+            Assert.False(Jugabilidad.botonB.interactable);
+            elegir();
+            Assert.True(Jugabilidad.botonB.interactable);
+        }
+
+        Pozo pozo = isla.Colocar<Pozo>("Pozo", new Vector3(2, 0, 0));
+        isla.equipo.PulsaEnArma2();
+        pozo.SendMessage("OnTriggerStay", isla.ColliderElemento);
+        Engine.Frame();
+        Assert.False(Jugabilidad.botonB.interactable);
+        pozo.SendMessage("OnTriggerExit", isla.ColliderElemento);
+        Assert.True(Jugabilidad.botonB.interactable);
     }
 
     [Fact]

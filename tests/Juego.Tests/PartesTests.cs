@@ -105,10 +105,16 @@ public class PartesTests : Prueba
         Input.SetTouches(new Touch { phase = TouchPhase.Ended, position = new Vector2(50, 50) });
         Engine.Frame();
         Assert.Equal("Transiciones entre escenas Cerrar", puerta.cortina.animation.clip);
-        Engine.Frames(140);
+        Assert.False(puerta.haPulsadoEnBotonAccion);
+        Input.SetTouches(new Touch { phase = TouchPhase.Began, position = new Vector2(50, 50) });
+        Engine.Frame();
+        puerta.SendMessage("OnTriggerExit", jugador.collider);
+        Assert.False(puerta.haPulsadoEnBotonAccion);
+        Engine.Frames(139);
         Assert.Null(escena);
         Engine.Frames(20);
         Assert.Equal("4", escena);
+
     }
 
     [Fact]

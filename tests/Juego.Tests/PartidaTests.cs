@@ -81,6 +81,31 @@ public class PartidaTests : Prueba
         Assert.False(menuPausa.enPausa);
         Assert.False(menuPausa.pz.activeSelf);
         Assert.Equal("Cerrar Cortina Menus", EventosCortinasMenus.cortinaMenus.animation.clip);
+
+        // In demolition mode the closing curtain's event shows the pause button again.
+        Isla.PonerEnBolsa(1, "Herramienta de Destruccion", 0, 40);
+        isla.equipo.PulsaEnArma1();
+        isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>().HaPulsadoEnBotonAccion();
+        Assert.True(General.estaEnCamaraDestruccion);
+        menu.HaPulsadoEnBotonPausa();
+        Engine.Frame();
+        cortina.ActivarMenus();
+        Assert.False(menuPausa.botonPausa.image.enabled);
+        menu.HaPulsadoEnBotonCotinuar();
+        Engine.Frame();
+        cortina.DesactivarMenus();
+        Assert.True(menuPausa.botonPausa.image.enabled);
+    }
+
+    [Fact]
+    public void LaSensibilidadGuardadaSeAplicaALaCamaraAlEmpezar()
+    {
+        PlayerPrefs.SetInt("HaGuardadoOpciones", 1);
+        PlayerPrefs.SetFloat("sensibilidadCamara", 0.8f);
+        new Isla().Despertar();
+        Engine.Frame();
+        Assert.Empty(Engine.Errors);
+        Assert.Equal(0.8f, CamaraPersonaje.fuerzaDesplazamientoCamaraAccion);
     }
 
     [Fact]

@@ -176,13 +176,28 @@ public class RomperTests : Prueba
         accion.HaPulsadoEnBotonAccion();
         Physics.ClearHits();
         Physics.PlaceHit(new RaycastHit { collider = suelo, distance = 5, point = new Vector3(8, 0, 5) });
-        Physics.PlaceHit(new RaycastHit { collider = new GameObject("Arena", typeof(BoxCollider)) { tag = "Suelo Arena" }.collider, distance = 1 });
+        Collider arena = new GameObject("Arena", typeof(BoxCollider)) { tag = "Suelo Arena" }.collider;
+        Physics.PlaceHit(new RaycastHit { collider = arena, distance = 1 });
         Engine.Frame();
         Assert.True(Jugabilidad.elementoConstruccion.activeSelf);
         golpe.HaPulsadoBotonGolpe();
         Assert.Equal(new Vector3(8, 0, 5), Engine.Objects().Single(o => o.GetComponent<BloqueConstruccionBase>() != null).transform.position);
         Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[1]);
         Assert.Equal("2", sincronizarEquipo.numeroObjetosColectables[1].text);
+
+        // The last piece of a stack leaves A on "Salir", and A then ends the mode and its crosshair.
+        Isla.PonerEnBolsa(1, "Bloque de Construccion Base de Madera", 1);
+        Physics.ClearHits();
+        Physics.PlaceHit(new RaycastHit { collider = suelo, distance = 5, point = new Vector3(12, 0, 5) });
+        Physics.PlaceHit(new RaycastHit { collider = arena, distance = 1 });
+        Engine.Frame();
+        Assert.True(Jugabilidad.punteroDC.gameObject.activeSelf);
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frame();
+        Assert.Equal("Vacio Bolsa", sincronizarEquipo.objetosEquipo[1].sprite.name);
+        accion.HaPulsadoEnBotonAccion();
+        Assert.False(General.estaEnCamaraConstruccionC);
+        Assert.False(Jugabilidad.punteroDC.gameObject.activeSelf);
     }
 
     [Fact]
