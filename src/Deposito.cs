@@ -139,9 +139,8 @@ public class Deposito : MonoBehaviour
 				if (General.DimeQueTipoElementoEres (arrayNombreTexturas [i]) == "Arma") {
 					Baules.objetosBaules [i].sprite = General.DameTexturaObjetoSegunNombre (arrayNombreTexturas [i]);
 					Baules.vidaMenuArmasBaules [i].gameObject.SetActive (true);
-					// fillAmount is a float clamped to 0..1 and receives an int here. A stored
-					// durability of 0 therefore shows an empty bar and 1 or more shows a full one.
-					Baules.vidaMenuArmasBaules [i].fillAmount = arrayVida [i];
+					// The bar shows the stored durability as a fraction of the weapon's "Duracion".
+					Baules.vidaMenuArmasBaules [i].fillAmount = sincronizarEquipo.DameVidaActualArmaSeleccionada (atributosArmas.DameAtributosArma (arrayNombreTexturas [i], "Duracion"), 1, arrayVida [i]);
 					Baules.vidaElementosBaules [i] = arrayVida [i];
 				} else if (General.DimeQueTipoElementoEres(arrayNombreTexturas [i]) == "Recolectable" ||  General.DimeQueTipoElementoEres(arrayNombreTexturas [i]) == "ConstruccionC" ||  General.DimeQueTipoElementoEres(arrayNombreTexturas [i]) == "Consumible") {
 					Baules.objetosBaules [i].sprite = General.DameTexturaObjetoSegunNombre (arrayNombreTexturas [i]);

@@ -156,9 +156,10 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnBeginDrag()
     {
-        // While the character's equipment animation is playing, no drag starts and none of the
-        // snapshot fields are refreshed. OnEndDrag checks the same guard so the two stay paired.
-        if (!Jugabilidad.equipoPersonaje.animation.isPlaying)
+        // While the character's equipment animation is playing, or the delete confirmation
+        // waits, no drag starts and none of the snapshot fields are refreshed. OnEndDrag checks
+        // the same so the two stay paired.
+        if (!Jugabilidad.equipoPersonaje.animation.isPlaying && !MenuEliminarElemento.estaEnMenuEliminarElemento)
         {
             intemDrag = this.gameObject;
             elementoUIImagen = (UnityEngine.UI.Image)this.GetComponent(typeof(UnityEngine.UI.Image));
@@ -240,7 +241,7 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnEndDrag()
     {
-        if (!Jugabilidad.equipoPersonaje.animation.isPlaying)
+        if (!Jugabilidad.equipoPersonaje.animation.isPlaying && intemDrag != null)
         {
             elementoMoviendose = false;
             // intemDrag is dereferenced before it is cleared. This relies on OnBeginDrag having
@@ -820,7 +821,7 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
         // The delete check comes first, and ContieneTexturaEliminarElemento records the sprite
         // that might be restored. If the order changed, a delete button could be handled as an
         // ordinary target.
-        if (ContieneTexturaEliminarElemento() == flag && sincronizarEquipo.puedeHacerDrop == flag)
+        if (!MenuEliminarElemento.estaEnMenuEliminarElemento && ContieneTexturaEliminarElemento() == flag && sincronizarEquipo.puedeHacerDrop == flag)
         {
             MonoBehaviour.print((object)"que pas con el lobo");
             // The main weapon can never be deleted; the player gets a popup instead.
@@ -938,7 +939,10 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
                     sincronizarEquipo.numeroObjetosColectables[this.DamePosicionDropEquipo()].text = RuntimeServices.op_Addition(string.Empty, (object)sincronizarEquipo.contadorColectableDrag);
                 }
                 else if (sincronizarEquipo.tipoElementoDrag == "ConstruccionO")
+                {
                     sincronizarEquipo.nombreAlmacen[this.DamePosicionDropEquipo()] = sincronizarEquipo.nombreAlmacenDrag;
+                    sincronizarEquipo.nombreAlmacen[sincronizarEquipo.posicionArrayElementoDrag] = "Vacio";
+                }
             }
             else if (sincronizarEquipo.tagElementoDrag == "Equipo" && this.tag == "Equipo")
             {
@@ -973,7 +977,10 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
                     sincronizarEquipo.numeroObjetosColectables[this.DamePosicionDropEquipo()].text = RuntimeServices.op_Addition(string.Empty, (object)sincronizarEquipo.contadorColectableDrag);
                 }
                 else if (sincronizarEquipo.tipoElementoDrag == "ConstruccionO")
+                {
                     sincronizarEquipo.nombreAlmacen[this.DamePosicionDropEquipo()] = sincronizarEquipo.nombreAlmacenDrag;
+                    sincronizarEquipo.nombreAlmacen[sincronizarEquipo.posicionArrayElementoDrag] = "Vacio";
+                }
             }
             else if (sincronizarEquipo.tagElementoDrag == "Baul" && this.tag == "Baul")
             {
@@ -1002,7 +1009,10 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
                     Baules.numeroObjetosRecolectablesBaules[this.DamePosicionDropBaul()].text = RuntimeServices.op_Addition(string.Empty, (object)sincronizarEquipo.contadorColectableDrag);
                 }
                 else if (sincronizarEquipo.tipoElementoDrag == "ConstruccionO")
+                {
                     Baules.nombreAlmacenBaules[this.DamePosicionDropBaul()] = sincronizarEquipo.nombreAlmacenDrag;
+                    Baules.nombreAlmacenBaules[sincronizarEquipo.posicionArrayElementoDrag] = "Vacio";
+                }
             }
             else if (sincronizarEquipo.tagElementoDrag == "Baul" && this.tag == "Equipo")
             {
@@ -1027,16 +1037,19 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
                     sincronizarEquipo.numeroObjetosColectables[this.DamePosicionDropEquipo()].text = RuntimeServices.op_Addition(string.Empty, (object)sincronizarEquipo.contadorColectableDrag);
                 }
                 else if (sincronizarEquipo.tipoElementoDrag == "ConstruccionO")
+                {
                     sincronizarEquipo.nombreAlmacen[this.DamePosicionDropEquipo()] = sincronizarEquipo.nombreAlmacenDrag;
+                    Baules.nombreAlmacenBaules[sincronizarEquipo.posicionArrayElementoDrag] = "Vacio";
+                }
             }
             else if (sincronizarEquipo.tagElementoDrag == "Equipo" && this.tag == "Baul")
             {
-                // Moving the selected item into a chest destroys its in-world instance, found by
-                // Unity's "(Clone)" suffix on the sprite name, and turns off selection. This is
-                // the only branch where the selection frame does not move to the target.
+                // Moving the selected item into a chest empties the hand, as the bag does when a
+                // slot is emptied, and turns off selection. This is the only branch where the
+                // selection frame does not move to the target.
                 if (sincronizarEquipo.objetoSeleccionado == flag)
                 {
-                    UnityEngine.Object.Destroy(UnityEngine.GameObject.Find(RuntimeServices.op_Addition(((global::UnityEngine.Object)imagenDrag).name, "(Clone)")));
+                    sincronizarEquipo.renderizarArma("Vacio Bolsa");
                     sincronizarEquipo.puedeSeleccionarElemento = false;
                     sincronizarEquipo.slotEquipo[sincronizarEquipo.armaSeleccionado].sprite = textutaSlotSinSeleccionado;
                 }
@@ -1061,7 +1074,10 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
                     Baules.numeroObjetosRecolectablesBaules[this.DamePosicionDropBaul()].text = RuntimeServices.op_Addition(string.Empty, (object)sincronizarEquipo.contadorColectableDrag);
                 }
                 else if (sincronizarEquipo.tipoElementoDrag == "ConstruccionO")
+                {
                     Baules.nombreAlmacenBaules[this.DamePosicionDropBaul()] = sincronizarEquipo.nombreAlmacenDrag;
+                    sincronizarEquipo.nombreAlmacen[sincronizarEquipo.posicionArrayElementoDrag] = "Vacio";
+                }
             }
             // Swap. The target takes the dragged sprite, and the source takes whatever the target
             // held; for an empty target that is the empty sprite. imagen and imagenInt must come

@@ -65,7 +65,7 @@ public class MenuEliminarElemento : MonoBehaviour
 				// Throwing away a ranged hunting weapon has to undo aiming mode as well. Otherwise
 				// the crosshair, the hunting buttons, the camera flags and the aiming animator
 				// state would stay active with no weapon held.
-				if(General.DimeSiEsElementoCazaADistancia(nombreElmentoSeleccionadoEliminar) == true)
+				if(sincronizarEquipo.objetoSeleccionado && General.DimeSiEsElementoCazaADistancia(nombreElmentoSeleccionadoEliminar) == true)
 				{
 					print("que pasiquela aaaaaa");
 
@@ -157,9 +157,9 @@ public class MenuEliminarElemento : MonoBehaviour
 					Jugabilidad.animPersonaje.SetBool("enCerbatana", false);
 				}
 
-				// Called even for non-ranged weapons, so the weapon shown in hand always changes
-				// to the empty one.
-				sincronizarEquipo.renderizarArma("Vacio Bolsa");
+				// Only the weapon in hand, the selected slot's, leaves the hand.
+				if(sincronizarEquipo.objetoSeleccionado)
+					sincronizarEquipo.renderizarArma("Vacio Bolsa");
 			}
 			else if(sincronizarEquipo.tipoElementoDrag == "Recolectable" || sincronizarEquipo.tipoElementoDrag == "ConstruccionC" || sincronizarEquipo.tipoElementoDrag == "Consumible")
 			{
@@ -179,96 +179,11 @@ public class MenuEliminarElemento : MonoBehaviour
 		{
 			if(sincronizarEquipo.tipoElementoDrag == "Arma")
 			{
-				// Same steps as the pack branch, but working on the chest arrays. The index used
-				// is still sincronizarEquipo.posicionArrayElementoDrag.
+				// The chest's arrays are cleared; a chest item is never in hand, so the hand stays.
+				// The index used is still sincronizarEquipo.posicionArrayElementoDrag.
 				Baules.vidaElementosBaules[sincronizarEquipo.posicionArrayElementoDrag] = 0;
 				
 				Baules.vidaMenuArmasBaules[sincronizarEquipo.posicionArrayElementoDrag].fillAmount = 0;
-				
-				if(General.DimeSiEsElementoCazaADistancia(nombreElmentoSeleccionadoEliminar) == true)
-				{
-					Jugabilidad.punteroDC.gameObject.SetActive(false);
-					
-					if(nombreElmentoSeleccionadoEliminar == "Arco")
-					{
-						Jugabilidad.arcoEquipado.SetActive(false);
-					}
-					
-					// ...............................................
-					// Resetea Flecha:
-					
-					Jugabilidad.botonA.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
-					
-					SpriteState completo = Jugabilidad.botonA.spriteState;
-					completo.highlightedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
-					Jugabilidad.botonA.spriteState = completo;
-					
-					SpriteState completo1 = Jugabilidad.botonA.spriteState;
-					completo1.pressedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Pulsado");
-					Jugabilidad.botonA.spriteState = completo1;
-					
-					SpriteState completo2 = Jugabilidad.botonA.spriteState;
-					completo2.disabledSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
-					Jugabilidad.botonA.spriteState = completo2;
-					// ...............................................
-					// Resetea Puñetazo:
-					
-					Jugabilidad.botonB.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
-					
-					SpriteState completo3 = Jugabilidad.botonB.spriteState;
-					completo3.highlightedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Sin Pulsar");
-					Jugabilidad.botonB.spriteState = completo3;
-					
-					SpriteState completo4 = Jugabilidad.botonB.spriteState;
-					completo4.pressedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Saltar Pulsado");
-					Jugabilidad.botonB.spriteState = completo4;
-					
-					SpriteState completo5 = Jugabilidad.botonB.spriteState;
-					completo5.disabledSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
-					Jugabilidad.botonB.spriteState = completo5;
-					
-					Jugabilidad.botonB.interactable = true;
-					
-					// ...............................................
-					// Resetea Golpe:
-					
-					Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
-					
-					SpriteState completo6 = Jugabilidad.botonC.spriteState;
-					completo6.highlightedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
-					Jugabilidad.botonC.spriteState = completo6;
-					
-					SpriteState completo7 = Jugabilidad.botonC.spriteState;
-					completo7.pressedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Pulsado");
-					Jugabilidad.botonC.spriteState = completo7;
-					
-					SpriteState completo8 = Jugabilidad.botonC.spriteState;
-					completo8.disabledSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado");
-					Jugabilidad.botonC.spriteState = completo8;
-					
-					Jugabilidad.botonC.interactable = false;
-					
-					// ...............................................
-					
-					Jugabilidad.cuerpoRigido.interpolation = RigidbodyInterpolation.Interpolate;
-					
-					General.estaEnCamaraArco = false;
-					General.estaEnCamaraBallesta = false;
-					General.estaEnCamaraPaloCaza = false;
-					General.estaEnCamaraCerbatana = false;
-					
-					// ...............................................
-					
-					Jugabilidad.animPersonaje.SetTrigger("salirElementoConFlecha");
-					Jugabilidad.animPersonaje.SetBool("Movimientos Especiales", false);
-					
-					Jugabilidad.animPersonaje.SetBool("enArco", false);
-					Jugabilidad.animPersonaje.SetBool("enPaloCaza", false);
-					Jugabilidad.animPersonaje.SetBool("enBallesta", false);
-					Jugabilidad.animPersonaje.SetBool("enCerbatana", false);
-				}
-				
-				sincronizarEquipo.renderizarArma("Vacio Bolsa");
 			}
 			else if(sincronizarEquipo.tipoElementoDrag == "Recolectable" || sincronizarEquipo.tipoElementoDrag == "ConstruccionC" || sincronizarEquipo.tipoElementoDrag == "Consumible")
 			{

@@ -139,6 +139,7 @@ public class RecogerElementos : MonoBehaviour {
         else if(menuPausa.guardarPartida == true && primeraVezGuardar == true && PlayerPrefs.GetInt("MaterialGuardado" + name) == 1 )
         {
             PlayerPrefs.SetInt("HaCogidoMaterial" + name, haRecogidoElemento);
+            PlayerPrefs.SetInt("numeroElementosMaterial" + name, numeroElementosObtenidos);
             primeraVezGuardar = false;
         }
         else if(menuPausa.guardarPartida == false) primeraVezGuardar = true;

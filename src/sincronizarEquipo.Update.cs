@@ -24,7 +24,7 @@ public partial class sincronizarEquipo : MonoBehaviour
 		if (General.DimeQueTipoElementoEres(objetosEquipo[armaSeleccionado].sprite.name) == "Arma" && objetosEquipo[armaSeleccionado].sprite.name != "Arma Principal" && objetosEquipo[armaSeleccionado].sprite.name != "Vacio Bolsa")
 		{
 			// Non-torch weapons only have their bars refreshed here. Their durability is lowered
-			// elsewhere, while torches burn down every frame.
+			// elsewhere, while torches burn down by one point a second.
 			if (objetosEquipo[armaSeleccionado].sprite.name != "Antorcha Corta" && objetosEquipo[armaSeleccionado].sprite.name != "Antorcha Larga")
 			{
 				barraDuracionArmaEstatica.fillAmount = DameVidaActualArmaSeleccionada(vidaMaximaArmaSeleccionada, valorBarraDuracionArma, vidaElementosEquipo[armaSeleccionado]);

@@ -15,10 +15,12 @@ public class ElementosTests : Prueba
     }
 
     T Prefab<T>(string nombre) where T : Component { return isla.prefabs.First(p => p.name == nombre).GetComponent<T>(); }
+    DragAndDroper Hueco(string nombre) { return isla.objetos.First(o => o.name == nombre).GetComponent<DragAndDroper>(); }
 
     [Fact]
     public void ElBaulAbreSuPanelYGuardaLoQueSeDejaEnElAlCerrar()
     {
+        isla.equipo.armas = isla.equipo.armas.Append(Engine.Prefab("Flecha")).ToArray();
         isla.Despertar();
         Engine.Frames(2);
         Deposito almacen = isla.Colocar<Deposito>("Almacen Pequeño", new Vector3(2, 0, 0));
@@ -43,6 +45,35 @@ public class ElementosTests : Prueba
         Assert.Equal(20, almacen.arrayContador[3]);
         Assert.Equal("Madera", PlayerPrefs.GetString("arrayNombreTexturas" + almacen.name + 3));
         Assert.Equal(20, PlayerPrefs.GetInt("arrayContador" + almacen.name + 3));
+
+        // The bow in hand and a worn axe dragged into the chest: the hand empties, and on
+        // reopening the axe's bar shows what is left of it.
+        Isla.PonerEnBolsa(1, "Arco", 0, 50);
+        Isla.PonerEnBolsa(2, "Hacha de Metal", 0, 22);
+        isla.equipo.PulsaEnArma1();
+        Engine.Frame();
+        Assert.True(Jugabilidad.arcoEquipado.activeSelf);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(60);
+        Isla.Arrastrar(Hueco("Objeto Equipo 1"), Hueco("Objeto Baul 0"));
+        Isla.Arrastrar(Hueco("Objeto Equipo 2"), Hueco("Objeto Baul 1"));
+        Assert.False(Jugabilidad.arcoEquipado.activeSelf);
+        Assert.DoesNotContain(Jugabilidad.manoIzquierda.transform.Cast<Transform>(), t => t.name == "Arco(Clone)");
+        new GameObject("Cerrar").AddComponent<BotonCerrarPanel>().HaPulsadoEnCerrarPanel();
+        Engine.Frames(40);
+        Isla.PonerEnBolsa(3, "Hacha de Piedra", 0, 30);
+        isla.equipo.PulsaEnArma3();
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(60);
+        Assert.Equal("Hacha de Metal", Baules.objetosBaules[1].sprite.name);
+        Assert.Equal(22f / 90f, Baules.vidaMenuArmasBaules[1].fillAmount, 2);
+
+        // Throwing the chest's axe away leaves the one in hand.
+        Isla.Arrastrar(Hueco("Objeto Baul 1"), Hueco("Boton Eliminar Elemento"));
+        GameObject.Find("Menu Eliminar Elemento").GetComponent<MenuEliminarElemento>().PulsaEnBotonConfirmar();
+        Engine.Frames(2);
+        Assert.Equal("Vacio Bolsa", Baules.objetosBaules[1].sprite.name);
+        Assert.Equal("Hacha de Piedra(Clone)", Jugabilidad.manoDerecha.transform.GetChild(0).name);
     }
 
     [Fact]

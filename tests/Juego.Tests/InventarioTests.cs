@@ -93,6 +93,12 @@ public class InventarioTests : Prueba
         Hueco(1).OnEndDrag();
         Assert.Equal(new[] { 1, 99 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));
 
+        // A chest item moved to another slot takes its chest's name along.
+        Isla.PonerEnBolsa(3, "Almacen Pequeño", 0);
+        sincronizarEquipo.nombreAlmacen[3] = "Almacen Pequeño123";
+        Arrastrar(3, Hueco(4));
+        Assert.Equal(new[] { "Vacio", "Almacen Pequeño123" }, sincronizarEquipo.nombreAlmacen.Skip(3).Take(2));
+
         Isla.PonerEnBolsa(1, "Madera", 30);
         Isla.PonerEnBolsa(2, "Madera", 70);
         MenuEliminarElemento.estaEnMenuEliminarElemento = true;
@@ -100,17 +106,7 @@ public class InventarioTests : Prueba
         Assert.Equal(new[] { 30, 70 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));
     }
 
-    void Arrastrar(int desde, DragAndDroper hacia)
-    {
-        Input.SetMouseButton(0, true);
-        Hueco(desde).HaTocadoEnObjetoDrag();
-        Hueco(desde).OnBeginDrag();
-        Hueco(desde).OnDrag();
-        hacia.OnDrop();
-        Hueco(desde).OnEndDrag();
-        Input.SetMouseButton(0, false);
-        Engine.Frame();
-    }
+    void Arrastrar(int desde, DragAndDroper hacia) { Isla.Arrastrar(Hueco(desde), hacia); }
 
     [Fact]
     public void TirarUnElementoAlBotonYConfirmarVaciaElHuecoCancelarLoDevuelveYElArmaPrincipalNo()
@@ -136,6 +132,26 @@ public class InventarioTests : Prueba
         Assert.Equal("Arma Principal", sincronizarEquipo.objetosEquipo[0].sprite.name);
         Assert.False(MenuEliminarElemento.menuEliminarElemento.activeSelf);
         Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteObjetosIdiomas("No se puede Eliminar", 0), Jugabilidad.textoCuadroInformativo.text);
+
+        // While the confirm panel waits, a second drop is refused, so Cancel gives back the first.
+        Isla.PonerEnBolsa(5, "Piedra", 7);
+        Isla.PonerEnBolsa(6, "Madera", 9);
+        Arrastrar(5, eliminar);
+        Arrastrar(6, eliminar);
+        menu.PulsaEnBotonCancelar();
+        Assert.Equal(new[] { "Piedra", "Madera" }, Bolsa().Skip(5).Take(2));
+        Assert.Equal(new[] { 7, 9 }, sincronizarEquipo.contadoresObjetosColectables.Skip(5).Take(2));
+
+        // A spare weapon thrown away leaves the one in hand.
+        Isla.PonerEnBolsa(3, "Hacha de Piedra", 0, 30);
+        Isla.PonerEnBolsa(7, "Espada Corta", 0, 30);
+        isla.equipo.PulsaEnArma3();
+        Engine.Frame();
+        Arrastrar(7, eliminar);
+        menu.PulsaEnBotonConfirmar();
+        Engine.Frames(2);
+        Assert.Equal("Vacio Bolsa", sincronizarEquipo.objetosEquipo[7].sprite.name);
+        Assert.Equal("Hacha de Piedra(Clone)", EnMano().name);
     }
 
     [Fact]
@@ -249,11 +265,15 @@ public class InventarioTests : Prueba
         Isla.PonerEnBolsa(2, "Madera", 98);
         for (int i = 3; i < 12; i++) Isla.PonerEnBolsa(i, "Piedra", 99);
         RecogerElementos resto = Material(10);
+        isla.Guardar();
+        Assert.Equal(10, PlayerPrefs.GetInt("numeroElementosMaterial" + resto.name));
         resto.SendMessage("OnTriggerEnter", colliderElemento);
         Assert.Equal(new[] { 99, 99 }, sincronizarEquipo.contadoresObjetosColectables.Skip(1).Take(2));
         Assert.Equal(7, resto.numeroElementosObtenidos);
         Assert.Equal(0, resto.haRecogidoElemento);
         Assert.True(resto.hijo.activeSelf);
+        isla.Guardar();
+        Assert.Equal(7, PlayerPrefs.GetInt("numeroElementosMaterial" + resto.name));
     }
 
     [Fact]

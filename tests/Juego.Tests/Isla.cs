@@ -93,9 +93,17 @@ public class Isla
             objetoEquipo.AddComponent<DragAndDroper>();
             objetos.First(o => o.name == "Slot Equipo " + i).GetComponent<Image>().sprite = new Sprite { name = "Slot Equipo" };
         }
+        Transform baul = Objeto("Contenido Baul").transform;
         for (int i = 0; i < 24; i++)
             foreach (string nombre in new[] { "Objeto Baul ", "Slot Baul ", "Numero Baul Coleccionable ", "Vida Arma Baul " })
-                Objeto(nombre + i, null, ComponentesDeEscena);
+                Objeto(nombre + i, baul, ComponentesDeEscena);
+        for (int i = 0; i < 24; i++)
+        {
+            GameObject objetoBaul = objetos.First(o => o.name == "Objeto Baul " + i);
+            objetoBaul.tag = "Baul";
+            objetoBaul.AddComponent<CanvasGroup>();
+            objetoBaul.AddComponent<DragAndDroper>();
+        }
 
         GameObject baseJoystick = objetos.First(o => o.name == "Joystick Base");
         ((RectTransform)baseJoystick.transform).sizeDelta = new Vector2(100, 100);
@@ -211,6 +219,19 @@ public class Isla
         menu.HaPulsadoEnBotonGuardar();
         Engine.Frame();
         menu.HaPulsadoEnBotonSiGuardar();
+        Engine.Frame();
+    }
+
+    /// <summary>Drags one slot onto another with the mouse, as the player does, then a frame.</summary>
+    public static void Arrastrar(DragAndDroper desde, DragAndDroper hacia)
+    {
+        Input.SetMouseButton(0, true);
+        desde.HaTocadoEnObjetoDrag();
+        desde.OnBeginDrag();
+        desde.OnDrag();
+        hacia.OnDrop();
+        desde.OnEndDrag();
+        Input.SetMouseButton(0, false);
         Engine.Frame();
     }
 
