@@ -215,6 +215,11 @@ public partial class General : MonoBehaviour
 				result = true;
 				break;
 			}
+			case "Pozo":
+			{
+				result = true;
+				break;
+			}
 			case "Bloque de Construccion Base de Madera":
 			{
 				result = true;

@@ -337,33 +337,34 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator CargarDatosAlmacen()
 	{
+		// The saved name is read from the slot the chest was placed from, before the wait.
+		string nombreAlmacenGuardado = sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado];
 		// The wait lets the newly instantiated chest finish its own startup before its name and
 		// arrays are overwritten here.
 		yield return new WaitForSeconds(0.2f);
 		almacen.name = string.Empty;
 		// The clone is renamed to its saved name, so the later destroy code can rebuild the same
-		// keys and strip the same identifier length. The slot read is the one selected when the
-		// coroutine resumes, not when it started.
-		almacen.name = sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado];
+		// keys and strip the same identifier length.
+		almacen.name = nombreAlmacenGuardado;
 		scriptAlmacen = (Deposito)almacen.GetComponent(typeof(Deposito));
 		// tamanoIdentificador is the length of the numeric suffix on the name. It must be restored
 		// so destruction can cut the suffix off again.
-		scriptAlmacen.tamanoIdentificador = PlayerPrefs.GetInt(RuntimeServices.op_Addition("tamano", sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado]));
+		scriptAlmacen.tamanoIdentificador = PlayerPrefs.GetInt(RuntimeServices.op_Addition("tamano", nombreAlmacenGuardado));
 		// All four arrays share the "tamanoArray" length. A missing key gives PlayerPrefs' default
 		// of 0, so the arrays are empty and the loop below does nothing.
-		Baules.nombreAlmacenBaules = new string[PlayerPrefs.GetInt(RuntimeServices.op_Addition("tamanoArray", sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado]))];
-		scriptAlmacen.arrayNombreTexturas = new string[PlayerPrefs.GetInt(RuntimeServices.op_Addition("tamanoArray", sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado]))];
-		scriptAlmacen.arrayVida = new int[PlayerPrefs.GetInt(RuntimeServices.op_Addition("tamanoArray", sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado]))];
-		scriptAlmacen.arrayContador = new int[PlayerPrefs.GetInt(RuntimeServices.op_Addition("tamanoArray", sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado]))];
+		Baules.nombreAlmacenBaules = new string[PlayerPrefs.GetInt(RuntimeServices.op_Addition("tamanoArray", nombreAlmacenGuardado))];
+		scriptAlmacen.arrayNombreTexturas = new string[PlayerPrefs.GetInt(RuntimeServices.op_Addition("tamanoArray", nombreAlmacenGuardado))];
+		scriptAlmacen.arrayVida = new int[PlayerPrefs.GetInt(RuntimeServices.op_Addition("tamanoArray", nombreAlmacenGuardado))];
+		scriptAlmacen.arrayContador = new int[PlayerPrefs.GetInt(RuntimeServices.op_Addition("tamanoArray", nombreAlmacenGuardado))];
 		int num = 0;
 		while (num < scriptAlmacen.arrayNombreTexturas.Length)
 		{
-			scriptAlmacen.arrayNombreTexturas[num] = PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("arrayNombreTexturas", sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado]), num));
-			scriptAlmacen.arrayVida[num] = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("arrayVida", sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado]), num));
-			scriptAlmacen.arrayContador[num] = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("arrayContador", sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado]), num));
+			scriptAlmacen.arrayNombreTexturas[num] = PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("arrayNombreTexturas", nombreAlmacenGuardado), num));
+			scriptAlmacen.arrayVida[num] = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("arrayVida", nombreAlmacenGuardado), num));
+			scriptAlmacen.arrayContador[num] = PlayerPrefs.GetInt(RuntimeServices.op_Addition(RuntimeServices.op_Addition("arrayContador", nombreAlmacenGuardado), num));
 			// Baules.nombreAlmacenBaules is a static mirror of the texture names, filled from the
 			// same key as arrayNombreTexturas. Both must stay the same length.
-			Baules.nombreAlmacenBaules[num] = PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("arrayNombreTexturas", sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado]), num));
+			Baules.nombreAlmacenBaules[num] = PlayerPrefs.GetString(RuntimeServices.op_Addition(RuntimeServices.op_Addition("arrayNombreTexturas", nombreAlmacenGuardado), num));
 			num++;
 		}
 	}
@@ -475,10 +476,10 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 								// it and fill its arrays once it has started.
 								almacen = (GameObject)UnityEngine.Object.Instantiate(General.DameObjetoConstruccionSegunNombre(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name, 0, false), Jugabilidad.elementoConstruccion.transform.position, Jugabilidad.elementoConstruccion.transform.rotation);
 								Jugabilidad.punteroDC.gameObject.SetActive(false);
-								// The coroutine reads the selected slot's nombreAlmacen after its
-								// wait. Clearing the slot sprite on the next lines does not clear
-								// that name.
+								// The coroutine has read the selected slot's nombreAlmacen; the slot
+								// is then freed as discarding a chest does.
 								StartCoroutine(CargarDatosAlmacen());
+								sincronizarEquipo.nombreAlmacen[sincronizarEquipo.armaSeleccionado] = "Vacio";
 								sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite = General.DameTexturaObjetoSegunNombre("Vacio Bolsa");
 								sincronizarEquipo.renderizarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
 								Jugabilidad.elementoConstruccion.SetActive(false);
@@ -648,10 +649,10 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							{
 								scriptBloqueConstruccionPlanta = (BloqueConstruccionPlanta)elementoPlanta.gameObject.GetComponent(typeof(BloqueConstruccionPlanta));
 							}
-							// A floor or scaffold stacked on a block records its support, and the
+							// A floor stacked on a block records its support, and the
 							// support is marked as carrying something. That mark is what later
 							// blocks destroying a block that has something above it.
-							if (General.DimeSiEsBloqueConstruccionPlantaMadera(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == flag || General.DimeSiEsBloqueConstruccionPlantaPiedra(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == flag || sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Bloque de Construccion Andamio")
+							if (General.DimeSiEsBloqueConstruccionPlantaMadera(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == flag || General.DimeSiEsBloqueConstruccionPlantaPiedra(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == flag)
 							{
 								// HitSuelo is the ground raycast from CamaraPersonaje. Its
 								// collider tag tells whether the support is a base block or a
@@ -884,9 +885,11 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 							nombreElemento = nombreElemento.Substring(0, nombreElemento.Length - scriptAlmacen.tamanoIdentificador);
 							scriptAlmacen.haDestruidoElemento = 1;
 							scriptAlmacen.DestruirAlmacen();
-							// Unlike other buildings, taking down a chest costs the held tool no
+							// As with other buildings, taking down a chest costs the held tool
 							// durability.
 							CogerElemento(nombreElemento);
+							valorAQuitar = sincronizarEquipo.DameValorAQuitarArma(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
+							sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] = sincronizarEquipo.vidaElementosEquipo[sincronizarEquipo.armaSeleccionado] - valorAQuitar;
 						}
 					}
 					else if (sincronizarEquipo.BolsaLlena() == flag)
@@ -897,10 +900,10 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 				}
 				else if (General.DimeSiNoEsElementoConstruccionBasePlanta(CamaraPersonaje.HitDestruccion.collider.tag) == flag)
 				{
-					if (General.DimeSiEsBloqueConstruccionPlantaMadera(CamaraPersonaje.HitDestruccion.collider.tag) == flag || General.DimeSiEsBloqueConstruccionPlantaPiedra(CamaraPersonaje.HitDestruccion.collider.tag) == flag || CamaraPersonaje.HitDestruccion.collider.tag == "Bloque de Construccion Andamio")
+					if (General.DimeSiEsBloqueConstruccionPlantaMadera(CamaraPersonaje.HitDestruccion.collider.tag) == flag || General.DimeSiEsBloqueConstruccionPlantaPiedra(CamaraPersonaje.HitDestruccion.collider.tag) == flag)
 					{
-						// Only tagged floor blocks are dismantled here. A scaffold passes the
-						// outer test but matches no inner branch, so nothing happens for it.
+						// Only tagged floor blocks are dismantled here. A scaffold is a base-type
+						// block and is taken down in the base branch below.
 						if (CamaraPersonaje.HitDestruccion.collider.tag == "Bloque de Construccion Planta de Madera" || CamaraPersonaje.HitDestruccion.collider.tag == "Bloque de Construccion Planta de Piedra")
 						{
 							GameObject gameObject = CamaraPersonaje.HitDestruccion.collider.gameObject;
@@ -953,8 +956,8 @@ public class PulsarEnBotonGolpe : MonoBehaviour
 					}
 					else if (General.DimeSiEsBloqueConstruccionMadera(CamaraPersonaje.HitDestruccion.collider.tag) == flag || General.DimeSiEsBloqueConstruccionPiedra(CamaraPersonaje.HitDestruccion.collider.tag) == flag || CamaraPersonaje.HitDestruccion.collider.tag == "Bloque de Construccion Andamio")
 					{
-						// Only base blocks are removed here, and only when nothing stands on them.
-						if (CamaraPersonaje.HitDestruccion.collider.tag == "Bloque de Construccion Base de Madera" || CamaraPersonaje.HitDestruccion.collider.tag == "Bloque de Construccion Base de Piedra")
+						// Only base blocks and scaffolds are removed here, and only when nothing stands on them.
+						if (CamaraPersonaje.HitDestruccion.collider.tag == "Bloque de Construccion Base de Madera" || CamaraPersonaje.HitDestruccion.collider.tag == "Bloque de Construccion Base de Piedra" || CamaraPersonaje.HitDestruccion.collider.tag == "Bloque de Construccion Andamio")
 						{
 							GameObject gameObject2 = CamaraPersonaje.HitDestruccion.collider.gameObject;
 							scriptBloqueConstruccionBase = (BloqueConstruccionBase)gameObject2.gameObject.GetComponent(typeof(BloqueConstruccionBase));

@@ -10,6 +10,8 @@ public class collFlecha : MonoBehaviour
 
 	public bool haChocadoConColliderCorrecto;
 	private float segundosAntesDestruir;
+	// The weapon that fired this arrow, kept when the arrow starts.
+	private string armaDisparo;
 
 	public void OnTriggerEnter(Collider colisionador)
 	{
@@ -39,16 +41,15 @@ public class collFlecha : MonoBehaviour
 			Destroy(scriptRotacionFlecha);
 			Destroy(collider);
 			segundosAntesDestruir = 12;		
-			// The sound depends on the currently selected weapon, not on the weapon that fired
-			// this arrow.
-			SonidoAlChocar(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
+			// The sound depends on the weapon that fired this arrow.
+			SonidoAlChocar(armaDisparo);
 			Instantiate(General.DameParticulaSegunNombre("Suelo"), puntaFlecha.position, Quaternion.identity);
 		}else if (colisionador.gameObject.name == "Tronco"){ // Me hago kinematic, por lo tanto me quedo en una posicion fija
 			rigidbody.isKinematic = true;
 			Destroy(scriptRotacionFlecha);
 			Destroy(collider);
 			segundosAntesDestruir = 12;
-			SonidoAlChocar(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
+			SonidoAlChocar(armaDisparo);
 			Instantiate(General.DameParticulaSegunNombre("Tronco"), puntaFlecha.position, Quaternion.identity);
 		}
 	}
@@ -81,14 +82,15 @@ public class collFlecha : MonoBehaviour
 	}
 
 	public void Start () {
-		DameSegundosAntesDestruir(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name);
+		armaDisparo = sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name;
+		DameSegundosAntesDestruir(armaDisparo);
 		haChocadoConColliderCorrecto = false;
 	}
 	
 	public void Update () {
 		// Destroy is rescheduled every frame once the condition holds, so the timer uses the
 		// latest segundosAntesDestruir.
-		if (scriptRotacionFlecha == null || sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name == "Cerbatana")
+		if (scriptRotacionFlecha == null || armaDisparo == "Cerbatana")
 			Destroy(gameObject, segundosAntesDestruir);
 	}
 }

@@ -1273,9 +1273,7 @@ public static Vector3 DamePuntoSangreArma(string nombreArma){
 		break;
 		
 		case "Martillo de Metal" : 
-			// The metal hammer uses the stone hammer's marker. A hit with the metal hammer needs
-			// that marker present.
-			posicionPuntoSangreDependiendoArma = (Transform)GameObject.Find("Punto Martillo de Piedra").GetComponent(typeof(Transform));
+			posicionPuntoSangreDependiendoArma = (Transform)GameObject.Find("Punto Martillo de Metal").GetComponent(typeof(Transform));
 		break;
 		
 		case "Herramienta de Destruccion" : 
@@ -1302,8 +1300,7 @@ public static Vector3 DamePuntoSangreArma(string nombreArma){
 		break;
 
 		case "Pico de Metal" : 
-			// The metal pick uses the stone pick's marker.
-			posicionPuntoSangreDependiendoArma = (Transform)GameObject.Find("Punto Pico de Piedra").GetComponent(typeof(Transform));		
+			posicionPuntoSangreDependiendoArma = (Transform)GameObject.Find("Punto Pico de Metal").GetComponent(typeof(Transform));		
 		break;
 		
 		case "Lanza de Piedra" : 

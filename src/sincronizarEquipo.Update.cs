@@ -114,6 +114,8 @@ public partial class sincronizarEquipo : MonoBehaviour
 					objetosEquipo[armaSeleccionado].sprite = vacio;
 					renderizarArma(objetosEquipo[armaSeleccionado].sprite.name);
 					Jugabilidad.botonC.interactable = false;
+					General.estaEnCamaraDestruccion = false;
+					Jugabilidad.punteroDC.gameObject.SetActive(false);
 				}
 			}
 			if (objetosEquipo[armaSeleccionado].sprite.name == "Arma Principal")

@@ -144,6 +144,13 @@ public class CamaraTests : Prueba
         Physics.PlaceHit(new RaycastHit { collider = suelo.collider, distance = 5 });
         Engine.Frame();
         Assert.Same(propio, cama.renderer.material);
+
+        Pozo pozo = isla.Colocar<Pozo>("Pozo", new Vector3(12, 0, 22));
+        pozo.gameObject.layer = 9;
+        Physics.ClearHits();
+        Physics.PlaceHit(new RaycastHit { collider = pozo.collider, distance = 5 });
+        Engine.Frame();
+        Assert.Same(camara.materalElementoADestruir, pozo.renderer.material);
     }
 }
 

@@ -10,18 +10,21 @@ public class RomperTests : Prueba
     public RomperTests() { isla = new Isla(); }
 
     /// <summary>A walnut tree as the island holds it: the tree with its save script and the trigger child that takes hits.</summary>
-    ElementoRompibleHijo Nogal()
+    ElementoRompibleHijo Nogal() { return Rompible("Nogal", "Arbol"); }
+
+    /// <summary>A breakable element of the given kind (its tag), built as the walnut tree is.</summary>
+    ElementoRompibleHijo Rompible(string nombre, string tipo)
     {
-        GameObject arbol = isla.Objeto("Nogal", null, typeof(MeshRenderer), typeof(BoxCollider), typeof(Animation), typeof(GuardarElementoRompible), typeof(PadreElementoRompible));
+        GameObject arbol = isla.Objeto(nombre, null, typeof(MeshRenderer), typeof(BoxCollider), typeof(Animation), typeof(GuardarElementoRompible), typeof(PadreElementoRompible));
         arbol.GetComponent<GuardarElementoRompible>().vidaActualElemento = 300f;
-        GameObject disparador = isla.Objeto("Disparador Nogal", arbol.transform, typeof(SphereCollider), typeof(Animator), typeof(ElementoRompibleHijo));
+        GameObject disparador = isla.Objeto("Disparador " + nombre, arbol.transform, typeof(SphereCollider), typeof(Animator), typeof(ElementoRompibleHijo));
         ElementoRompibleHijo hijo = disparador.GetComponent<ElementoRompibleHijo>();
         hijo.elementoRompiblePadre = arbol;
         hijo.padreElementoRompible = arbol.GetComponent<PadreElementoRompible>();
         hijo.padreElementoRompibleScriptGuardar = arbol.GetComponent<GuardarElementoRompible>();
-        hijo.tagElementoRompible = "Arbol";
-        hijo.prefabElementoInstanciar = Engine.Prefab("Nogal Talado", typeof(DestruccionElementoRompible));
-        hijo.prefabElementoInstanciar.GetComponent<DestruccionElementoRompible>().tagElementoDestrucccion = "Arbol";
+        hijo.tagElementoRompible = tipo;
+        hijo.prefabElementoInstanciar = Engine.Prefab(nombre + " Talado", typeof(DestruccionElementoRompible));
+        hijo.prefabElementoInstanciar.GetComponent<DestruccionElementoRompible>().tagElementoDestrucccion = tipo;
         hijo.arrayHijos = new GameObject[0];
         General.entraPrimeraVezElementoRompible = true;
         arbol.GetComponent<PadreElementoRompible>().puedeEntrarEnHijo = true;
@@ -39,6 +42,7 @@ public class RomperTests : Prueba
     public void ElHachaDeMetalQuitaSuDanoAlArbolSeGastaYAlCeroElArbolCaeYSueltaSuMadera()
     {
         ElementoRompibleHijo hijo = Nogal();
+        ElementoRompibleHijo roca = Rompible("Piedra 1", "Piedra");
         isla.Despertar();
         Engine.Frames(2);
         Isla.PonerEnBolsa(1, "Hacha de Metal", 0, 100);
@@ -71,6 +75,14 @@ public class RomperTests : Prueba
         General.primeraVezCambiarArma = true;
         hijo.SendMessage("OnTriggerStay", isla.ColliderElemento);
         Assert.False(Jugabilidad.botonC.interactable);
+
+        // The metal pick breaks rock.
+        hijo.SendMessage("OnTriggerExit", isla.ColliderElemento);
+        roca.SendMessage("OnTriggerStay", isla.ColliderElemento);
+        Assert.True(Jugabilidad.botonC.interactable);
+        isla.jugabilidad.EventoRestablecerContGolpes();
+        Golpe(roca, "Pico de Metal");
+        Assert.Equal(300f - General.DimeCuantoQuitaSegunArma("Pico de Metal"), roca.padreElementoRompibleScriptGuardar.vidaActualElemento);
     }
 
     [Fact]
@@ -267,6 +279,99 @@ public class RomperTests : Prueba
     }
 
     [Fact]
+    public void UnAndamioSobreUnaBaseSeColocaYSeDerribaYUnBaulDerribadoGastaLaHerramientaYRecolocadoGuardaSuContenido()
+    {
+        isla.Prefab("Bloque de Construccion Andamio", typeof(BloqueConstruccionBase), "Bloque de Construccion Andamio");
+        PulsarEnBotonAccion accion = BotonA();
+        PulsarEnBotonGolpe golpe = Obras();
+        BloqueConstruccionBase bloque = isla.Colocar<BloqueConstruccionBase>("Bloque de Construccion Base de Madera", new Vector3(6, 0, 0));
+        Isla.PonerEnBolsa(2, "Bloque de Construccion Andamio", 2);
+        isla.equipo.PulsaEnArma2();
+        accion.HaPulsadoEnBotonAccion();
+        // The camera meets the base's side, and the preview's downward ray the sand.
+        bloque.gameObject.layer = 8;
+        Physics.PlaceHit(new RaycastHit { collider = bloque.collider, distance = 4, normal = Vector3.right });
+        Physics.PlaceHit(new RaycastHit { collider = new GameObject("Arena", typeof(BoxCollider)) { tag = "Suelo Arena" }.collider, distance = 1 });
+        Engine.Frame();
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frame();
+        Assert.Empty(Engine.Errors);
+        Assert.Equal(1, sincronizarEquipo.contadoresObjetosColectables[2]);
+        GameObject andamio = Engine.Objects().Single(o => o.name.StartsWith("Bloque de Construccion Andamio") && o.GetComponent<BloqueConstruccionBase>() != null);
+
+        Deposito almacen = isla.Colocar<Deposito>("Almacen Pequeño", new Vector3(2, 0, 0));
+        string nombreAlmacen = almacen.name;
+        Isla.PonerEnBolsa(4, "Madera", 20);
+        isla.equipo.PulsaEnArma0();
+        almacen.SendMessage("OnTriggerStay", isla.ColliderElemento);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(60);
+        Isla.Arrastrar(Hueco("Objeto Equipo 4"), Hueco("Objeto Baul 3"));
+        new GameObject("Cerrar").AddComponent<BotonCerrarPanel>().HaPulsadoEnCerrarPanel();
+        Engine.Frames(40);
+        almacen.SendMessage("OnTriggerExit", isla.ColliderElemento);
+
+        Isla.PonerEnBolsa(1, "Herramienta de Destruccion", 0, 40);
+        isla.equipo.PulsaEnArma1();
+        accion.HaPulsadoEnBotonAccion();
+        Assert.True(General.estaEnCamaraDestruccion);
+        Apuntar(andamio.collider, 9);
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frame();
+        Assert.Null(GameObject.Find(andamio.name));
+        Assert.Equal(2, sincronizarEquipo.contadoresObjetosColectables[2]);
+        Apuntar(almacen.collider, 9);
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frame();
+        Assert.Null(GameObject.Find(nombreAlmacen));
+        Assert.Equal(40 - 2 * sincronizarEquipo.DameValorAQuitarArma("Herramienta de Destruccion"), sincronizarEquipo.vidaElementosEquipo[1]);
+        int hueco = System.Array.FindIndex(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Almacen Pequeño");
+        Assert.Equal(nombreAlmacen, sincronizarEquipo.nombreAlmacen[hueco]);
+
+        // Placed again, with another slot tapped before the chest has loaded.
+        isla.equipo.SendMessage("PulsaEnArma" + hueco);
+        accion.HaPulsadoEnBotonAccion();
+        Assert.True(General.estaEnCamaraConstruccionO);
+        Physics.ClearHits();
+        Physics.PlaceHit(new RaycastHit { collider = new GameObject("Isla", typeof(BoxCollider)) { layer = 8 }.collider, distance = 5, point = new Vector3(9, 0, 5) });
+        Engine.Frame();
+        golpe.HaPulsadoBotonGolpe();
+        isla.equipo.PulsaEnArma0();
+        Engine.Frames(15);
+        Deposito recolocado = GameObject.Find(nombreAlmacen).GetComponent<Deposito>();
+        Assert.NotSame(almacen, recolocado);
+        Assert.Equal("Madera", recolocado.arrayNombreTexturas[3]);
+        Assert.Equal("Vacio", sincronizarEquipo.nombreAlmacen[hueco]);
+    }
+
+    DragAndDroper Hueco(string nombre) { return isla.objetos.First(o => o.name == nombre).GetComponent<DragAndDroper>(); }
+
+    [Fact]
+    public void ElegirElArcoOGastarDelTodoLaHerramientaTerminaLaDemolicion()
+    {
+        isla.equipo.armas = isla.equipo.armas.Append(Engine.Prefab("Flecha")).ToArray();
+        PulsarEnBotonAccion accion = BotonA();
+        PulsarEnBotonGolpe golpe = Obras();
+        Isla.PonerEnBolsa(1, "Herramienta de Destruccion", 0, 1);
+        Isla.PonerEnBolsa(2, "Arco", 0, 50);
+        isla.equipo.PulsaEnArma1();
+        accion.HaPulsadoEnBotonAccion();
+        Assert.True(General.estaEnCamaraDestruccion && Jugabilidad.punteroDC.gameObject.activeSelf);
+        isla.equipo.PulsaEnArma2();
+        Assert.False(General.estaEnCamaraDestruccion || Jugabilidad.punteroDC.gameObject.activeSelf);
+
+        isla.equipo.PulsaEnArma1();
+        accion.HaPulsadoEnBotonAccion();
+        Assert.True(General.estaEnCamaraDestruccion);
+        Cama cama = isla.Colocar<Cama>("Cama de Hojas", new Vector3(3, 0, 0));
+        Apuntar(cama.collider, 9);
+        golpe.HaPulsadoBotonGolpe();
+        Engine.Frames(2);
+        Assert.Equal("Vacio Bolsa", sincronizarEquipo.objetosEquipo[1].sprite.name);
+        Assert.False(General.estaEnCamaraDestruccion || Jugabilidad.punteroDC.gameObject.activeSelf);
+    }
+
+    [Fact]
     public void UnGuardadoEscribeElBloqueYElArbolRotoYElCargadorReconstruyeElBloqueYDejaRotoElArbol()
     {
         ElementoRompibleHijo hijo = Nogal();
@@ -302,7 +407,7 @@ public class RomperTests : Prueba
         GameObject arco = isla.equipo.armas.First(a => a.name == "Arco");
         new GameObject("Junta_Cuerda").transform.SetParent(arco.transform, false);
         new GameObject("Junta Arco").transform.SetParent(arco.transform, false);
-        isla.equipo.armas = isla.equipo.armas.Append(Engine.Prefab("Flecha")).ToArray();
+        isla.equipo.armas = isla.equipo.armas.Append(Engine.Prefab("Flecha")).Append(Engine.Prefab("Dardo")).ToArray();
         GameObject flecha = Engine.Prefab("Flecha Arco", typeof(Rigidbody), typeof(BoxCollider), typeof(AudioSource), typeof(RotacionFlecha), typeof(collFlecha));
         collFlecha choque = flecha.GetComponent<collFlecha>();
         choque.scriptRotacionFlecha = flecha.GetComponent<RotacionFlecha>();
@@ -327,8 +432,14 @@ public class RomperTests : Prueba
         Assert.Equal(50 - sincronizarEquipo.DameValorAQuitarArma("Arco"), sincronizarEquipo.vidaElementosEquipo[1]);
 
         Engine.Frame();
+        // A switch to the blowgun while the arrow flies changes nothing for the bow's arrow.
+        Isla.PonerEnBolsa(2, "Cerbatana", 0, 50);
+        isla.equipo.PulsaEnArma2();
+        Engine.Frame();
+        Assert.True(disparada);
         disparada.SendMessage("OnTriggerEnter", new GameObject("Playa", typeof(BoxCollider)) { tag = "Suelo Arena" }.collider);
         Assert.True(disparada.rigidbody.isKinematic);
+        Assert.Equal("Flecha Clavandose", disparada.audio.clip.name);
         Engine.Frames(590);
         Assert.True(disparada);
         Engine.Frames(20);
