@@ -191,6 +191,27 @@ public class AdvancedCraft : MonoBehaviour
 				Jugabilidad.botonC.spriteState = disabledSprite;
 				
 				Jugabilidad.botonC.interactable = true;
+
+				// The destruction tool and the ranged weapons take their own A and C, as at the other stations.
+				string nombreArma = sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name;
+				if(nombreArma == "Herramienta de Destruccion" || General.DimeSiEsElementoCazaADistancia(nombreArma))
+				{
+					string botonA = nombreArma == "Herramienta de Destruccion" ? "Boton Destruccion" : "Boton Apuntar";
+					Jugabilidad.botonA.image.sprite = General.DameTexturaObjetoMenusSegunNombre(botonA + " Sin Pulsar");
+					Jugabilidad.botonA.spriteState = new SpriteState{
+						highlightedSprite = General.DameTexturaObjetoMenusSegunNombre(botonA + " Sin Pulsar"),
+						pressedSprite = General.DameTexturaObjetoMenusSegunNombre(botonA + " Pulsado"),
+						disabledSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado")};
+					if(nombreArma == "Herramienta de Destruccion")
+					{
+						Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
+						Jugabilidad.botonC.spriteState = new SpriteState{
+							highlightedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar"),
+							pressedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Pulsado"),
+							disabledSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado")};
+					}
+					Jugabilidad.botonC.interactable = false;
+				}
 			}
 			//Pues para eso la camara de construe en literal, y la camara de colocar.
 			else if(General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "ConstruccionC" || General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "ConstruccionO")
@@ -669,7 +690,7 @@ public class AdvancedCraft : MonoBehaviour
 		}	 
 
   		//En el user interfaz pues el método de CerrarAdvanceCraft mete a la Variable de Craft = true el bool.
-  		if(Craft.haPulsadoEnBotonCerrarCraft)
+  		if(Craft.haPulsadoEnBotonCerrarCraft && estaDentroColliderBanco)
   		{	
 	       	//Cerrar el craft
 	       	StartCoroutine(Craft.CerrarMenuCraft());    
@@ -683,6 +704,8 @@ public class AdvancedCraft : MonoBehaviour
 			Craft.haPulsadoEnBotonCerrarCraft = false;
   		}  
 
+		// Only the open menu of this bench is drawn: the panel is shared by every station.
+		bool menuDeEsteBanco = Craft.estaDentroMenuAdevancedCraft && Craft.nombreBancoTrabajoActual == name;
 		//Si se han creado elementos en los array de la pestañas por el primer crafteo
 		if(estaCrafteandoElemento[0] == si)
 		{					
@@ -694,18 +717,18 @@ public class AdvancedCraft : MonoBehaviour
 			//por esto hay que tener en cuenta que si nombreElementoCrafteando[0] esta vació y tu pulsas el boton te va a petar el script!!		
 									
 			//Movemos el sprite progress bar segun el tiempo
-			if(Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[0])
+			if(menuDeEsteBanco && Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[0])
 				Craft.arrayTiempoCraftEstatica[poscicionElementoCrafteandose[0]].fillAmount = Craft.DameTiempoInterpolado (General.DameTiempoSegunNombreElemento(nombreElementoCrafteando[0]),1, (int) tiempoElementoCrafteando[0]);
 
 			//Esto es lo que llama a cuando termina el tiempo
 			if(CronometroCraft0(General.DameTiempoSegunNombreElemento(nombreElementoCrafteando[0])) >= General.DameTiempoSegunNombreElemento(nombreElementoCrafteando[0]))
 			{					
 				// The finished bar is cleared using the slot's stored position even when another
-				// tab is shown.
-				Craft.arrayTiempoCraftEstatica[poscicionElementoCrafteandose[0]].fillAmount = 0;
+				// tab of this bench's menu is shown.
+				if(menuDeEsteBanco) Craft.arrayTiempoCraftEstatica[poscicionElementoCrafteandose[0]].fillAmount = 0;
 									
 				//Crea el sprite del boton coger.
-				if(Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[0])
+				if(menuDeEsteBanco && Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[0])
 					Craft.arrayBotonCraftEstatica[poscicionElementoCrafteandose[0]].sprite = General.DameTexturaObjetoMenusSegunNombre("Coger");		
 				
 				//Ya no se esta crafteando el elemento con acabar el tiempo
@@ -725,15 +748,15 @@ public class AdvancedCraft : MonoBehaviour
 			tiempoElementoCrafteando[1] = tiempoTranscurrido1;												
 			
 			//Movemos el sprite progress bar segun el tiempo
-			if(Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[1])
+			if(menuDeEsteBanco && Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[1])
 				Craft.arrayTiempoCraftEstatica[poscicionElementoCrafteandose[1]].fillAmount = Craft.DameTiempoInterpolado (General.DameTiempoSegunNombreElemento(nombreElementoCrafteando[1]),1, (int) tiempoElementoCrafteando[1]);		
 
 			if(CronometroCraft1(General.DameTiempoSegunNombreElemento(nombreElementoCrafteando[1])) >= General.DameTiempoSegunNombreElemento(nombreElementoCrafteando[1]))
 			{			
-				Craft.arrayTiempoCraftEstatica[poscicionElementoCrafteandose[1]].fillAmount = 0;
+				if(menuDeEsteBanco) Craft.arrayTiempoCraftEstatica[poscicionElementoCrafteandose[1]].fillAmount = 0;
 
 				//Crea el sprite del boton coger.
-				if(Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[1])
+				if(menuDeEsteBanco && Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[1])
 					Craft.arrayBotonCraftEstatica[poscicionElementoCrafteandose[1]].sprite = General.DameTexturaObjetoMenusSegunNombre("Coger");		
 				
 				estaCrafteandoElemento[1] =  false;	
@@ -750,15 +773,15 @@ public class AdvancedCraft : MonoBehaviour
 			tiempoElementoCrafteando[2] = tiempoTranscurrido2;						
 
 			//Movemos el sprite progress bar segun el tiempo
-			if(Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[2])
+			if(menuDeEsteBanco && Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[2])
 				Craft.arrayTiempoCraftEstatica[poscicionElementoCrafteandose[2]].fillAmount = Craft.DameTiempoInterpolado (General.DameTiempoSegunNombreElemento(nombreElementoCrafteando[2]),1, (int) tiempoElementoCrafteando[2]);		
 
 			if(CronometroCraft2(General.DameTiempoSegunNombreElemento(nombreElementoCrafteando[2])) >= General.DameTiempoSegunNombreElemento(nombreElementoCrafteando[2]))
 			{					
-				Craft.arrayTiempoCraftEstatica[poscicionElementoCrafteandose[2]].fillAmount = 0;
+				if(menuDeEsteBanco) Craft.arrayTiempoCraftEstatica[poscicionElementoCrafteandose[2]].fillAmount = 0;
 									
 				//Crea el sprite del boton coger.
-				if(Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[2])
+				if(menuDeEsteBanco && Craft.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[2])
 					Craft.arrayBotonCraftEstatica[poscicionElementoCrafteandose[2]].sprite = General.DameTexturaObjetoMenusSegunNombre("Coger");		
 				
 				estaCrafteandoElemento[2] =  false;	

@@ -181,7 +181,7 @@ public class Craft : MonoBehaviour {
 			
 			/// <summary>
 			/// Lets each save request from the pause menu write the slots once. It is re-armed
-			/// whenever the craft menu opens.
+			/// whenever the craft menu opens and when the save request ends.
 			/// </summary>
 			public bool primeraVezGuardar = true;
 			
@@ -625,8 +625,8 @@ public class Craft : MonoBehaviour {
 
 				/// <summary>
 				/// Handles a click on a craft row button; the sprite name decides the action.
-				/// "Boton Craft" starts a craft, "Coger" collects a finished item, and any other
-				/// sprite with a full bag shows the full-bag notice. Only normal craft is handled
+				/// "Boton Craft" starts a craft, "Coger" collects a finished item, or with a full
+				/// bag shows the full-bag notice. Normal craft and the workbench's are handled
 				/// here.
 				/// </summary>
 				public void CrearElementoCraft(Image elemento){//funcion que empieza a crear elmemento noemal
@@ -1047,7 +1047,7 @@ public class Craft : MonoBehaviour {
 				CogerElementoCrafteado(arrayNombreCraftNormalEstatica[numeroDelElementoFinalInt]);
 				
 				
-				} else if(sincronizarEquipo.BolsaLlena() == sePuedeContinuar){
+				} else if(elemento.sprite.name == "Coger" && sincronizarEquipo.BolsaLlena() == sePuedeContinuar){
 				//creamos el aviso de que la bolsa esta llena
 				Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Espacio", SeleccionDeIdiomas.indiceIdioma);
 				StartCoroutine(Jugabilidad.MostrarVentanaEmergente());
@@ -1058,7 +1058,9 @@ public class Craft : MonoBehaviour {
 				// AdvancedCraft.Update times and saves under the bench's name.
 				AdvancedCraft banco = (AdvancedCraft)GameObject.Find(nombreBancoTrabajoActual).GetComponent(typeof(AdvancedCraft));
 				string nombreElemento = pestanaSeleccionadaCraft == "AdvancedCraftArmas" ? elementosAdvancedCraftArmasEstatica[numeroDelElementoFinalInt] : elementosAdvancedCraftObjetosGeneralesEstatica[numeroDelElementoFinalInt];
-				int hueco = System.Array.IndexOf(banco.poscicionElementoCrafteandose, numeroDelElementoFinalInt);
+				// The bench slot is the one running this row of this tab.
+				int hueco = -1;
+				for(int i = 0; i < banco.poscicionElementoCrafteandose.Length; i++) if(banco.poscicionElementoCrafteandose[i] == numeroDelElementoFinalInt && banco.pestanaDelElementoCrafteandose[i] == pestanaSeleccionadaCraft) hueco = i;
 				if(elemento.sprite.name == "Boton Craft" && banco.contNumeroElementosCraftenado < numeroMaximoDeElementosDeCrafteo){
 				hueco = System.Array.IndexOf(banco.nombreElementoCrafteando, "Vacio Bolsa");
 				banco.contNumeroElementosCraftenado ++;
@@ -1082,6 +1084,9 @@ public class Craft : MonoBehaviour {
 				banco.nombreTexturaCogerElementoCreado[hueco] = string.Empty;
 				CargarElementosAdvancedSegunPestanaSeleccionada(banco, pestanaSeleccionadaCraft);
 				CogerElementoCrafteado(nombreElemento);
+				} else if(elemento.sprite.name == "Coger" && sincronizarEquipo.BolsaLlena()){
+				Jugabilidad.textoCuadroInformativo.text = LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Espacio", SeleccionDeIdiomas.indiceIdioma);
+				StartCoroutine(Jugabilidad.MostrarVentanaEmergente());
 				}
 			}
 		
@@ -1989,6 +1994,8 @@ public class Craft : MonoBehaviour {
 			/// </summary>
 			public static IEnumerator CerrarMenuCraft(){
 			var correcto = true;
+				// Read before the wait: the workbench clears the flag right after starting the close.
+				bool enBancoDeTrabajo = estaDentroMenuAdevancedCraft;
 				
 				EventosCortinasMenus.cortinaMenus.animation.Play("Cerrar Cortina Menus");
 				((Animation)Jugabilidad.botonEliminarElemento.GetComponent(typeof(Animation))).Play("Recoger Boton Eliminar Elemento");
@@ -2019,7 +2026,7 @@ public class Craft : MonoBehaviour {
 				
 				
 				
-				if(estaDentroMenuAdevancedCraft == false && General.grupoVidaElementoDesplegado == correcto){//si despieglas un menu de la vida del elemento lo recogemos
+				if(enBancoDeTrabajo == false && General.grupoVidaElementoDesplegado == correcto){//si despieglas un menu de la vida del elemento lo recogemos
 				Jugabilidad.grupoVidaElemento.animation.Play("Desplegar Vida Elemento");
 				}
 				

@@ -6,8 +6,8 @@ public partial class CraftHorno : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// Handles a click on a crafting slot button of the open furnace or building bench menu. The
 	/// button's current sprite name selects the action. "Boton Craft" starts crafting the item at
-	/// this index. "Coger" collects the finished item into the bag. Any other sprite only does
-	/// something when the bag is full.
+	/// this index. "Coger" collects the finished item into the bag, or with a full bag fills what
+	/// stacks it can.
 	/// </summary>
 	public  void CrearElementoCraft ( Image elemento   ){
 		// This is only ever true. It is a named value for the boolean comparisons and assignments

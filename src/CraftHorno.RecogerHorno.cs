@@ -21,24 +21,27 @@ using String = System.String;
 						int nuevoContador = 0;
 						int sobrante = 0;
 						bool bucleRecoger = false;
+						// Each unit of nails is ten "Clavo", as in the normal take.
+						int porUnidad = nombreElemento == "Clavo" ? 10 : 1;
 
 						for(cont=0; cont < sincronizarEquipo.objetosEquipo.Length && !bucleRecoger; cont++){
 								if(sincronizarEquipo.objetosEquipo[cont].sprite.name == nombreElemento && sincronizarEquipo.contadoresObjetosColectables[cont] < 99){
 										if(contElementoAFabricar[posicionElemento] > 0){
 												//Comprobar si el numero que crafteando es 1 o mayor de 1
-												nuevoContador = sincronizarEquipo.contadoresObjetosColectables[cont] + contElementoAFabricar[posicionElemento];
+												nuevoContador = sincronizarEquipo.contadoresObjetosColectables[cont] + contElementoAFabricar[posicionElemento] * porUnidad;
 												// This is how many items go over the cap. For
 												// example, a stack of 95 plus 10 finished gives 105,
 												// so 6 are over: the stack is set to 99 and 6 stay
 												// waiting. The loop then keeps looking for another
-												// matching stack under 99.
+												// matching stack under 99. Nails move in whole units of ten.
 												int auxNuevoCont = nuevoContador - 99;
 												if(nuevoContador > 99){
 														//Mirar que numero se quedan cogidos, ( se apunta ), y se pone el número en la caja a 99
 														sobrante = contAuxOriginal - (auxNuevoCont);
-														sincronizarEquipo.contadoresObjetosColectables[cont] = 99;
+														int unidadesQueCaben = (99 - sincronizarEquipo.contadoresObjetosColectables[cont]) / porUnidad;
+														sincronizarEquipo.contadoresObjetosColectables[cont] += unidadesQueCaben * porUnidad;
 														sincronizarEquipo.numeroObjetosColectables[cont].text = String.Empty + sincronizarEquipo.contadoresObjetosColectables[cont];
-														contElementoAFabricar[posicionElemento] = auxNuevoCont;
+														contElementoAFabricar[posicionElemento] -= unidadesQueCaben;
 														if(script.nombreElementoCrafteando[0] == "Vacio Bolsa"){
 																script.numeroElementoAFabricar[0] = contElementoAFabricar[posicionElemento];
 														}else if(script.nombreElementoCrafteando[1] == "Vacio Bolsa"){

@@ -289,7 +289,7 @@ public partial class General : MonoBehaviour {
 							// This slot was filled, so the overflow scan ends.
 							salir2 = true;
 							esVacio2 = true;
-						}
+						} else salir2 = true;
 					} else cont2++;
 					// The same bound as the first path: past numeroMaximoArmas the overflow is not
 					// placed.

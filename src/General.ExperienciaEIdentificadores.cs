@@ -547,7 +547,7 @@ public partial class General : MonoBehaviour
 		}
 		else if (nombreElemento == "Lanza de Metal")
 		{
-			result = "3";
+			result = "2";
 		}
 		else if (nombreElemento == "Antorcha Corta")
 		{
@@ -615,7 +615,7 @@ public partial class General : MonoBehaviour
 		}
 		else if (nombreElemento == "Almacen Mediano")
 		{
-			result = "3";
+			result = "18";
 		}
 		else if (nombreElemento == "Almacen Grande")
 		{
@@ -623,7 +623,7 @@ public partial class General : MonoBehaviour
 		}
 		else if (nombreElemento == "Banco de Trabajo")
 		{
-			result = "3";
+			result = "2";
 		}
 		else if (nombreElemento == "Banco de Construccion")
 		{
@@ -639,7 +639,7 @@ public partial class General : MonoBehaviour
 		}
 		else if (nombreElemento == "Espejo")
 		{
-			result = "3";
+			result = "2";
 		}
 		else if (nombreElemento == "Pozo")
 		{
@@ -647,7 +647,7 @@ public partial class General : MonoBehaviour
 		}
 		else if (nombreElemento == "Totem")
 		{
-			result = "3";
+			result = "2";
 		}
 		return result;
 	}
@@ -784,7 +784,7 @@ public partial class General : MonoBehaviour
 		}
 		else if (nombreElemento == "Tela")
 		{
-			result = "3";
+			result = "2";
 		}
 		return result;
 	}

@@ -512,23 +512,25 @@ public class Horno : MonoBehaviour {
 			CraftHorno.haPulsadoEnBotonCerrarCraft = false;
 		}
 		
+		// Only the open menu of this furnace is drawn: the panel is shared by every station.
+		bool menuDeEsteHorno = CraftHorno.estaDentroMenuHorno && CraftHorno.nombreHornoActual == name;
 		//Enseñamos el tiempo del crafteo
 		if(estaCrafteandoElemento[0] == haEncontradoAlgunIdentificador){
 			// The shown time is copied before CronometroCraft0 adds this frame, so the bar lags
 			// one frame behind. It is also truncated to whole seconds for the interpolation.
 			tiempoElementoCrafteando[0] = tiempoTranscurrido0;
-			// The bar is only updated while the menu shows the tab this item belongs to, because
-			// the UI arrays are indexed by position within that tab.
-			if(CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[0])
+			// The bar is only updated while this furnace's menu shows the tab this item belongs
+			// to, because the UI arrays are indexed by position within that tab.
+			if(menuDeEsteHorno && CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[0])
 				CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandose[0]].fillAmount = 
 				CraftHorno.DameTiempoInterpolado(General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteando[0], numeroElementoAFabricar[0]), 1, (int)tiempoElementoCrafteando[0]);
 			// The required time is computed from the item name and the number of units, so a
 			// larger count makes a longer craft.
 			if(CronometroCraft0((float)General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteando[0], numeroElementoAFabricar[0])) >= General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteando[0], numeroElementoAFabricar[0])){
 				//Como elemento ya está crafteado mostramos el tiempo a 0
-				CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandose[0]].fillAmount = 0;
+				if(menuDeEsteHorno) CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandose[0]].fillAmount = 0;
 				//Cuando acaba de crafterse el elemento ponemos el botón de craftear en coger.
-				if(CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[0])
+				if(menuDeEsteHorno && CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[0])
 					CraftHorno.arrayBotonCraftHornoEstatica[poscicionElementoCrafteandose[0]].sprite = General.DameTexturaObjetoMenusSegunNombre("Coger");
 				//Decimos que ya no se está crafteando
 				estaCrafteandoElemento[0] = false;
@@ -543,14 +545,14 @@ public class Horno : MonoBehaviour {
 		}
 		if(estaCrafteandoElemento[1] == haEncontradoAlgunIdentificador){
 			tiempoElementoCrafteando[1] = tiempoTranscurrido1;
-			if(CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[1])
+			if(menuDeEsteHorno && CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[1])
 				CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandose[1]].fillAmount = 
 				CraftHorno.DameTiempoInterpolado(General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteando[1], numeroElementoAFabricar[1]), 1, (int)tiempoElementoCrafteando[1]);
 			if(CronometroCraft1((float)General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteando[1], numeroElementoAFabricar[1])) >= General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteando[1], numeroElementoAFabricar[1])){
 				//Como elemento ya está crafteado mostramos el tiempo a 0
-				CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandose[1]].fillAmount = 0;
+				if(menuDeEsteHorno) CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandose[1]].fillAmount = 0;
 				//Cuando acaba de crafterse el elemento ponemos el botón de craftear en coger.
-				if(CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[1])
+				if(menuDeEsteHorno && CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[1])
 					CraftHorno.arrayBotonCraftHornoEstatica[poscicionElementoCrafteandose[1]].sprite = General.DameTexturaObjetoMenusSegunNombre("Coger");
 				//Decimos que ya no se está crafteando
 				estaCrafteandoElemento[1] = false;
@@ -562,14 +564,14 @@ public class Horno : MonoBehaviour {
 		}
 		if(estaCrafteandoElemento[2] == haEncontradoAlgunIdentificador){
 			tiempoElementoCrafteando[2] = tiempoTranscurrido2;
-			if(CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[2])
+			if(menuDeEsteHorno && CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[2])
 				CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandose[2]].fillAmount = 
 				CraftHorno.DameTiempoInterpolado(General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteando[2], numeroElementoAFabricar[2]), 1, (int)tiempoElementoCrafteando[2]);
 			if(CronometroCraft2((float)General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteando[2], numeroElementoAFabricar[2])) >= General.DameTiempoSegunNombreElementoSegunElementosAFabricar(nombreElementoCrafteando[2], numeroElementoAFabricar[2])){
 				//Como elemento ya está crafteado mostramos el tiempo a 0
-				CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandose[2]].fillAmount = 0;
+				if(menuDeEsteHorno) CraftHorno.arrayTiempoCraftHornoEstatica[poscicionElementoCrafteandose[2]].fillAmount = 0;
 				//Cuando acaba de crafterse el elemento ponemos el botón de craftear en coger.
-				if(CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[2])
+				if(menuDeEsteHorno && CraftHorno.pestanaSeleccionadaCraft == pestanaDelElementoCrafteandose[2])
 					CraftHorno.arrayBotonCraftHornoEstatica[poscicionElementoCrafteandose[2]].sprite = General.DameTexturaObjetoMenusSegunNombre("Coger");
 				//Decimos que ya no se está crafteando
 				estaCrafteandoElemento[2] = false;

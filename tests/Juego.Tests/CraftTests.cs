@@ -22,6 +22,7 @@ public class CraftTests : Prueba
         craft.elementosCraftHerramientasTrabajo = new[] { "Herramienta de Destruccion" };
         craft.elementosCraftObjetosConstruccion = new[] { "Hoguera", "Pozo" };
         craft.elementosAdvancedCraftArmas = new[] { "Hacha de Metal", "Pico de Metal" };
+        craft.elementosAdvancedCraftObjetosGenerales = new[] { "Cubo de Madera" };
         craft.arraySlotPanelCraft = Imagenes("Slot Craft ");
         craft.arrayTiempoCraft = Imagenes("Tiempo Craft ");
         craft.arrayNombreCraft = Textos("Nombre Craft ");
@@ -64,6 +65,18 @@ public class CraftTests : Prueba
         int hueco = System.Array.FindIndex(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Palo de Madera");
         Assert.True(hueco > 0);
         Assert.Equal(atributosArmas.DameAtributosArma("Palo de Madera", "Duracion"), sincronizarEquipo.vidaElementosEquipo[hueco]);
+
+        // With a full bag a greyed row says nothing, and closing the menu away from a workbench
+        // does not show the bench's box, whichever of the two scripts runs first.
+        Engine.SetExecutionOrder(typeof(AdvancedCraft), -50);
+        isla.Colocar<AdvancedCraft>("Banco de Trabajo", new Vector3(20, 0, 0));
+        for (int i = 0; i < 12; i++) if (i != hueco) Isla.PonerEnBolsa(i, "Piedra", 99);
+        Jugabilidad.textoCuadroInformativo.text = "";
+        craft.CrearElementoCraft(Boton(2));
+        Assert.Equal("", Jugabilidad.textoCuadroInformativo.text);
+        craft.ClickBotonCerrarMenuCraft();
+        Engine.Frames(40);
+        Assert.NotEqual(LibreriaTextos.DameTextoDelColliderEnElQueEntro("Banco de Trabajo", 0), Jugabilidad.textoCuadroInformativo.text);
     }
 
     [Fact]
@@ -202,6 +215,41 @@ public class CraftTests : Prueba
     }
 
     [Fact]
+    public void LoDeUnHornoNoSaleEnElMenuDeOtroYSusClavosConLaBolsaLlenaEntranDeDiezEnDiez()
+    {
+        CraftHorno estacion = Estacion();
+        Horno horno = Abrir<Horno>("Horno", 3, "Metal", 20, 11);
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").GetComponent<PulsarEnBotonAccion>();
+        estacion.ClickEnFlechaDerecha(estacion.arrayFlechasDerechaHorno[1]);
+        estacion.ClickEnFlechaDerecha(estacion.arrayFlechasDerechaHorno[1]);
+        estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[1]);
+        Assert.Equal(3, horno.numeroElementoAFabricar[0]);
+        estacion.ClickBotonCerrarMenuCraft();
+        Engine.Frames(30);
+        horno.SendMessage("OnTriggerExit", isla.ColliderElemento);
+
+        Horno otro = isla.Colocar<Horno>("Horno", new Vector3(-2, 0, 0));
+        otro.SendMessage("OnTriggerStay", isla.ColliderElemento);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(General.DameTiempoSegunNombreElementoSegunElementosAFabricar("Clavo", 3) * 50 + 10);
+        Assert.Equal("Coger", horno.nombreTexturaCogerElementoCreado[0]);
+        Assert.NotEqual("Coger", estacion.arrayBotonCraftHorno[1].sprite.name);
+        estacion.ClickBotonCerrarMenuCraft();
+        Engine.Frames(30);
+        otro.SendMessage("OnTriggerExit", isla.ColliderElemento);
+
+        horno.SendMessage("OnTriggerStay", isla.ColliderElemento);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(30);
+        Assert.Equal("Coger", estacion.arrayBotonCraftHorno[1].sprite.name);
+        for (int i = 0; i < 11; i++) Isla.PonerEnBolsa(i, "Piedra", 99);
+        Isla.PonerEnBolsa(2, "Clavo", 50);
+        estacion.CrearElementoCraft(estacion.arrayBotonCraftHorno[1]);
+        Assert.Equal(80, sincronizarEquipo.contadoresObjetosColectables[2]);
+        Assert.Equal("Vacio Bolsa", horno.nombreElementoCrafteando[0]);
+    }
+
+    [Fact]
     public void EnElBancoDeConstruccionDosParedesGastanSuMaderaUsanLaPestanaDeParedesYSeRecogen()
     {
         CraftHorno estacion = Estacion();
@@ -265,7 +313,34 @@ public class CraftTests : Prueba
     }
 
     [Fact]
-    public void UnCrafteoDelBancoDeTrabajoQueAcabaConElMenuCerradoSeCogeAlReabrirlo()
+    public void EnElBancoCogerElCuboDeUnaPestanaDejaElHachaDeLaOtraYConLaBolsaLlenaAvisa()
+    {
+        PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
+        AdvancedCraft banco = AbrirBanco(accion);
+        craft.CrearElementoCraft(Boton(0));
+        Isla.PonerEnBolsa(1, "Madera", 40);
+        craft.ClickEnBotonObjetosGeneralesCraft();
+        craft.CrearElementoCraft(Boton(0));
+        Assert.Equal("Cubo de Madera", banco.nombreElementoCrafteando[1]);
+        Engine.Frames(8 * 50 + 10);
+        Assert.Equal("Coger", Boton(0).sprite.name);
+
+        Sprite[] bolsa = sincronizarEquipo.objetosEquipo.Select(o => o.sprite).ToArray();
+        for (int i = 4; i < 12; i++) Isla.PonerEnBolsa(i, "Piedra", 99);
+        Isla.PonerEnBolsa(0, "Piedra", 99);
+        craft.CrearElementoCraft(Boton(0));
+        Assert.Equal(LibreriaTextos.DameTextosVentanaEmegenteArmasIdiomas("No Tiene Espacio", 0), Jugabilidad.textoCuadroInformativo.text);
+        Assert.Equal("Cubo de Madera", banco.nombreElementoCrafteando[1]);
+
+        sincronizarEquipo.objetosEquipo[5].sprite = bolsa[5];
+        craft.CrearElementoCraft(Boton(0));
+        Assert.Equal("Cubo de Madera", sincronizarEquipo.objetosEquipo[5].sprite.name);
+        Assert.Equal("Hacha de Metal", banco.nombreElementoCrafteando[0]);
+        Assert.True(banco.estaCrafteandoElemento[0]);
+    }
+
+    [Fact]
+    public void UnCrafteoDelBancoDeTrabajoQueAcabaConElMenuCerradoSeCogeAlReabrirloYAlSalirConLaHerramientaSusBotones()
     {
         PulsarEnBotonAccion accion = isla.objetos.First(o => o.name == "Boton A").AddComponent<PulsarEnBotonAccion>();
         AdvancedCraft banco = AbrirBanco(accion);
@@ -278,6 +353,26 @@ public class CraftTests : Prueba
         Assert.Equal("Coger", Boton(0).sprite.name);
         craft.CrearElementoCraft(Boton(0));
         Assert.True(System.Array.Exists(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Hacha de Metal"));
+
+        // By a campfire, its life bar out: closing the bench's menu does not unfold the bar again.
+        craft.ClickBotonCerrarMenuCraft();
+        Engine.Frames(30);
+        banco.SendMessage("OnTriggerExit", isla.ColliderElemento);
+        Engine.Frame();
+        isla.Colocar<Hoguera>("Hoguera", new Vector3(3, 0, 0)).SendMessage("OnTriggerStay", isla.ColliderElemento);
+        Assert.True(General.grupoVidaElementoDesplegado);
+        banco.SendMessage("OnTriggerEnter", isla.ColliderElemento);
+        accion.HaPulsadoEnBotonAccion();
+        Engine.Frames(60);
+        craft.ClickBotonCerrarMenuCraft();
+        Engine.Frames(30);
+        Assert.False(Jugabilidad.grupoVidaElemento.animation.isPlaying);
+
+        Isla.PonerEnBolsa(6, "Herramienta de Destruccion", 0, 40);
+        isla.equipo.PulsaEnArma6();
+        banco.SendMessage("OnTriggerExit", isla.ColliderElemento);
+        Assert.Equal("Boton Destruccion Sin Pulsar", Jugabilidad.botonA.image.sprite.name);
+        Assert.False(Jugabilidad.botonC.interactable);
     }
 
     [Fact]

@@ -63,6 +63,17 @@ public class GeneralTests : Prueba
         Assert.Equal("1", General.DameNivelRequeridoSegunNombreElementoCraft("Palo de Madera"));
         Assert.Equal("3", General.DameNivelRequeridoSegunNombreElementoCraftHorno("Clavo"));
         Assert.Null(General.DameNivelRequeridoSegunNombreElementoCraft("Nada"));
+
+        // Each card shows the level that its recipe asks for.
+        foreach (string nombre in Isla.Nombres)
+        {
+            Craft.nivelConocimientoElemento = CraftHorno.nivelConocimientoElemento = -1;
+            General.AsignarMateriales(nombre);
+            General.AsignarMaterialesSegunNumeroElementosAFabricar(nombre, 1);
+            string carta = General.DameNivelRequeridoSegunNombreElementoCraft(nombre), cartaHorno = General.DameNivelRequeridoSegunNombreElementoCraftHorno(nombre);
+            if (carta != null && Craft.nivelConocimientoElemento >= 0) Assert.Equal(nombre + " " + Craft.nivelConocimientoElemento, nombre + " " + carta);
+            if (cartaHorno != null && CraftHorno.nivelConocimientoElemento >= 0) Assert.Equal(nombre + " " + CraftHorno.nivelConocimientoElemento, nombre + " " + cartaHorno);
+        }
     }
 
     [Fact]
@@ -114,6 +125,12 @@ public class GeneralTests : Prueba
         for (int i = 2; i < 12; i++) Isla.PonerEnBolsa(i, "Piedra", 99);
         Isla.PonerEnBolsa(1, "Madera", 90);
         Assert.False(General.DimeSiSePuedeCogerONo("Madera", 15));
+
+        // An overflow of an item kept without a count ends its scan instead of spinning.
+        Isla.PonerEnBolsa(2, "Hoguera", 1);
+        Isla.PonerEnBolsa(3, "Vacio Bolsa", 0);
+        Assert.True(General.DimeSiSePuedeCogerONo("Hoguera", 100));
+        Assert.True(System.Threading.Tasks.Task.Run(() => General.CogerElementoCrafteado("Hoguera")).Wait(5000));
     }
 
     [Fact]
