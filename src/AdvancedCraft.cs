@@ -137,14 +137,19 @@ public class AdvancedCraft : MonoBehaviour
 			//Si es un elemento de corte mostramos el boton como el de camara etc
 			if(General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "Arma" && sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name != "Arma Principal" && sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name != "Vacio Bolsa")			
 			{	
+				// The destruction tool and the ranged weapons take their own A and C, as at the other stations.
+				string nombreArma = sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name;
+				bool esHerramientaOCazaADistancia = nombreArma == "Herramienta de Destruccion" || General.DimeSiEsElementoCazaADistancia(nombreArma);
+				string botonA = nombreArma == "Herramienta de Destruccion" ? "Boton Destruccion" : esHerramientaOCazaADistancia ? "Boton Apuntar" : "Boton Camara";
+				string botonC = nombreArma == "Herramienta de Destruccion" ? "Boton Colocar" : "Boton Golpe";
 				//El boton A
-				Jugabilidad.botonA.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
-				Sprite spriteHiglighted = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Sin Pulsar");
+				Jugabilidad.botonA.image.sprite = General.DameTexturaObjetoMenusSegunNombre(botonA + " Sin Pulsar");
+				Sprite spriteHiglighted = General.DameTexturaObjetoMenusSegunNombre(botonA + " Sin Pulsar");
 				SpriteState highlightedSprite = Jugabilidad.botonA.spriteState;
 				highlightedSprite.highlightedSprite = spriteHiglighted;
 				Jugabilidad.botonA.spriteState = highlightedSprite;
 				
-				Sprite spritePressed = General.DameTexturaObjetoMenusSegunNombre("Boton Camara Pulsado");
+				Sprite spritePressed = General.DameTexturaObjetoMenusSegunNombre(botonA + " Pulsado");
 				SpriteState pressedSprite = Jugabilidad.botonA.spriteState;
 				pressedSprite.pressedSprite = spritePressed;
 				Jugabilidad.botonA.spriteState = pressedSprite;
@@ -174,13 +179,13 @@ public class AdvancedCraft : MonoBehaviour
 				Jugabilidad.botonB.interactable = true;
 				
 				//El botoon C
-				Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
-				spriteHiglighted = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Sin Pulsar");
+				Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre(botonC + " Sin Pulsar");
+				spriteHiglighted = General.DameTexturaObjetoMenusSegunNombre(botonC + " Sin Pulsar");
 				highlightedSprite = Jugabilidad.botonC.spriteState;
 				highlightedSprite.highlightedSprite = spriteHiglighted;
 				Jugabilidad.botonC.spriteState = highlightedSprite;
 				
-				spritePressed = General.DameTexturaObjetoMenusSegunNombre("Boton Golpe Pulsado");
+				spritePressed = General.DameTexturaObjetoMenusSegunNombre(botonC + " Pulsado");
 				pressedSprite = Jugabilidad.botonC.spriteState;
 				pressedSprite.pressedSprite = spritePressed;
 				Jugabilidad.botonC.spriteState = pressedSprite;
@@ -190,28 +195,7 @@ public class AdvancedCraft : MonoBehaviour
 				disabledSprite.disabledSprite = spriteDisabled;
 				Jugabilidad.botonC.spriteState = disabledSprite;
 				
-				Jugabilidad.botonC.interactable = true;
-
-				// The destruction tool and the ranged weapons take their own A and C, as at the other stations.
-				string nombreArma = sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name;
-				if(nombreArma == "Herramienta de Destruccion" || General.DimeSiEsElementoCazaADistancia(nombreArma))
-				{
-					string botonA = nombreArma == "Herramienta de Destruccion" ? "Boton Destruccion" : "Boton Apuntar";
-					Jugabilidad.botonA.image.sprite = General.DameTexturaObjetoMenusSegunNombre(botonA + " Sin Pulsar");
-					Jugabilidad.botonA.spriteState = new SpriteState{
-						highlightedSprite = General.DameTexturaObjetoMenusSegunNombre(botonA + " Sin Pulsar"),
-						pressedSprite = General.DameTexturaObjetoMenusSegunNombre(botonA + " Pulsado"),
-						disabledSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado")};
-					if(nombreArma == "Herramienta de Destruccion")
-					{
-						Jugabilidad.botonC.image.sprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar");
-						Jugabilidad.botonC.spriteState = new SpriteState{
-							highlightedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Sin Pulsar"),
-							pressedSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Colocar Pulsado"),
-							disabledSprite = General.DameTexturaObjetoMenusSegunNombre("Boton Desactivado")};
-					}
-					Jugabilidad.botonC.interactable = false;
-				}
+				Jugabilidad.botonC.interactable = !esHerramientaOCazaADistancia;
 			}
 			//Pues para eso la camara de construe en literal, y la camara de colocar.
 			else if(General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "ConstruccionC" || General.DimeQueTipoElementoEres(sincronizarEquipo.objetosEquipo[sincronizarEquipo.armaSeleccionado].sprite.name) == "ConstruccionO")
