@@ -392,10 +392,10 @@ public class CamaraAntiguaCopichuela : MonoBehaviour
 	        }
 			
 			// The camera is moved closer than the wall hit. For example, a hit at 3.0 with a
-			// correction of 1.2 gives a distance of 1.8. This value is used on the next frame,
-			// because the position has already been set this frame.
+			// correction of 1.2 gives a distance of 1.8, and a hit nearer than 1.2 gives 0. This
+			// value is used on the next frame, because the position has already been set this frame.
 			if(tocaPared)
-				distanciaCamPos = golpeConMuro.distance - distanciaRectificadoMuro;	        
+				distanciaCamPos = Mathf.Max(0, golpeConMuro.distance - distanciaRectificadoMuro);	        
 
 	        else if(!Physics.Raycast(offsetPersonaje, -transform.forward, out golpeConMuro, 6, ignoreCapa))
 				distanciaCamPos = 6;			

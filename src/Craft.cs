@@ -508,7 +508,7 @@ public class Craft : MonoBehaviour {
 				
 				encontrado = true;
 				elementoCreado = true;
-				} else if( General.DimeQueTipoElementoEres(nombre) == "Recolectable" || General.DimeQueTipoElementoEres(nombre) == "ConstruccionO"){
+				} else {
 				//es un objeto recolectable / nada
 				sincronizarEquipo.objetosEquipo[i].sprite = General.DameTexturaObjetoSegunNombre(nombre);//texturizamos el elemento del  EQUIPO
 				

@@ -422,7 +422,7 @@ public class DragAndDroper : global::UnityEngine.MonoBehaviour
                     Jugabilidad.botonC.interactable = true;
                 }
             }
-            else if (sincronizarEquipo.tipoElementoDrag == "Recolectable" || sincronizarEquipo.tipoElementoDrag == "ConstruccionC" || sincronizarEquipo.tipoElementoDrag == "Consumible" && !(((global::UnityEngine.Object)elementoUIImagen.sprite).name == "Arma Principal") && !(((global::UnityEngine.Object)elementoUIImagen.sprite).name == "Vacio Bolsa"))
+            else if ((sincronizarEquipo.tipoElementoDrag == "Recolectable" || sincronizarEquipo.tipoElementoDrag == "ConstruccionC" || sincronizarEquipo.tipoElementoDrag == "Consumible") && !(((global::UnityEngine.Object)imagenDrag).name == "Arma Principal") && !(((global::UnityEngine.Object)imagenDrag).name == "Vacio Bolsa"))
             {
                 // Stackable branch. It clears the rendered weapon by passing the empty sprite
                 // name, then shows the count of the currently selected slot instead of the

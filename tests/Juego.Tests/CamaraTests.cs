@@ -238,6 +238,12 @@ public class OtrasCamarasTests : Prueba
             Engine.Frame();
             Assert.Equal(1.8f, camara.distanciaCamPos, 3);
         }
+
+        // A wall nearer than 1.2 brings the camera onto the player, never past him.
+        Physics.ClearHits();
+        Physics.PlaceHit(new RaycastHit { collider = new GameObject("Muro", typeof(BoxCollider)) { layer = 10 }.collider, distance = 1f, point = enfoque + (detras - enfoque) / 3f });
+        Engine.Frames(3);
+        Assert.Equal(0f, camara.distanciaCamPos);
     }
 
     [Theory]

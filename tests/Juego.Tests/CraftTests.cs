@@ -65,6 +65,9 @@ public class CraftTests : Prueba
         int hueco = System.Array.FindIndex(sincronizarEquipo.objetosEquipo, o => o.sprite.name == "Palo de Madera");
         Assert.True(hueco > 0);
         Assert.Equal(atributosArmas.DameAtributosArma("Palo de Madera", "Duracion"), sincronizarEquipo.vidaElementosEquipo[hueco]);
+        // A collected item of any other kind also takes the first empty slot instead of spinning.
+        Assert.True(System.Threading.Tasks.Task.Run(() => craft.CogerElementoCrafteado("Manzana")).Wait(5000));
+        Assert.Contains("Manzana", sincronizarEquipo.objetosEquipo.Select(o => o.sprite.name));
 
         // With a full bag a greyed row says nothing, and closing the menu away from a workbench
         // does not show the bench's box, whichever of the two scripts runs first.

@@ -99,6 +99,18 @@ public class InventarioTests : Prueba
         Arrastrar(3, Hueco(4));
         Assert.Equal(new[] { "Vacio", "Almacen Pequeño123" }, sincronizarEquipo.nombreAlmacen.Skip(3).Take(2));
 
+        // A food dropped into the empty selected slot, as the slot's drop event renders it, shows in the hand with its count.
+        isla.equipo.PulsaEnArma5();
+        Isla.PonerEnBolsa(6, "Manzana", 4);
+        Input.SetMouseButton(0, true);
+        Hueco(6).HaTocadoEnObjetoDrag();
+        Hueco(6).OnBeginDrag();
+        Hueco(5).OnDrop();
+        Hueco(5).RenderizarArmaDrop();
+        Hueco(6).OnEndDrag();
+        Assert.Equal("Manzana", sincronizarEquipo.imagenElementoSeleccionadoEstatico.sprite.name);
+        Assert.Equal("4", sincronizarEquipo.numeroElementosEstatico.text);
+
         Isla.PonerEnBolsa(1, "Madera", 30);
         Isla.PonerEnBolsa(2, "Madera", 70);
         MenuEliminarElemento.estaEnMenuEliminarElemento = true;
